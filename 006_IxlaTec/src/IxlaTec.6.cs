@@ -1,0 +1,103 @@
+using System;
+using ProjectSetting;
+using LXLInterface;
+using LXLModel.LXLModel;
+
+
+
+namespace IxlaTec
+{
+    public partial class IxlaTec : CalBaseClass
+    {
+        #region 私有方法
+
+        private void 计算支撑受力()
+        {
+            double[] 支撑受力 = new double[6];
+            double[] 支撑力 = new double[6];
+            double[] 支撑轴力 = new double[10];
+            double solvedDouble = double.MinValue;
+            double 最大支撑角度 = double.MinValue;
+            double[] num5 = new double[5];
+            int index = this.xc48a7b0338a3a0d9.Split(';').Length - 1;
+            string[] values = this.xc48a7b0338a3a0d9.Split(';');
+            string value = "0";
+            for (int i = 0; i < values.Length; i++)
+            {
+                value = values[i];
+                num5.SetValue(double.Parse(value), index);
+                index--;
+            }
+            int 支点序号 = 0;
+            foreach (double d2 in this.x7d95d971d8923f4c.AllZZFL)
+            {
+                int count = this.x7d95d971d8923f4c.AllZZFL.Count;
+                if ((支点序号 != 0) && (支点序号 != count - 1) && (支点序号 != count - 2))
+                {
+                    支撑轴力[支点序号] = d2;
+                    base.SetDoubleField("c" + 支点序号, 支撑轴力[支点序号]);
+                    if (this.x20e4ea1530978ce7 == "安规")
+                    {
+                        支撑受力[支点序号] = this.xdc973f52cae260b7 / 180.0 * base.PI;
+                    }
+                    else
+                    {
+                        支撑受力[支点序号] = Math.Atan(this.x6a3fc2a65ec96102 / num5[支点序号 - 1]);
+                    }
+                    base.SetDoubleField("a" + 支点序号, (支撑受力[支点序号] * 180.0) / base.PI);
+                    支撑力[支点序号] = 支撑轴力[支点序号] / base.Sin(支撑受力[支点序号]);
+                    if (solvedDouble < 支撑力[支点序号])
+                    {
+                        solvedDouble = 支撑力[支点序号];
+                        最大支撑角度 = 支撑受力[支点序号];
+                    }
+                    base.SetDoubleField("b" + 支点序号, 支撑力[支点序号]);
+                }
+                支点序号++;
+            }
+            ProjectSetting.JYDTable data = new ProjectSetting.JYDTable();
+            data.AddColumn("次梁支点");
+            data.AddColumn("支点反力(kn)");
+            for (int j = 0; j < this.xc48a7b0338a3a0d9.Split(';').Length; j++)
+            {
+                data.AddRow(new object[] { "支点" + (j + 1) + "受力值", Math.Round(支撑力[j + 1], 2) });
+            }
+            base.SetReportField("支点数值表格", data);
+            double 荷载系数 = this.xa200524cdc2b6496(this.x971f7a2ed89f1f7c, this.xc04f9b138b577422);
+            double num6 = solvedDouble * this.xf829281d63b244d1 * 荷载系数;
+            double num7 = this.x6bf27976ec3b60bf(num6);
+            string str2 = string.Empty;
+            string text = string.Empty;
+            if (num7 != 0.0)
+            {
+                str2 = Math.Round(num7, 2).ToString() + "N/mm<sup> 2</sup>";
+                text = "<span style=\"font-family:Symbol\">&t;</span> = <span style=\"font-family:'Times New Roman'\">" + str2 + "</span>";
+                base.SetReportField("主梁抗剪验算", text, null, RtfColor.Black, RtfColor.White, null, RtfType.Normal);
+            }
+            else
+            {
+                str2 = "满足要求";
+                text = str2;
+                base.SetReportField("主梁抗剪验算结论", text, null, RtfColor.Red, RtfColor.White, null, RtfType.Normal);
+            }
+            double 计算直径 = base.Pow(2.0 * solvedDouble * 1000.0 / (base.PI * 50.0), 0.5);
+            double 竖向分力 = solvedDouble * base.Sin(最大支撑角度);
+            double 水平分力 = solvedDouble * base.Cos(最大支撑角度);
+            double 有效厚度 = 0.7 * 计算直径 / 2.0;
+            double 组合应力 = base.Sqrt((base.Pow(竖向分力 * 1000.0, 2.0) + base.Pow(水平分力 * 1000.0, 2.0)) / (25600.0 * base.Pow(有效厚度, 2.0)));
+            base.SetDoubleField("最大支撑力", solvedDouble);
+            base.SetDoubleField("最大支撑角度", 最大支撑角度 / base.PI * 180.0);
+            base.SetDoubleField("荷载系数", 4, 荷载系数);
+            base.SetDoubleField("设计荷载", num6);
+            base.SetReportField("主梁抗剪验算数值", str2);
+            base.SetDoubleField("计算直径", 计算直径);
+            base.SetDoubleField("竖向分力", 竖向分力);
+            base.SetDoubleField("水平分力", 水平分力);
+            base.SetDoubleField("竖向分力N", 竖向分力 * 1000.0);
+            base.SetDoubleField("水平分力N", 水平分力 * 1000.0);
+            base.SetDoubleField("组合应力", 组合应力);
+            base.SetDoubleField("有效厚度", 有效厚度);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,429 @@
+namespace AQSoftMain
+{
+    using AQSoftMain.JPWaterWorkUI;
+    using AQSoftMain.JSJWorkUI;
+    using AQSoftMain.AlvoNexUI;
+    using AQSoftMain.OtherWorkUI;
+    using JPWaterWork;
+    using JSJWork;
+    using AlvoNex;
+    using System;
+    using System.Windows.Forms;
+    using UIBase;
+    using OtherWork;
+
+    public class ProjectNode : UIBase.ProjectNode
+    {
+        /// <summary>
+        /// Deletion goes through this node's own manager instance. The file it removes depends only
+        /// on the project's ID.
+        /// </summary>
+        private ProjectDocumentMrg _mrg = new ProjectDocumentMrg();
+
+        public ProjectNode()
+            : base(new Project())
+        {
+        }
+
+        public ProjectNode(Project prj)
+            : base(prj)
+        {
+        }
+
+        public ProjectSetting.Project Project
+        {
+            get { return this._myObject as ProjectSetting.Project; }
+        }
+
+        /// <summary>
+        /// A new menu, with new handlers, is built on every access. Each section item is followed
+        /// by a separator, and the rename item from the base class comes last.
+        /// </summary>
+        public override ContextMenu ContextMenu
+        {
+            get
+            {
+                ContextMenu menu = new ContextMenu();
+                MenuItem item = new MenuItem("脚手架工程");
+                MenuItem item2 = new MenuItem("模板工程");
+                MenuItem item3 = new MenuItem("用水用电工程");
+                MenuItem item4 = new MenuItem("塔吊验算");
+                MenuItem item5 = new MenuItem("降排水");
+                MenuItem item6 = new MenuItem("钢筋工程");
+                MenuItem item7 = new MenuItem("混凝土");
+                MenuItem item8 = new MenuItem("结构吊装");
+                MenuItem item9 = new MenuItem("浅基坑工程");
+                MenuItem item10 = new MenuItem("删除工程");
+
+
+                item.Click += new EventHandler(this.addJSJGroup_Click);
+                item2.Click += new EventHandler(this.addMBGroup_Click);
+                item3.Click += new EventHandler(this.addWaterElecGroup_Click);
+                item4.Click += new EventHandler(this.addTDGroup_Click);
+                item5.Click += new EventHandler(this.addJPWaterGroup_Click);
+                item6.Click += new EventHandler(this.addGJZJGroup_Click);
+                item8.Click += new EventHandler(this.addJGDZGroup_Click);
+                item7.Click += new EventHandler(this.addHNTGroup_Click);
+                item9.Click += new EventHandler(this.addQJKGroup_Click);
+                item10.Click += new EventHandler(this.delProject_Click);
+
+                menu.MenuItems.Add(item);
+                menu.MenuItems.Add("-");
+                menu.MenuItems.Add(item2);
+                menu.MenuItems.Add("-");
+                menu.MenuItems.Add(item3);
+                menu.MenuItems.Add("-");
+                menu.MenuItems.Add(item4);
+                menu.MenuItems.Add("-");
+                menu.MenuItems.Add(item5);
+                menu.MenuItems.Add("-");
+                menu.MenuItems.Add(item6);
+                menu.MenuItems.Add("-");
+                menu.MenuItems.Add(item7);
+                menu.MenuItems.Add("-");
+                menu.MenuItems.Add(item8);
+                menu.MenuItems.Add("-");
+                menu.MenuItems.Add(item9);
+                menu.MenuItems.Add("-");
+                menu.MenuItems.Add(item10);
+                menu.MenuItems.Add("-");
+                
+                menu.MenuItems.Add(base.RenameItem);
+
+                return menu;
+            }
+        }
+
+        private void addQJKGroup_Click(object sender, EventArgs e)
+        {
+            this.addQJKCal();
+        }
+
+        /// <summary>
+        /// Any exception while creating or adding the group is discarded, so a failure adds no node
+        /// and shows nothing to the user.
+        /// </summary>
+        private void addQJKCal()
+        {
+            //浅基坑工程
+            try
+            {
+                QJKWorkGroup item = new QJKWorkGroup();
+                item.Name = "浅基坑工程";
+
+                QJKWorkGroupNode node = new QJKWorkGroupNode(item);
+
+
+                //非添加到根节点下
+                base.AddChildNode(node);
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
+        private void addGJZJGroup_Click(object sender, EventArgs e)
+        {
+            this.AddGJZJ();
+        }
+
+        /// <summary>
+        /// Any exception is discarded in the same way as for the other groups, and no node is
+        /// added.
+        /// </summary>
+        private void AddGJZJ()
+        {
+            try
+            {
+                //钢筋工程
+                GJZJWorkGroup item = new GJZJWorkGroup();
+                item.Name = "钢筋工程";
+
+                GJZJWorkGroupNode node = new GJZJWorkGroupNode(item);
+
+                //非添加到根节点下
+                base.AddChildNode(node);
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
+        private void addJPWaterGroup_Click(object sender, EventArgs e)
+        {
+            this.AddJPWater();
+        }
+
+        /// <summary>
+        /// A failure here is discarded without telling the user.
+        /// </summary>
+        private void AddJPWater()
+        {
+            //降排水
+            try
+            {
+                //降排水
+                JPWaterWorkGroup item = new JPWaterWorkGroup();
+                item.Name = "降排水";
+
+                JPWaterWorkGroupNode node = new JPWaterWorkGroupNode(item);
+
+
+                //非添加到根节点下
+                base.AddChildNode(node);
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
+
+
+        private void addHNTGroup_Click(object sender, EventArgs e)
+        {
+            this.AddHNT();
+        }
+
+        /// <summary>
+        /// A failure here is discarded without telling the user.
+        /// </summary>
+        private void AddHNT()
+        {
+            //混凝土
+            try
+            {
+                HNTWorkGroup item = new HNTWorkGroup();
+                item.Name = "混凝土";
+
+                HNTWorkGroupNode node = new HNTWorkGroupNode(item);
+
+
+                //非添加到根节点下
+                base.AddChildNode(node);
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
+        private void addJGDZGroup_Click(object sender, EventArgs e)
+        {
+            this.AddJGDZ();
+        }
+
+        /// <summary>
+        /// A failure here is discarded without telling the user.
+        /// </summary>
+        private void AddJGDZ()
+        {
+            //结构吊装
+            try
+            {
+                JGDZWorkGroup item = new JGDZWorkGroup();
+                item.Name = "结构吊装";
+
+                JGDZWorkGroupNode node = new JGDZWorkGroupNode(item);
+
+
+                //非添加到根节点下
+                base.AddChildNode(node);
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
+
+
+
+        private void addTDGroup_Click(object sender, EventArgs e)
+        {
+            this.AddTDGroup();
+        }
+
+
+        private void addWaterElecGroup_Click(object sender, EventArgs e)
+        {
+            this.AddWaterElecGroup();
+        }
+
+        /// <summary>
+        /// Unlike the try-wrapped groups, exceptions here reach the caller.
+        /// </summary>
+        public void AddTDGroup()
+        {
+            //塔吊
+            TDWorkGroup item = new TDWorkGroup();
+            item.Name = "塔吊";
+
+            TDWorkGroupNode node = new TDWorkGroupNode(item);
+       
+            //非添加到根节点下
+            base.AddChildNode(node);
+        }
+
+        /// <summary>
+        /// A failure here is discarded without telling the user.
+        /// </summary>
+        public void AddWaterElecGroup()
+        {
+            try
+            {
+                //用水用电
+                AlvoNexGroup item = new AlvoNexGroup();
+                item.Name = "用水用电";
+
+                WaterAndElecWorkGroupNode node = new WaterAndElecWorkGroupNode(item);
+
+
+                //非添加到根节点下
+                base.AddChildNode(node);
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
+        private void addJSJGroup_Click(object sender, EventArgs e)
+        {
+            this.AddJSJGroup();
+        }
+
+        /// <summary>
+        /// Exceptions here reach the caller.
+        /// </summary>
+        public void AddJSJGroup()
+        {
+            //脚手架
+            JSJWorkGroup item = new JSJWorkGroup();
+            item.Name = "脚手架";
+
+            JSJWorkGroupNode node = new JSJWorkGroupNode(item);
+
+
+            //非添加到根节点下
+            base.AddChildNode(node);
+        }
+
+
+
+        private void addMBGroup_Click(object sender, EventArgs e)
+        {
+            this.AddMBGroup();
+        }
+
+        /// <summary>
+        /// Exceptions here reach the caller.
+        /// </summary>
+        public void AddMBGroup()
+        {
+            //模板
+            MBWorkGroup item = new MBWorkGroup();
+            item.Name = "模板";
+
+            MBWorkGroupNode node = new MBWorkGroupNode(item);
+
+            //非添加到根节点下
+            base.AddChildNode(node);
+
+        }
+
+        private void delProject_Click(object sender, EventArgs e)
+        {
+            if (System.Windows.Forms.MessageBox.Show("您真地要删除 " + Text + " 吗？", "施工安全验算软件", MessageBoxButtons.YesNo, MessageBoxIcon.Question)
+                == DialogResult.Yes)
+            {
+                // The file is deleted before the node is removed. If DeleteProject throws, the
+                // node stays in the tree.
+                this._mrg.DeleteProject(Project as Project);
+                // The tree's menu is cleared first so it does not keep the menu of a node that is
+                // about to be removed.
+                this.TreeView.ContextMenu = null;
+                this.Remove();
+            }
+        }
+
+        /// <summary>
+        /// This maps each child model read from a project to its matching tree node type. Types not
+        /// listed here give null.
+        /// </summary>
+        public override UIBase.MyTreeNodeBase CreateChildNode(ProjectSetting.MyObject child)
+        {
+            if (child is JSJWorkGroup)
+            {
+                JSJWorkUI.JSJWorkGroupNode node = new JSJWorkUI.JSJWorkGroupNode(child as JSJWorkGroup);
+
+                return node;
+            }
+            else if (child is MBWorkGroup)
+            {
+                MBWorkGroupNode node = new MBWorkGroupNode(child as MBWorkGroup);
+                
+                return node;
+            }
+            else if (child is AlvoNexGroup)
+            {
+                WaterAndElecWorkGroupNode node = new WaterAndElecWorkGroupNode(child as AlvoNexGroup);
+      
+                return node;
+            }
+            else if (child is TDWorkGroup)
+            {
+                TDWorkGroupNode node = new TDWorkGroupNode(child as TDWorkGroup);
+
+
+                return node;
+            }
+            else if (child is JPWaterWorkGroup)
+            {
+                JPWaterWorkGroupNode node = new JPWaterWorkGroupNode(child as JPWaterWorkGroup);
+
+
+                return node;
+            }
+            else if (child is GJZJWorkGroup)
+            {
+                GJZJWorkGroupNode node = new GJZJWorkGroupNode(child as GJZJWorkGroup);
+
+
+                return node;
+            }
+            else if (child is HNTWorkGroup)
+            {
+                HNTWorkGroupNode node = new HNTWorkGroupNode(child as HNTWorkGroup);
+
+                return node;
+            }
+            else if (child is JGDZWorkGroup)
+            {
+                JGDZWorkGroupNode node = new JGDZWorkGroupNode(child as JGDZWorkGroup);
+
+
+                return node;
+            }
+            else if (child is QJKWorkGroup)
+            {
+                QJKWorkGroupNode node = new QJKWorkGroupNode(child as QJKWorkGroup);
+
+
+                return node;
+            }
+            else
+                return null;
+        }
+
+        /// <summary>
+        /// Index 0 is the image shown for a project node when it is not selected, and index 1 is
+        /// the image when it is selected.
+        /// </summary>
+        protected override int TheImageIndex
+        {
+            get { return 0; }
+        }
+
+        protected override int TheSelectedImageIndex
+        {
+            get { return 1; }
+        }
+    }
+}
