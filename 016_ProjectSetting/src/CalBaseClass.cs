@@ -15,6 +15,7 @@ namespace ProjectSetting
 		private WorkUnit _workUnit = null;
 		private StringCollection _calBookName = new StringCollection();
 		private Dictionary<string,ReportResult> _reportFields = new Dictionary<string,ReportResult>();
+		private JYDLXLDrawing.LXLDrawing _lxl = new JYDLXLDrawing.LXLDrawing();
 
 		public WorkUnit WorkUnit
 		{
@@ -29,6 +30,7 @@ namespace ProjectSetting
 		{
 			_calBookName.Clear();
 			_reportFields.Clear();
+			_lxl = new JYDLXLDrawing.LXLDrawing();
 			DoCalculate((int)docType);
 		}
 		public virtual void DoCalculate(int docType)
@@ -60,6 +62,14 @@ namespace ProjectSetting
 			rptResult.type = stored.type;
 			rptResult.extion1 = stored.extion1;
 			return true;
+		}
+
+		/// <summary>
+		/// The beam solver of the current calculation.
+		/// </summary>
+		protected JYDLXLDrawing.LXLDrawing LXL
+		{
+			get{return _lxl;}
 		}
 
 		#region 输入
