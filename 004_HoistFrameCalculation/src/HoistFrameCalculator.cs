@@ -547,7 +547,8 @@ namespace HoistFrameCalculation
             // GetLSDBV looks up Res_27, so Res_27 must be set before this call.
             double LSDBV = GetLSDBV();
 
-            Res_28 = 26.828366297560617 * Res_21 / (1.1 * Res_27 * Res_27);
+            // N'Ex = π²·E·A/(1.1·λ²) with E = 206000 N/mm², as Res_43 below.
+            Res_28 = 20.331385066244078 * Math.Pow(10, 5) * Res_21 / (1.1 * Res_27 * Res_27);
             // If GetLSDBV finds no row it returns 0, which makes the first term infinite. The last
             // bracket goes to 0 or below when 0.8·Res_6·10³ reaches Res_28.
             Res_29 = Res_6 * Math.Pow(10, 3) / (LSDBV * Res_21) + 1 * Res_20 * Math.Pow(10, 6) / (1.15 * Res_22 * (1 - 0.8 * Res_6 * Math.Pow(10, 3) / Res_28));
@@ -606,9 +607,9 @@ namespace HoistFrameCalculation
             }
             double Res_Iy = 0;
             Res_Iy = 0.5 * (Res_38 + Res_39);
-            // Res_40 is jjgd divided by the radius √(JJGXJ / (4 · Ao)). If no row was found for
-            // zzj_typeid, Ao stays 0 and this divides by zero.
-            Res_40 = jjgd / Math.Pow(JJGXJ / (4 * ZJXGLX_Ao), 0.5);
+            // Res_40 is jjgd (m, taken to cm) divided by the radius √(JJGXJ / (4 · Ao)) in cm. If
+            // no row was found for zzj_typeid, Ao stays 0 and this divides by zero.
+            Res_40 = jjgd * 100 / Math.Pow(JJGXJ / (4 * ZJXGLX_Ao), 0.5);
             double Res_41a = Res_40 * Res_40 + 40 * ZJXGLX_Ao / 4.98;
             Res_41 = Math.Pow(Res_41a, 0.5);
             // Convert.ToInt32 rounds half to even, so 60.5 becomes 60. This integer is both the
@@ -796,7 +797,7 @@ namespace HoistFrameCalculation
             // When Res_68 is above 0.5 the square root gets a negative argument, and Res_69
             // becomes NaN.
             Res_69 = 1 - Math.Pow(1 - 2 * Res_68, 0.5);
-            Res_70 = Res_69 / 2;
+            Res_70 = 1 - Res_69 / 2;
             Res_71 = GetFy();
             // GetFy returns 0 when gjjb_typeid has no match, which also makes the divisor 0.
             Res_72 = Res_65 * Math.Pow(10, 6) / (Res_70 * Res_66 * Res_71);
@@ -1016,10 +1017,10 @@ namespace HoistFrameCalculation
             try
             {
                 string filterop = "x<=" + V_;
-                // This takes the largest Value among the rows with x at or below V_. With no such
-                // row, Compute returns DBNull, not null, so Parse fails on the empty text and the
-                // method returns 0.
-                object z2 = _ds.Tables["valueofb_fy"].Compute("max(Value)", filterop);
+                // φ falls as x rises, so the smallest Value among the rows with x at or below V_ is
+                // φ at V_. With no such row, Compute returns DBNull, not null, so Parse fails on the
+                // empty text and the method returns 0.
+                object z2 = _ds.Tables["valueofb_fy"].Compute("min(Value)", filterop);
                 if (z2 != null)
                 {
                     return double.Parse(z2.ToString());
