@@ -5,6 +5,8 @@ using System.Xml;
 using ProjectSetting;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace AQSoft.Tests
 {
 	/// <summary>A group and a unit over a parameter definition written into the base directory.</summary>
@@ -163,6 +165,9 @@ namespace AQSoft.Tests
 			Assert.True(book.GetReportFieldInfo("Name", r));
 			Assert.Equal("工程二", r.result);
 			Assert.False(book.GetReportFieldInfo("Nothing", r));
+			string rtf = UIBase.FormReport.FillBook(@"{\rtf1\ansi [[@Height]] [[@Nothing]]}", unit);
+			Assert.Contains("{ calc}", rtf);
+			Assert.Contains("[[@Nothing]]", rtf);
 		}
 
 		[Fact]
