@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using ProjectSetting;
 using UIBase;
-using PalProjectSetting;
 using JSJWork_LDJUI;
 
 namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
