@@ -1,7 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Xml;
 using OtherWork;
+using OtherWorkUI;
+using Other_WorkUnit.HNT_WorkUnit;
 using Other_WorkUnit.JGDZ_WordUnit;
+using Other_WorkUnitUI.HNT_WorkUnitUI;
+using Other_WorkUnitUI.JGDZ_WorkUnitUI;
 using ProjectSetting;
+using UIBase;
 using Xunit;
 
 namespace AQSoft.Tests
@@ -13,6 +22,130 @@ namespace AQSoft.Tests
 			ReportResult r = new ReportResult();
 			Assert.True(((IBook)unit).GetReportFieldInfo(tag, r));
 			return double.Parse(r.result.ToString());
+		}
+
+		/// <summary>Runs act while a timer answers the first modal window it opens.</summary>
+		private static void Answering(Action<Form> answer, Action act)
+		{
+			using (Timer timer = new Timer())
+			{
+				timer.Interval = 20;
+				timer.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms)
+						if (f.Modal) { timer.Stop(); answer(f); return; }
+				};
+				timer.Start();
+				act();
+			}
+		}
+
+		private static List<RadioButton> Radios(Control parent)
+		{
+			List<RadioButton> list = new List<RadioButton>();
+			foreach (Control c in parent.Controls)
+			{
+				if (c is RadioButton) list.Add((RadioButton)c);
+				list.AddRange(Radios(c));
+			}
+			return list;
+		}
+
+		private static Control Find(Control editor, string name)
+		{
+			return editor.Controls.Find(name, true)[0];
+		}
+
+		/// <summary>The editor's own check, answered when it refuses: null when the values are stored.</summary>
+		private static string Apply(WorkUnitEditor editor)
+		{
+			string message = null;
+			Answering(f => f.Close(), () => message = editor.ApplyData());
+			return message;
+		}
+
+		private static T Edit<T>(T editor, WorkUnit unit, Form host) where T : WorkUnitEditor
+		{
+			new Project().AddChild(unit);
+			host.Controls.Add(editor);
+			host.Show();
+			editor.SetData(unit);
+			return editor;
+		}
+
+		[Fact]
+		public void GroupDialogsAddEveryUnitTypeWithItsNode()
+		{
+			GroupNode[] nodes = { new HNTWorkGroupNode(), new GJZJWorkGroupNode(), new JGDZWorkGroupNode() };
+			int[] counts = { 10, 3, 8 };
+			for (int g = 0; g < nodes.Length; g++)
+			{
+				HashSet<Type> types = new HashSet<Type>();
+				for (int k = 0; k < counts[g]; k++)
+				{
+					MyTreeNodeBase added = null;
+					string caption = null;
+					Answering(f => { RadioButton r = Radios(f)[k]; r.Checked = true; caption = r.Text; f.DialogResult = DialogResult.OK; },
+						() => added = nodes[g].AddWorkUnit());
+					Assert.Equal(caption, added.MyObject.Name);
+					types.Add(added.MyObject.GetType());
+					if (added.MyObject is HNT_XJSGJS) Assert.Equal(typeof(HNT_XJSGJSEditor), added.EditorType);
+					if (added.MyObject is JGDZ_GGSJJ) Assert.Equal(typeof(JGDZ_GGSJJEditor), added.EditorType);
+				}
+				Assert.Equal(counts[g], types.Count);
+			}
+		}
+
+		[Fact]
+		public void LatticeTowerEditorKeepsX1BelowX2AndSizesTheAttachmentRows()
+		{
+			using (Form host = new Form())
+			{
+				JGDZ_GGSJJ unit = new JGDZ_GGSJJ();
+				JGDZ_GGSJJEditor editor = Edit(new JGDZ_GGSJJEditor(), unit, host);
+				DataGridView grid = (DataGridView)Find(editor, "dataGridView1");
+				Assert.Equal(2, grid.Rows.Count);
+				Find(editor, "Field_lfsds").Text = "3";
+				Assert.Equal("第3层", grid.Rows[2].Cells["FloorID"].Value);
+				((ComboBox)Find(editor, "Field_jjcs")).SelectedIndex = 1;
+				Assert.Equal("第1层,15;第2层,20;第3层,25", unit.GetByField("Field_Floors"));
+				Find(editor, "Field_x1").Text = "4";
+				Answering(f => f.Close(), () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(Find(editor, "Field_x1"), new object[] { EventArgs.Empty }));
+				Assert.Equal("5", Find(editor, "Field_x2").Text);
+			}
+		}
+
+		[Fact]
+		public void WindLoadDialogDerivesTheDesignValue()
+		{
+			JGDZ_GGSJJ unit = new JGDZ_GGSJJ();
+			using (FormFHZSJZ form = new FormFHZSJZ())
+			{
+				form.Hstr = "30";
+				form.SetData(unit);
+				Assert.True(form.Accept());
+				// B class at 30 m: μz = (30/10)^0.3 = 1.39; μs = 1.3 × 0.4; q = 1.4 × 1 × 0.52 × 1.39 × 0.3 × 2.
+				Assert.Equal(0.607, form.CalValue, 3);
+				Assert.Equal("1.39", unit.GetByField("Field_bhxs"));
+				Assert.Equal("浙江", unit.GetByField("Field_sf_Province"));
+			}
+		}
+
+		[Fact]
+		public void ShedAndPlatformEditorsWantTheSpacingToDivideTheSpan()
+		{
+			using (Form host = new Form())
+			{
+				JGDZ_JJFHPEditor shed = Edit(new JGDZ_JJFHPEditor(), new JGDZ_JJFHP(), host);
+				Assert.Null(Apply(shed));
+				Find(shed, "Field_lghj").Text = "1.3";
+				Assert.Equal("", Apply(shed));
+				JGDZ_JJLDXLPTEditor platform = Edit(new JGDZ_JJLDXLPTEditor(), new JGDZ_JJLDXLPT(), host);
+				Assert.Null(Apply(platform));
+				Find(platform, "Field_jjl").Text = "400";
+				Assert.Equal("", Apply(platform));
+			}
 		}
 
 		[Fact]
