@@ -113,6 +113,9 @@ namespace AQSoft.Tests
 				Answering(f => f.Close(), () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
 					.Invoke(Find(editor, "Field_x1"), new object[] { EventArgs.Empty }));
 				Assert.Equal("5", Find(editor, "Field_x2").Text);
+				Assert.Null(Apply(editor));
+				unit.Calculate(DOCTypeEnum.RTF);
+				Assert.Equal(3000 / Math.Sqrt(278170.65 / (4 * 11.503)), Result(unit, "Field_Res_40"), 2);
 			}
 		}
 
