@@ -191,7 +191,9 @@ namespace AQSoftMain
                         break;
 
                     }
+                    // With no update the window is closed and the loop left.
                     this.BeginInvoke(new EventHandler(this.btnQuit_Click));
+                    break;
                 }
             }
             catch (ThreadAbortException ex)
@@ -228,7 +230,7 @@ namespace AQSoftMain
 		{
 			UpdateList("下载错误: " + e.Manifest.ManifestId + "\n" + e.Exception.Message);
 			_dialogResult = DialogResult.Cancel;
-			btnQuit.Enabled = true;
+			this.Invoke( new EnableControlDelegate(EnableControl) );
 		}
 
 		private void updater_ActivationInitializing(object sender, ManifestEventArgs e)
