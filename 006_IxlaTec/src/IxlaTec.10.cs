@@ -1,6 +1,5 @@
 using System.Linq;
 using ProjectSetting;
-using LXLInterface;
 using LXLModel;
 
 namespace IxlaTec
@@ -21,7 +20,7 @@ namespace IxlaTec
             {
                 if (this.x7f0564dea7e9bb08 && !this.xd6adc8311cfe680f)
                 {
-                    this.x342079108b7392d4();
+                    this.CalculateBraces();
                     taoRuTypeNameMain = string.Intern(xb9d8bb5e6df032aa.x1110bdd110cdcea4._d574bb1a8f3e9cbc("", 984277728));
                     subTitle = string.Intern(xb9d8bb5e6df032aa.x1110bdd110cdcea4._d574bb1a8f3e9cbc("", 1946812327));
                     columnCount = 11;
@@ -38,7 +37,7 @@ namespace IxlaTec
                 {
                     if (this.xd4fe5d80078a93fe == string.Intern(xb9d8bb5e6df032aa.x1110bdd110cdcea4._d574bb1a8f3e9cbc("", 595939834)))
                     {
-                        this.xc7bb5db89c8cd025();
+                        this.计算支撑受力();
                         taoRuTypeNameMain = string.Intern(xb9d8bb5e6df032aa.x1110bdd110cdcea4._d574bb1a8f3e9cbc("", 1675767662));
                         taoRuTypeNameChild = string.Intern(xb9d8bb5e6df032aa.x1110bdd110cdcea4._d574bb1a8f3e9cbc("", 293028911));
                         columnCount = 11;
@@ -71,7 +70,7 @@ namespace IxlaTec
                 {
                     if (this.xd4fe5d80078a93fe == string.Intern(xb9d8bb5e6df032aa.x1110bdd110cdcea4._d574bb1a8f3e9cbc("", 459327852)))
                     {
-                        this.xa801c61f6522bc48();
+                        this.sbByCal();
                         taoRuTypeNameMain = string.Intern(xb9d8bb5e6df032aa.x1110bdd110cdcea4._d574bb1a8f3e9cbc("", 1021166320));
                         taoRuTypeNameChild = string.Intern(xb9d8bb5e6df032aa.x1110bdd110cdcea4._d574bb1a8f3e9cbc("", 365941753));
                         subTitle = string.Intern(xb9d8bb5e6df032aa.x1110bdd110cdcea4._d574bb1a8f3e9cbc("", 797787516));
@@ -87,7 +86,7 @@ namespace IxlaTec
                     }
                     else
                     {
-                        this.x6bfeda06922fc9f4();
+                        this.CalculateBraceForces();
                         taoRuTypeNameMain = string.Intern(xb9d8bb5e6df032aa.x1110bdd110cdcea4._d574bb1a8f3e9cbc("", 1031003664));
                         taoRuTypeNameChild = string.Intern(xb9d8bb5e6df032aa.x1110bdd110cdcea4._d574bb1a8f3e9cbc("", 1313132874));
                         subTitle = string.Intern(xb9d8bb5e6df032aa.x1110bdd110cdcea4._d574bb1a8f3e9cbc("", 1727168713));

@@ -1,5 +1,4 @@
 using System;
-using LXL;
 using LXLModel;
 using ProjectSetting;
 namespace IxlaTec

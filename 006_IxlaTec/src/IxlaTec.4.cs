@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ProjectSetting;
-using LXLInterface;
-using LXLModel.LXLModel;
+using static LXLModel.LXLModel;
 
 namespace IxlaTec
 {
@@ -11,8 +10,8 @@ namespace IxlaTec
         private void SetGYCalInfo1()
         {
             SetGYInfo(x6451549640e58415);
-            xcc0533d471c5fb0b();
-            xda369a3203461bc1();
+            ReportCalculation();
+            CalculateLoads();
             string lx = string.Empty;
             if (x6451549640e58415)
             {
@@ -38,7 +37,7 @@ namespace IxlaTec
                 calxb = string.Concat("、", Math.Round(x26edb284391cdc22 / 1000.0, 2), "<Textsize=12 face=\"宋体\">f</Text>");
                 SetReportField("型钢强度计算4", calxb, null, RtfColor.cCommentBlue, RtfColor.WindowsWhite, null, RtfType.PlainText);
             }
-            xaa49abdfd7e338aa();
+            CheckSupports();
             第一部分水平钢梁();
             xf555b3e801e9cf60();
             x5db933776db08d6c();

@@ -1,6 +1,6 @@
 using System;
 using ProjectSetting;
-using LXLModel.LXLModel;
+using static LXLModel.LXLModel;
 
 namespace IxlaTec
 {

@@ -1,7 +1,6 @@
 using System;
 using ProjectSetting;
-using LXLInterface;
-using LXLModel.LXLModel;
+using static LXLModel.LXLModel;
 
 
 
@@ -63,9 +62,9 @@ namespace IxlaTec
                 data.AddRow(new object[] { "支点" + (j + 1) + "受力值", Math.Round(支撑力[j + 1], 2) });
             }
             base.SetReportField("支点数值表格", data);
-            double 荷载系数 = this.xa200524cdc2b6496(this.x971f7a2ed89f1f7c, this.xc04f9b138b577422);
+            double 荷载系数 = this.GetTieCoefficient(this.x971f7a2ed89f1f7c, this.xc04f9b138b577422);
             double num6 = solvedDouble * this.xf829281d63b244d1 * 荷载系数;
-            double num7 = this.x6bf27976ec3b60bf(num6);
+            double num7 = this.SelectTieSize(num6);
             string str2 = string.Empty;
             string text = string.Empty;
             if (num7 != 0.0)

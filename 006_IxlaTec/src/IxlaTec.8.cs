@@ -2,7 +2,6 @@ using System;
 using Microsoft.Win32;
 
 using LXLModel;
-using LXLInterface;
 using ProjectSetting;
 
 

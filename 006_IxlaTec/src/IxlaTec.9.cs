@@ -1,6 +1,5 @@
 using System;
 using ProjectSetting;
-using LXLInterface;
 using LXLModel;
 
 namespace IxlaTec

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using PalProjectSetting;
 using LXLModel;
-using LXLModel.Interface;
 
 namespace IxlaTec
 {

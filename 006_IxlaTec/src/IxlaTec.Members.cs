@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using ProjectSetting;
+using static LXLModel.LXLModel;
+
+namespace IxlaTec
+{
+	/// <summary>
+	/// 型钢悬挑脚手架计算：IxlaTec 各部分共用的字段、缺失的方法与计算入口。
+	/// 字段的输入名在各部分中已隐去，故多数字段保持其默认值。
+	/// </summary>
+	public partial class IxlaTec : CalBaseClass
+	{
+		private int sectionNo, boltTableNo, plateTableNo, steelTableNo, weldTableNo;
+		private int materialNo, extraNo1, gradeNo, memberNo, profileNo;
+		private int tubeNo, extraNo2, x323ddea227e87f05, x77db311e38def97f, xc9ccdbf105d20995;
+		private double designLoad, sizeB, gradeValue, pitch, lengthL;
+		private double extraValue1, extraValue2, sizeA, targetValue, extraValue3;
+		private double reductionFactor, extraValue4, extraValue5, extraValue6, outerDiameter;
+		private double wallThickness, totalLength, extraValue7, extraValue8, extraValue9;
+		private double extraValue10, extraValue11, extraValue12, extraValue13, extraValue14;
+		private double extraValue15, extraValue16, extraValue17, materialValue, sectionValue1;
+		private double sectionValue2, sectionValue3, sectionValue4, sectionValue5, sectionValue6;
+		private double sectionValue7, boltValue, plateValue1, plateValue2, steelValue;
+		private double weldValue, loadRatio, ratioValue, gradeFactor, memberValue1;
+		private double memberValue2, memberValue3, memberValue4, memberValue5, memberValue6;
+		private double memberValue7, memberStiffness1, memberStiffness2, profileValue1, profileValue2;
+		private double radiusValue, areaValue, tubeValue1, tubeValue2, limitValue;
+		private double steelStrength, boltStrength, effectiveValue, perimeterValue, stressFactor;
+		private double designFactor, capacityValue, selectedValue, productValue, quotientValue;
+		private double tableValue, lastSpacing, x2395ef32cf20a1ca, xbec79252d948ecd8, xcf3a3eef4216727a;
+		private double xdb4cd232e9e07b92, xe50f75060eac4974, xf40fa194c03b1aba, x91cd2f8cac3125cf, x01ec8535a377ff25;
+		private double x5b728e1fea4d7069, x68d765f7fe209ba6, x9d007d79b26e5331, x246d26f25d96c278, x7b28e8a789372508;
+		private double xf7cada5558f0ce87, x36b103723e703d06, xfc76f754dde20ad0, xa07ae85eba497265, x0691117d9225f356;
+		private double x12c1d6cbe26bf48f, x6650a9a61c6142e3, x2bd08c9c56b5f2e9, xe1ba169f4bc19da3, xae01ee06a3629674;
+		private double x0bade9b3025feb85, xbe5b35eb4cb673e2, x7b783c12cab7954a, xf93bbe8f40e2d277, x460ad266fd74699d;
+		private double x84e80a3dd7e67107, xea908b9e816d765e, x757cc713d9ead81d, x926c5c90a6cfc9d0, xa2c1639675cd9084;
+		private double xb4b48c73d80d1809, xe24dd90acb923d68, xf3c859d632cfd409, x23acab9dff521bb8, x2f66fd671938fd12;
+		private double xa5922fc4a1aa4f6f, x65b6d6f2ca97d177, x59dfcf19eb9c3746, xf4e33eb826634837, xa01841fbf42ddc73;
+		private double xf1cd103536eabab1, x2cf853800b175b3b, x433042f4e757e492, x19218ffab70283ef, xac6f92e1b230fcba;
+		private double xafbf92fc50b46d8e, x4b8d61db0b20ba72, x7bec64b8c4fdb7ed, xacf0b5d6a560bfac, x534642ca8b136546;
+		private double xad9c4dddff4ea824, x04270a292e3f5cae, x311b0b3ec3e55570, xd83017a75d5b13a8, x131b51726bcbba56;
+		private double x26edb284391cdc22, xda7e1c3db1f5bafb, x423d4425df0d0348, x74c68e3f03a867ac, x6c56b4cebd4b2c74;
+		private double x26463655896fd90a, x531dd102e1bd6680, x13e337e49735c382, xbde202ea44028703, x76242bb5215efb61;
+		private double xda71bf6f7c07c3bc, x7a38a20d9391fcc6, x6a3fc2a65ec96102, xdc973f52cae260b7, x51a91ad814d665ad;
+		private double xb17c0ee20f674d7c, xa8599b40401c5d34, xfeca2432fadb8044, xf0ae94cdb6daf2e1, xbc6b72ebf8efc912;
+		private double x0c7de1acae6be261, x662b9cecc8fe240a, x971f7a2ed89f1f7c, xc04f9b138b577422, xf829281d63b244d1;
+		private double x1d2ab96877252399, x41e82278e5481ada, x82c2bfa23c243381, x5d5107652bea336b, x14cd2536cc8ed1cd;
+		private double x489dbea6b126c10b, xb9cd45eeadf2843f, TieAngle, TieHeight, StrutAngle;
+		private double StrutHeight, StrutGyrationRadius, TieCoefficientArg1, TieCoefficientArg2, TieSafetyFactor;
+		private double StrutArea, SquareSide, SquareDepth, RoundDiameter, RoundDepth;
+		private double OtherPerimeter, OtherDepth, UpperAngle, UpperHeight, LowerAngle;
+		private double LowerHeight, RadiusOfGyration, AllowableStress, WeldLength1, WeldLength2;
+		private double WeldThroat, BoltDiameter, WeldStrength, BoltStrength, SectionArea;
+		private double SquareSideLength, SquareThickness, CircleDiameter, CircleThickness, DefaultShearWidth;
+		private double DefaultShearThickness;
+		private string typeText, layoutType, checkMode, codeName, memberKind;
+		private string sectionKind, positionText, extraText1, extraText2, extraText3;
+		private string extraText4, steelGrade, limitText, extraText5, extraText6;
+		private string strengthText, x889405f11cb785e6, xb4dbfe7765f4adfb, x925ade3364dcb73e, x42c0d1462c3c7e13;
+		private string xb15e66421d72e2b8, xf044b3c6321c2fa2, xc48a7b0338a3a0d9, SupportDistances, TieAngleInputType;
+		private string StrutAngleInputType, AnchorType, SegmentLengths, UpperAngleMode, LowerAngleMode;
+		private string ConnectionType, x95e05a162be95439, xd4fe5d80078a93fe, x20e4ea1530978ce7, x6488943b96285d47;
+		private string x374ef0374fcbb678;
+		private bool extraFlag, skipCheck, skipReport, x6451549640e58415, x7f0564dea7e9bb08;
+		private bool xd6adc8311cfe680f;
+		private List<double> positionList = new List<double>();
+		private LXLResult x7d95d971d8923f4c;
+		private object CalResult, SelectedLXLResult;
+
+		public override void DoCalculate(int docType)
+		{
+			CalA();
+			SetGYCalInfo1();
+			SetReportDataOption();
+			AddCalBook("型钢悬挑脚手架");
+		}
+
+		// 以下方法被各部分调用，但其内容不在源码中。
+		private void ReadPositions(string s)
+		{
+			throw new NotImplementedException();
+		}
+		private void x3800576d1b52e991()
+		{
+			throw new NotImplementedException();
+		}
+		private void x9c49ff74c7be7f05()
+		{
+			throw new NotImplementedException();
+		}
+		private void xf555b3e801e9cf60()
+		{
+			throw new NotImplementedException();
+		}
+		private void x5db933776db08d6c()
+		{
+			throw new NotImplementedException();
+		}
+		private void xc182ba6436047725()
+		{
+			throw new NotImplementedException();
+		}
+		private double GetTieCoefficient(double a, double b)
+		{
+			throw new NotImplementedException();
+		}
+		private double SelectTieSize(double f)
+		{
+			throw new NotImplementedException();
+		}
+	}
+}
