@@ -125,8 +125,9 @@ namespace AQSoftMain
 			using (OpenFileDialog dialog = new OpenFileDialog())
 			{
 				dialog.Filter = "工程文件(*.qhaq)|*.qhaq";
-				if (dialog.ShowDialog(this) == DialogResult.OK)
-					treeProjects.SelectedNode = AddProjectNode(_documentMrg.ImportProject(dialog.FileName));
+				Project project = dialog.ShowDialog(this) == DialogResult.OK ? _documentMrg.ImportProject(dialog.FileName) : null;
+				if (project != null)
+					treeProjects.SelectedNode = AddProjectNode(project);
 			}
 		}
 

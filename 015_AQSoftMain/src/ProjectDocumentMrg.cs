@@ -132,6 +132,11 @@ namespace AQSoftMain
         public Project ImportProject(string fileName)
         {
             Project project = this.OpenXml(fileName);
+            if (project == null)
+            {
+                System.Windows.Forms.MessageBox.Show("文件中没有工程！", "施工安全验算软件", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return null;
+            }
             if (project != null)
             {
                 foreach (Project project2 in this._projects)
