@@ -89,8 +89,8 @@ namespace QJKGAndGCal_Cal
         private void _提取表数据()
         {
             //表格
-            ZENTARATable tab = new ZENTARATable();
-            ZENTARATable.ZENTARAColumn pc = null;
+            JYDTable tab = new JYDTable();
+            JYDTable.JYDColumn pc = null;
             //列宽
             pc = tab.AddColumn(_文本(184583752));
             pc.Width = 50;

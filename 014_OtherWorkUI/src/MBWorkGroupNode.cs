@@ -1,0 +1,101 @@
+using System;
+using System.Windows.Forms;
+using UIBase;
+using ProjectSetting;
+using OtherWork;
+using Other_WorkUnit.MB_WorkUnit;
+using Other_WorkUnitUI.MB_WorkUnitUI;
+
+namespace OtherWorkUI
+{
+    /// <summary>
+    /// Group node: adds calculation schemes through FormMBWorkGroup, folders, rename and delete.
+    /// </summary>
+    public class MBWorkGroupNode : GroupNode
+    {
+        public MBWorkGroupNode()
+            : base(new MBWorkGroup())
+        {
+        }
+
+        public MBWorkGroupNode(MBWorkGroup obj)
+            : base(obj)
+        {
+        }
+
+        public override MyTreeNodeBase CreateChildNode(MyObject child)
+        {
+            if (child is MBWork_BMBKJGG)
+            {
+                return new MBWork_BMBKJGGNode(child as MBWork_BMBKJGG);
+            }
+
+            // Folders are left to the base node.
+            return base.CreateChildNode(child);
+        }
+
+        public override ContextMenu ContextMenu
+        {
+            get
+            {
+                ContextMenu contextMenu = new ContextMenu();
+
+                MenuItem addWorkProjectItem = new MenuItem("增加计算方案");
+                addWorkProjectItem.Click += new EventHandler(AddCalItem_Click);
+                contextMenu.MenuItems.Add(addWorkProjectItem);
+
+                MenuItem addFolderItem = new MenuItem("增加文件夹");
+                addFolderItem.Click += new EventHandler(AddFolderItem_Click);
+                contextMenu.MenuItems.Add(addFolderItem);
+
+                contextMenu.MenuItems.Add("-");
+
+                contextMenu.MenuItems.Add(RenameItem);
+                contextMenu.MenuItems.Add(DeleteItem);
+
+                return contextMenu;
+            }
+            set
+            {
+                base.ContextMenu = value;
+            }
+        }
+
+        private void AddFolderItem_Click(object sender, EventArgs e)
+        {
+            Folder folder = new Folder();
+            base.AddChildNode(new FolderNode(folder));
+        }
+
+        private void AddCalItem_Click(object sender, EventArgs e)
+        {
+            MyTreeNodeBase childNode = AddWorkUnit();
+            if (childNode != null)
+            {
+                base.AddChildNode(childNode);
+            }
+        }
+
+        public override MyTreeNodeBase AddWorkUnit()
+        {
+            FormMBWorkGroup form = new FormMBWorkGroup();
+            if (form.ShowDialog() == DialogResult.OK && form.WorkUnitType != null)
+            {
+                MBWork_BMBKJGG workUnit = System.Activator.CreateInstance(form.WorkUnitType) as MBWork_BMBKJGG;
+                workUnit.Name = form.WorkProjectName;
+                return new MBWork_BMBKJGGNode(workUnit);
+            }
+            return null;
+        }
+
+        protected override int TheImageIndex
+        {
+            get { return 1; }
+        }
+
+        protected override int TheSelectedImageIndex
+        {
+            get { return 2; }
+        }
+    }
+}
