@@ -25,14 +25,14 @@ namespace AQSoft.Tests
 			JPWater_SWJS unit = new JPWater_SWJS();
 			unit.SetField("D75", "90");
 			unit.SetField("C75", "100");
-			unit.SetField("S75", "4,6");
+			unit.SetField("S75", "2,5");
 			unit.SetField("N75", "2");
 			unit.SetField("Q75", "2732");
 			unit.SetField("H75", "10");
 			unit.SetField("F75", "20");
 			unit.SetField("SelectEquation", "SP");
 			unit.Calculate(DOCTypeEnum.RTF);
-			// SP: lg(90+100)=2.28, lg(4+6)/2=0.50; 2732/(1.366*10)*1.78=356; S=20-sqrt(400-356)=13.37
+			// SP: lg(90+100)=2.28, lg(2*5)/2=0.50; 2732/(1.366*10)*1.78=356; S=20-sqrt(400-356)=13.37
 			Assert.Equal(190.0, Field(unit, "S78").result);
 			Assert.Equal(13.37, (double)Field(unit, "S79").result, 2);
 
@@ -40,7 +40,7 @@ namespace AQSoft.Tests
 			unit.SetField("Q75", "1000");
 			unit.SetField("L75", "6");
 			unit.Calculate(DOCTypeEnum.RTF);
-			// JP: 0.366*1000/(6*10)*(lg100 - lg10/2) = 6.1*1.5 = 9.15
+			// JP: 0.366*1000/(6*10)*(lg100 - lg(2*5)/2) = 6.1*1.5 = 9.15
 			Assert.Equal(9.15, (double)Field(unit, "S79").result, 2);
 			Assert.NotNull(Field(unit, "Image1").img);
 		}

@@ -72,7 +72,7 @@ namespace JPWater_SWJS_Cal
 
                 while (true)
                 {
-                    _sTotal = 0;
+                    _sTotal = 1;
                     _sValues.Clear();
 
                     for (int i = 0; i < Walues.Length; i++)
@@ -85,7 +85,7 @@ namespace JPWater_SWJS_Cal
                             continue;
 
                         _sValues.Add(x);
-                        _sTotal += x;
+                        _sTotal *= x;
                     }
 
                     break;
