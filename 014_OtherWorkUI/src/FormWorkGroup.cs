@@ -35,6 +35,7 @@ namespace OtherWorkUI
                 groupBox1.Controls.Add(rdb);
                 _buttons[i] = rdb;
             }
+            _buttons[0].Checked = types.Length == 1;
             Label label1 = new Label();
             label1.AutoSize = true;
             label1.Text = "计算方案名称:";

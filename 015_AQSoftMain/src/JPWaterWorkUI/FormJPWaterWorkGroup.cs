@@ -1,38 +1,15 @@
 using System;
-using System.Windows.Forms;
 
 namespace AQSoftMain.JPWaterWorkUI
 {
     /// <summary>
     /// Picks the calculation scheme type of the group (one type) and names the scheme.
     /// </summary>
-    public partial class FormJPWaterWorkGroup : Form
+    public class FormJPWaterWorkGroup : OtherWorkUI.FormWorkGroup
     {
         public FormJPWaterWorkGroup()
+            : base("新建降排水", new Type[] { typeof(JPWaterWork.JPWater_SWJS) }, new string[] { "井群降水计算" })
         {
-            InitializeComponent();
-        }
-
-        private void RadioButton_CheckedChanged(object sender, EventArgs e)
-        {
-            textBoxName.Text = (sender as RadioButton).Text;
-        }
-
-        public Type WorkUnitType
-        {
-            get
-            {
-                if (rdbSWJS.Checked)
-                {
-                    return typeof(JPWaterWork.JPWater_SWJS);
-                }
-                return null;
-            }
-        }
-
-        public string WorkProjectName
-        {
-            get { return textBoxName.Text; }
         }
     }
 }
