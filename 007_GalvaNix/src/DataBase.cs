@@ -15,11 +15,12 @@ namespace GalvaNix
 	/// </summary>
 	public class DataBase
 	{
-		OleDbConnection conn = new OleDbConnection();
+		// Made on the first SQL query (OpenConn): the catalogue lookups never need them.
+		OleDbConnection conn = null;
 
-		OleDbCommand cmd = new OleDbCommand();
+		OleDbCommand cmd = null;
 
-		OleDbDataAdapter da = new OleDbDataAdapter();
+		OleDbDataAdapter da = null;
 
 		/// <summary>
 		/// An empty value makes OpenConn fall back to WaterElecDB.mdb in the application's base
@@ -210,6 +211,8 @@ namespace GalvaNix
 				if( conn == null )
 				{
 					conn = new OleDbConnection(connstring);
+					cmd = new OleDbCommand();
+					da = new OleDbDataAdapter();
 				}
 				// ConnectionString may only be assigned while closed; an already open connection
 				// is reused as it is.

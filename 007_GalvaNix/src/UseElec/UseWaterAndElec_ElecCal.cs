@@ -443,16 +443,13 @@ namespace GalvaNix.UseElec
                 sbCalItem.Power = Convert.ToString(Math.Round(Convert.ToDouble(sbCalItem.Ia) * 1.732 * 0.38, 2));
                 sbCalItem.Transformer = SetTypeTransformer(sbCalItem.Power);
                 sbCalItem.Fusion = string.Empty;
-                sbCalItem.Lead = SetLead(sbCalItem.Ia,_projectPara);
+                sbCalItem.Lead = SetLead(sbCalItem.Ia,_projectPara,true);
                 sbCalItem.TKIA = SetTKIAAutoSwitch(sbCalItem.Switch);
-                // ChildNodes[1] and [2] are read by position, so the main-box node's first three
-                // children must stay in the order name, synchronization parameter, voltage rate.
-                mainPara.SynchroParameter = current.ChildNodes[1].InnerText;
-                sbCalItem.SafeCarryCapability = SetSaftCarrayCapa(_projectPara,sbCalItem.Lead);
-                mainPara.VoltageRate = current.ChildNodes[2].InnerText;
+                mainPara.SynchroParameter = current.SelectSingleNode("SynchroParameter").InnerText;
+                sbCalItem.SafeCarryCapability = SetSaftCarrayCapa(_projectPara,sbCalItem.Lead,true);
+                mainPara.VoltageRate = current.SelectSingleNode("VoltageRate").InnerText;
                 sbCalItem.MainBoxPara = mainPara;
-                // This looks up the Type column by the transformer type, so it returns the same
-                // type string, or null when no transformer was found.
+                // The capacity (kVA) of the chosen transformer, or null when none was found.
                 sbCalItem.Capability = SetCapabilityTransFormer(sbCalItem.Transformer);
                 sbCalItem.NodeType = EnumNodeType.ZXNODE;
                 // The main box is inserted at index 0, so _resultItems lists the main box first
@@ -475,7 +472,7 @@ namespace GalvaNix.UseElec
                 DataRow[] rows = _transformerDt.Select(queryStr);
                 if (rows.Length > 0)
                 {
-                    return rows[0]["Type"].ToString();
+                    return rows[0]["capability"].ToString();
                 }
                 return null;
             }
@@ -546,8 +543,8 @@ namespace GalvaNix.UseElec
                 fenbox.LeakagePro = SetTypeLeakagePro(fenbox.Ia);
                 fenbox.Transformer = string.Empty;
                 fenbox.Fusion = string.Empty;
-                fenbox.Lead = SetLead(fenbox.Ia,_projectPara);
-                fenbox.SafeCarryCapability = SetSaftCarrayCapa(_projectPara, fenbox.Lead);
+                fenbox.Lead = SetLead(fenbox.Ia,_projectPara,true);
+                fenbox.SafeCarryCapability = SetSaftCarrayCapa(_projectPara, fenbox.Lead,true);
                 fenbox.TKIA = SetTKIAAutoSwitch(fenbox.Switch);
                 fenbox.NodeType = EnumNodeType.GXNODE;
                 fenbox.GanLeadPara = para;
@@ -624,8 +621,8 @@ namespace GalvaNix.UseElec
                 fenbox.Name = current.ChildNodes[0].InnerText;
                 fenbox.Power = power.ToString();
                 fenbox.Switch = SetTypeAutoSwitch(fenbox.Ia);
-                fenbox.Lead = SetLead(fenbox.Ia,_projectPara);
-                fenbox.SafeCarryCapability = SetSaftCarrayCapa(_projectPara,fenbox.Lead);
+                fenbox.Lead = SetLead(fenbox.Ia,_projectPara,true);
+                fenbox.SafeCarryCapability = SetSaftCarrayCapa(_projectPara,fenbox.Lead,true);
                 fenbox.LeakagePro = SetTypeLeakagePro(fenbox.Ia);
                 fenbox.Transformer = string.Empty;
                 fenbox.Fusion = string.Empty;
@@ -829,7 +826,7 @@ namespace GalvaNix.UseElec
                 {
                     base_Directory += @"\";
                 }
-                base_Directory += "PalAQSoft.exe.config";
+                base_Directory += "FenbeNex.exe.config";
 
                 XmlDocument doc = new XmlDocument();
                 doc.Load(base_Directory);
@@ -1333,19 +1330,21 @@ namespace GalvaNix.UseElec
         }
 
         //设置电器的安全载流量
-        private string SetSaftCarrayCapa(ProjectParameter para, string lead)
+        private string SetSaftCarrayCapa(ProjectParameter para, string lead, bool isGanLead = false)
         {
             try
             {
                 DataBase database = new DataBase();
                 string layType = string.Empty;
-                // The ampacity column follows the motor-lead laying type: MFZ for open air, GGZ
-                // for steel conduit, and SLZ for anything else.
-                if (para.EleclayType == EnumLayType.KQMF)
+                // The ampacity column follows the laying type: the trunk laying for the trunk and
+                // box leads, the motor-lead laying otherwise. MFZ for open air, GGZ for steel
+                // conduit, and SLZ for anything else.
+                EnumLayType lay = isGanLead ? para.GanlayType : para.EleclayType;
+                if (lay == EnumLayType.KQMF)
                 {
                     layType = "MFZ";
                 }
-                else if (para.EleclayType == EnumLayType.CHJGG)
+                else if (lay == EnumLayType.CHJGG)
                 {
                     layType = "GGZ";
                 }
@@ -1419,7 +1418,7 @@ namespace GalvaNix.UseElec
         }
 
         //设置导线型号
-        private string SetLead(string ia, ProjectParameter para)
+        private string SetLead(string ia, ProjectParameter para, bool isGanLead = false)
         {
             try
             {
@@ -1435,13 +1434,14 @@ namespace GalvaNix.UseElec
                 //根据温度系数来计算ia
                 double temIA = Math.Round(Convert.ToDouble(ia) / tem, 2);
 
-                // The laying type used here is always EleclayType, the motor-lead setting, even
-                // when the caller is sizing a feeder (GXNODE) or the main box.
-                if (para.EleclayType == EnumLayType.KQMF)
+                // Trunk, sub-box and main-box leads (isGanLead) follow the trunk laying, the others
+                // the motor-lead laying.
+                EnumLayType lay = isGanLead ? para.GanlayType : para.EleclayType;
+                if (lay == EnumLayType.KQMF)
                 {
                     layType = "MFZ";
                 }
-                else if (para.EleclayType == EnumLayType.CHJGG)
+                else if (lay == EnumLayType.CHJGG)
                 {
                     layType = "GGZ";
                 }
@@ -1452,7 +1452,7 @@ namespace GalvaNix.UseElec
 
                 // The current is divided by the derating factor, so a hotter site needs a heavier
                 // lead. For example, 40 A at T = 35 becomes 40 / 0.82 = 48.78 A, and that value is
-                // compared against the ampacity column for the motor-lead laying type. The first
+                // compared against the ampacity column of the laying type chosen above. The first
                 // matching row in table order is taken, so the ElecLead rows must be stored in
                 // ascending ampacity for this to return the smallest lead that fits.
                 string queryStr = "DxCl = '" + para.LeadCoreMaterial + "' and JyCl='" + para.DielectricMaterial + "' and " + layType + ">=" + temIA.ToString() + "";
