@@ -75,20 +75,20 @@ namespace RalteZo
         /// 设置机械用电表格
         /// </summary>
         /// <param name="equipList">机械设备列表</param>
-        public static ProjectSetting.ZENTARATable SetEquipmentTable(List<UseElecEquipments> equipList)
+        public static ProjectSetting.JYDTable SetEquipmentTable(List<UseElecEquipments> equipList)
         {
             try
             {
-                ProjectSetting.ZENTARATable t = new ProjectSetting.ZENTARATable();
+                ProjectSetting.JYDTable t = new ProjectSetting.JYDTable();
 
-                ProjectSetting.ZENTARATable.ZENTARAColumn col = null;
+                ProjectSetting.JYDTable.JYDColumn col = null;
 
-                col = t.AddColumn("序号"); col.Width = 25; col.Align = ProjectSetting.ZENTARATable.ZENTARAAlign.Center;
-                col = t.AddColumn("机具名称"); col.Width = 80; col.Align = ProjectSetting.ZENTARATable.ZENTARAAlign.Center;
-                col = t.AddColumn("型号"); col.Width = 60; col.Align = ProjectSetting.ZENTARATable.ZENTARAAlign.Center;
-                col = t.AddColumn("安装功率(kW)"); col.Width = 65; col.Align = ProjectSetting.ZENTARATable.ZENTARAAlign.Center;
-                col = t.AddColumn("数量"); col.Width = 30; col.Align = ProjectSetting.ZENTARATable.ZENTARAAlign.Center;
-                col = t.AddColumn("合计功率(kW)"); col.Width = 70; col.Align = ProjectSetting.ZENTARATable.ZENTARAAlign.Center;
+                col = t.AddColumn("序号"); col.Width = 25; col.Align = ProjectSetting.JYDTable.JYDAlign.CETNERs;
+                col = t.AddColumn("机具名称"); col.Width = 80; col.Align = ProjectSetting.JYDTable.JYDAlign.CETNERs;
+                col = t.AddColumn("型号"); col.Width = 60; col.Align = ProjectSetting.JYDTable.JYDAlign.CETNERs;
+                col = t.AddColumn("安装功率(kW)"); col.Width = 65; col.Align = ProjectSetting.JYDTable.JYDAlign.CETNERs;
+                col = t.AddColumn("数量"); col.Width = 30; col.Align = ProjectSetting.JYDTable.JYDAlign.CETNERs;
+                col = t.AddColumn("合计功率(kW)"); col.Width = 70; col.Align = ProjectSetting.JYDTable.JYDAlign.CETNERs;
 
                 int id = 0;
 
@@ -272,7 +272,7 @@ namespace RalteZo
                 // The apparent power uses the already rounded totals. Example: 3 and 3.06 give
                 // √18.3636 = 4.29 kVA, and 4.29 / 0.65816 = 6.52 A.
                 double zzsz = Math.Round(Math.Sqrt(Math.Pow(drpjs, 2) + Math.Pow(drqjs, 2)), 2);
-                txt_2 += "<span style='padding-left:60px;' > Sjs = ( Pjs2+Qjs2 )1/2 = ( " + drpjs + "2" + drqjs + "2 )1/2  = " + zzsz + " kVA </span><br>";
+                txt_2 += "<span style='padding-left:60px;' > Sjs = ( Pjs2+Qjs2 )1/2 = ( " + drpjs + "2+" + drqjs + "2 )1/2  = " + zzsz + " kVA </span><br>";
 
                 //总的计算电流计算
                 txt_2 += "<span style='padding-left:60px;' >总的计算电流计算 </span><br>";
@@ -410,7 +410,7 @@ namespace RalteZo
                 // The apparent power uses the already rounded totals. Example: 3 and 3.06 give
                 // √18.3636 = 4.29 kVA, and 4.29 / 0.65816 = 6.52 A.
                 double zzsz = Math.Round(Math.Sqrt(Math.Pow(drpjs, 2) + Math.Pow(drqjs, 2)), 2);
-                txt_2 += "\t\tSjs = ( Pjs2+Qjs2 )1/2 = ( " + drpjs + "2" + drqjs + "2 )1/2  = " + zzsz + " kVA \n";
+                txt_2 += "\t\tSjs = ( Pjs2+Qjs2 )1/2 = ( " + drpjs + "2+" + drqjs + "2 )1/2  = " + zzsz + " kVA \n";
 
                 //总的计算电流计算
                 txt_2 += "\t\t总的计算电流计算 \n";
@@ -546,12 +546,12 @@ namespace RalteZo
                 // for voltageRate to be set.
                 foreach (CalResultItem item in resList)
                 {
-                    if (item.NodeType == EnumNodeType.Main)
+                    if (item.NodeType == EnumNodeType.ZXNODE)
                     {
                         voltageRate = item.MainBoxPara.VoltageRate;
                     }
 
-                    if (item.NodeType == EnumNodeType.GanLead)
+                    if (item.NodeType == EnumNodeType.GXNODE)
                     {
                         tag_1 = "GanLead" + idx.ToString();
 
@@ -572,7 +572,7 @@ namespace RalteZo
                         continue;
                     }
 
-                    if (item.NodeType != EnumNodeType.Main && item.NodeType != EnumNodeType.GanLead)
+                    if (item.NodeType != EnumNodeType.ZXNODE && item.NodeType != EnumNodeType.GXNODE)
                     {
                         items.Add(item);
                         continue;
@@ -619,12 +619,12 @@ namespace RalteZo
                 // for voltageRate to be set.
                 foreach (CalResultItem item in resList)
                 {
-                    if (item.NodeType == EnumNodeType.Main)
+                    if (item.NodeType == EnumNodeType.ZXNODE)
                     {
                         voltageRate = item.MainBoxPara.VoltageRate;
                     }
 
-                    if (item.NodeType == EnumNodeType.GanLead)
+                    if (item.NodeType == EnumNodeType.GXNODE)
                     {
                         tag_1 = "GanLead" + idx.ToString();
 
@@ -650,7 +650,7 @@ namespace RalteZo
                         continue;
                     }
 
-                    if (item.NodeType != EnumNodeType.Main && item.NodeType != EnumNodeType.GanLead)
+                    if (item.NodeType != EnumNodeType.ZXNODE && item.NodeType != EnumNodeType.GXNODE)
                     {
                         items.Add(item);
                         continue;
@@ -738,17 +738,17 @@ namespace RalteZo
                 foreach (CalResultItem item in items)
                 {
 
-                    if (item.NodeType == EnumNodeType.Equipment)
+                    if (item.NodeType == EnumNodeType.SBNode)
                     {
                         eNum++;
                     }
 
-                    if (item.NodeType == EnumNodeType.FenBox)
+                    if (item.NodeType == EnumNodeType.FXTOSBNODE)
                     {
                         fNum++;
                     }
 
-                    if (item.NodeType == EnumNodeType.FenBoxLead)
+                    if (item.NodeType == EnumNodeType.FXNODE)
                     {
                         fNum_2++;
                     }
@@ -774,7 +774,7 @@ namespace RalteZo
                     #region 开关箱
 
                     //开关箱
-                    if (item.NodeType == EnumNodeType.Equipment)
+                    if (item.NodeType == EnumNodeType.SBNode)
                     {
                         mNum++;
 
@@ -843,7 +843,7 @@ namespace RalteZo
 
                     #region 连接一个或者多个开关箱的分配箱
                     //连接一个或者多个开关箱的分配箱
-                    else if (item.NodeType == EnumNodeType.FenBox)
+                    else if (item.NodeType == EnumNodeType.FXTOSBNODE)
                     {
                         ENeedLineNum++;
 
@@ -976,7 +976,7 @@ namespace RalteZo
 
                     #region 连接一个或者多个分配箱的进线开关箱
                     ///连接一个或者多个分配箱的进线开关箱
-                    else if (item.NodeType == EnumNodeType.FenBoxLead)
+                    else if (item.NodeType == EnumNodeType.FXNODE)
                     {
                         FNeedLineNum++;
 
@@ -1060,7 +1060,7 @@ namespace RalteZo
 
                     #region 获取连接分配箱的干
                     //获取连接分配箱的干
-                    else if (item.NodeType == EnumNodeType.GanLead)
+                    else if (item.NodeType == EnumNodeType.GXNODE)
                     {
                         MNeedLineNum++;
 
@@ -1236,17 +1236,17 @@ namespace RalteZo
                 foreach (CalResultItem item in items)
                 {
 
-                    if (item.NodeType == EnumNodeType.Equipment)
+                    if (item.NodeType == EnumNodeType.SBNode)
                     {
                         eNum++;
                     }
 
-                    if (item.NodeType == EnumNodeType.FenBox)
+                    if (item.NodeType == EnumNodeType.FXTOSBNODE)
                     {
                         fNum++;
                     }
 
-                    if (item.NodeType == EnumNodeType.FenBoxLead)
+                    if (item.NodeType == EnumNodeType.FXNODE)
                     {
                         fNum_2++;
                     }
@@ -1272,7 +1272,7 @@ namespace RalteZo
                     #region 开关箱
 
                     //开关箱
-                    if (item.NodeType == EnumNodeType.Equipment)
+                    if (item.NodeType == EnumNodeType.SBNode)
                     {
                         mNum++;
 
@@ -1341,7 +1341,7 @@ namespace RalteZo
 
                     #region 连接一个或者多个开关箱的分配箱
                     //连接一个或者多个开关箱的分配箱
-                    else if (item.NodeType == EnumNodeType.FenBox)
+                    else if (item.NodeType == EnumNodeType.FXTOSBNODE)
                     {
                         ENeedLineNum++;
 
@@ -1474,7 +1474,7 @@ namespace RalteZo
 
                     #region 连接一个或者多个分配箱的进线开关箱
                     ///连接一个或者多个分配箱的进线开关箱
-                    else if (item.NodeType == EnumNodeType.FenBoxLead)
+                    else if (item.NodeType == EnumNodeType.FXNODE)
                     {
                         FNeedLineNum++;
 
@@ -1556,7 +1556,7 @@ namespace RalteZo
 
                     #region 获取连接分配箱的干
                     //获取连接分配箱的干
-                    else if (item.NodeType == EnumNodeType.GanLead)
+                    else if (item.NodeType == EnumNodeType.GXNODE)
                     {
                         MNeedLineNum++;
 
@@ -1718,7 +1718,7 @@ namespace RalteZo
 
                 foreach (CalResultItem item in items)
                 {
-                    if (item.NodeType == EnumNodeType.GanLead)
+                    if (item.NodeType == EnumNodeType.GXNODE)
                     {
                         idx++;
                     }
@@ -1782,7 +1782,7 @@ namespace RalteZo
 
                 foreach (CalResultItem item in items)
                 {
-                    if (item.NodeType == EnumNodeType.GanLead)
+                    if (item.NodeType == EnumNodeType.GXNODE)
                     {
                         idx++;
                     }
@@ -1859,7 +1859,7 @@ namespace RalteZo
 
                 foreach (CalResultItem item in items)
                 {
-                    if (item.NodeType == EnumNodeType.GanLead)
+                    if (item.NodeType == EnumNodeType.GXNODE)
                     {
                         id++;
                     }
@@ -1880,7 +1880,7 @@ namespace RalteZo
                 formatL += "相电力变压器，它的容量为" + items[0].Capability + "kVA>" + items[0].Power + "kVA能够满足使用要求，其高压侧电压为10kV同施工现场外的高压架空线路的电压级别一致。\n";
                 formatStr += formatL;
 
-                _datas[tag] = "[[@" + tag + "]]";
+                _datas[tag] = formatL;
 
                 return formatStr;
             }
@@ -1910,7 +1910,7 @@ namespace RalteZo
 
                 foreach (CalResultItem item in items)
                 {
-                    if (item.NodeType == EnumNodeType.GanLead)
+                    if (item.NodeType == EnumNodeType.GXNODE)
                     {
                         id++;
                     }
@@ -1931,7 +1931,7 @@ namespace RalteZo
                 formatL += "相电力变压器，它的容量为" + HtmlText(items[0].Capability) + "kVA>" + HtmlText(items[0].Power) + "kVA能够满足使用要求，其高压侧电压为10kV同施工现场外的高压架空线路的电压级别一致。</span><br>";
                 formatStr += formatL;
 
-                _datas[tag] = "[[@" + tag + "]]";
+                _datas[tag] = formatL;
 
                 return formatStr;
             }

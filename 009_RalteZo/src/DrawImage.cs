@@ -87,17 +87,17 @@ namespace RalteZo
                     // Fx items are collected until the next Gx, which draws them and empties the
                     // list. So each Gx shows the Fx items listed before it, and Fx items after the
                     // last Gx are never drawn.
-                    if (item.NodeType == EnumNodeType.Fx)
+                    if (item.NodeType == EnumNodeType.FXNODE)
                     {
                         index++;
                         fxList.Add(item);
                     }
-                    else if (item.NodeType == EnumNodeType.Gx)
+                    else if (item.NodeType == EnumNodeType.GXNODE)
                     {
                         DrawGXImage(_g, fxList, item);
                         fxList.Clear();
                     }
-                    else if (item.NodeType == EnumNodeType.Zx)
+                    else if (item.NodeType == EnumNodeType.ZXNODE)
                     {
                         DrawZXLine(_g, item);
                     }
@@ -147,15 +147,15 @@ namespace RalteZo
             _height = 0;
             foreach (CalResultItem item in items)
             {
-                if (item.NodeType == EnumNodeType.Zx)
+                if (item.NodeType == EnumNodeType.ZXNODE)
                 {
                     _height += 80;
                 }
-                else if (item.NodeType == EnumNodeType.Gx)
+                else if (item.NodeType == EnumNodeType.GXNODE)
                 {
                     _height += 50;
                 }
-                else if (item.NodeType == EnumNodeType.Fx)
+                else if (item.NodeType == EnumNodeType.FXNODE)
                 {
                     _height += 50;
                 }
@@ -349,7 +349,7 @@ namespace RalteZo
                     // An Fx item closes a group: sbList then holds the Group and Equip items seen
                     // since the previous Fx plus this Fx, so the Group items belong to the Fx that
                     // follows them, not the one before.
-                    if (item.NodeType == EnumNodeType.Fx)
+                    if (item.NodeType == EnumNodeType.FXNODE)
                     {
                         sbList.Add(item);
 
@@ -369,13 +369,13 @@ namespace RalteZo
 
                         sbList.Clear();
                     }
-                    else if (item.NodeType == EnumNodeType.Group)
+                    else if (item.NodeType == EnumNodeType.FXTOSBNODE)
                     {
                         fxList.Add(item);
                         sbList.Add(item);
                         fxList.Clear();
                     }
-                    else if (item.NodeType == EnumNodeType.Equip)
+                    else if (item.NodeType == EnumNodeType.SBNode)
                     {
                         sbList.Add(item);
                         fxList.Add(item);
@@ -386,7 +386,7 @@ namespace RalteZo
                 // FXImage tag in the template, each on a new line.
                 foreach (CalResultItem item in items)
                 {
-                    if (item.NodeType == EnumNodeType.Group)
+                    if (item.NodeType == EnumNodeType.FXTOSBNODE)
                     {
                         DrawFXSBImage(item);
                     }
@@ -421,7 +421,7 @@ namespace RalteZo
                 _fxSBHeight = 0;
                 foreach (CalResultItem item in items)
                 {
-                    if (item.NodeType == EnumNodeType.Fx)
+                    if (item.NodeType == EnumNodeType.FXNODE)
                     {
                         // Because sbList ends with the Fx item, the box inlet and the name are
                         // handled after the Group rows in the loop; DrawFXLine uses fixed
@@ -430,7 +430,7 @@ namespace RalteZo
                         na = item.Name;
                         DrawFXLine(_g, item);
                     }
-                    else if (item.NodeType == EnumNodeType.Group)
+                    else if (item.NodeType == EnumNodeType.FXTOSBNODE)
                     {
                         DrawFXSB(_g, item);
                     }
@@ -626,11 +626,11 @@ namespace RalteZo
             _height = 0;
             foreach (CalResultItem item in items)
             {
-                if (item.NodeType == EnumNodeType.Equip)
+                if (item.NodeType == EnumNodeType.SBNode)
                 {
                     _height += 55;
                 }
-                else if (item.NodeType == EnumNodeType.Fx)
+                else if (item.NodeType == EnumNodeType.FXNODE)
                 {
                     _height += 100;
                 }

@@ -176,7 +176,7 @@ namespace RalteZo
         {
             errorMsg = string.Empty;
             UseWaterAndElec_ElecCal cal = new UseWaterAndElec_ElecCal(electreeXml, "1.0");
-            if (cal.DoCalulate(ref errorMsg, version))
+            if (cal.DoCalulate(out errorMsg, version))
             {
                 _paraItems = cal.ProjectPara;
                 _calItems = cal.ResultItems;

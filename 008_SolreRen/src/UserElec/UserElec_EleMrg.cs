@@ -141,15 +141,14 @@ namespace SolreRen.UserElec
         private void AddTransFormer()
         {
             // The new ID is the largest existing ID plus one. For IDs 1, 2 and 7, the new row gets
-            // 8. This requires at least one row in the table, because an empty table makes the
-            // index rowcount - 1 equal to -1.
+            // 8. An empty table gives ID 1.
             int rowcount=_transformerDt.Rows.Count;
             // An empty filter returns every current row, sorted by ID. Its length matches
             // Rows.Count only because deletes here call AcceptChanges at once, so no row is left
             // in the Deleted state.
             DataRow[] selectedRow=_transformerDt.Select("","ID asc");
              // The ID is parsed from its text form, so each stored ID has to be an integer string.
-             int orn=int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
+             int orn = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
             FormTransformer frm = new FormTransformer();
             frm.ID = orn + 1;
             if (frm.ShowDialog() == DialogResult.OK)
@@ -174,7 +173,7 @@ namespace SolreRen.UserElec
         {
             int rowcount = _elecLeadDt.Rows.Count;
             DataRow[] selectedRow = _elecLeadDt.Select("", "ID asc");
-            int orn = int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
+            int orn = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
             FormEleLead frm = new FormEleLead();
             frm.ID = orn + 1;
             if (frm.ShowDialog() == DialogResult.OK)
@@ -202,7 +201,7 @@ namespace SolreRen.UserElec
         {
             int rowcount = _fusionDeviceDt.Rows.Count;
             DataRow[] selectedRow = _fusionDeviceDt.Select("", "ID asc");
-            int orn = int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
+            int orn = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
             FormFusion frm = new FormFusion();
             frm.ID = orn + 1;
             if (frm.ShowDialog() == DialogResult.OK)
@@ -221,7 +220,7 @@ namespace SolreRen.UserElec
         {
             int rowcount = _swordSwitchDt.Rows.Count;
             DataRow[] selectedRow = _swordSwitchDt.Select("", "ID asc");
-            int orn = int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
+            int orn = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
             FormSwordSwitch frm = new FormSwordSwitch();
             frm.ID = orn + 1;
             if (frm.ShowDialog() == DialogResult.OK)
@@ -240,7 +239,7 @@ namespace SolreRen.UserElec
         {
             int rowcount = _leakageProDt.Rows.Count;
             DataRow[] selectedRow = _leakageProDt.Select("", "ID asc");
-            int orn = int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
+            int orn = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
             FormLeakagePro frm = new FormLeakagePro();
             frm.ID = orn + 1;
             if (frm.ShowDialog()==DialogResult.OK)
@@ -259,7 +258,7 @@ namespace SolreRen.UserElec
         {
             int rowcount = _autoSwitchDt.Rows.Count;
             DataRow[] selectedRow = _autoSwitchDt.Select("", "ID asc");
-            int orn = int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
+            int orn = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
             FormAutoSwitch frm = new FormAutoSwitch();
             frm.ID = orn + 1;
             if (frm.ShowDialog() == DialogResult.OK)

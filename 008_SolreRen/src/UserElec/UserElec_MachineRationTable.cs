@@ -346,12 +346,8 @@ namespace SolreRen.UserElec
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
                     string fileName = sfd.FileName;
-                    // An export target that already exists is left untouched and nothing is
-                    // copied.
-                    if (!File.Exists(fileName))
-                    {
-                        File.Copy(this.MachineXmlFile, fileName, true);
-                    }
+                    // The dialog has already asked before overwriting an existing file.
+                    File.Copy(this.MachineXmlFile, fileName, true);
                 }
             }
             catch (Exception ex)

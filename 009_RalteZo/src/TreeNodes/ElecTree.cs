@@ -101,6 +101,7 @@ namespace RalteZo.TreeNodes
         {
             //读取工作组件的树信息（保存在数据库中）
             string curXml;
+            bool isNew = false;
             try
             {
                 curXml = wn.GetByField("Field_Tree");
@@ -108,21 +109,16 @@ namespace RalteZo.TreeNodes
                 // field. A default tree is then built and stored back.
                 if (curXml.Length < 10)
                 {
-                    // The default tree has the site parameters plus one main distribution box with
-                    // coincidence factor 0.9 and allowed voltage loss 5. Both get fresh GUIDs as
-                    // IDs.
-                    curXml = string.Format("<ElecRootNode><Name>工地用电方案</Name><ID>{0}</ID><ElecPara>" + 
-                        "<EntironmentTemperature>40</EntironmentTemperature>" + 
-                        "<CircuitryVoltage>10</CircuitryVoltage>" + 
-                        "<LeadCoreMaterial>铝</LeadCoreMaterial>" + 
-                        "<DielectricMaterial>塑料</DielectricMaterial>" + 
-                        "<MainLeadLay>穿焊接钢管</MainLeadLay>" + 
-                        "<ElecMachineLay>穿焊接钢管</ElecMachineLay>" + 
-                        "</ElecPara>"+
+                    // The default tree has one main distribution box with coincidence factor 0.9
+                    // and allowed voltage loss 5. Both get fresh GUIDs as IDs. Its site parameters
+                    // are the defaults that the root node reads from the config file; they are
+                    // written into the tree once it is loaded.
+                    curXml = string.Format("<ElecRootNode><Name>工地用电方案</Name><ID>{0}</ID>" + 
                         "<ElecBoxNode><Name>总配电箱</Name><ID>{1}</ID><SynchroParameter>0.9</SynchroParameter><VoltageRate>5</VoltageRate></ElecBoxNode>"
                         + "</ElecRootNode>"
                         , Guid.NewGuid().ToString(), Guid.NewGuid().ToString());
                     wn.SetField("Field_Tree", curXml);
+                    isNew = true;
                 }
 
                 XmlDocument tempXml = new XmlDocument();
@@ -136,6 +132,8 @@ namespace RalteZo.TreeNodes
             ElecRootNode elecRootNode = new ElecRootNode("工地用电方案", path, wn);
             this.Nodes.Add(elecRootNode);
             elecRootNode.LoadXml();
+            if (isNew)
+                elecRootNode.SaveXml("1.0");
         }
 
         /// <summary>
