@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using AlvoNex;
+using GalvaNix.UseElec;
+using ProjectSetting;
+using RalteZo;
+using RalteZo.TreeNodes;
+using TorviNia;
+using Xunit;
+using ZENTARAWaterAndElecDataAccess;
+
+namespace AQSoft.Tests
+{
+	public class WaterAndElecTests
+	{
+		// 35°C, copper wire with rubber insulation, trunk leads laid in air (MFZ), motor leads in
+		// steel conduit (GGZ); one trunk with one sub-box.
+		private const string Tree = "<ElecRootNode><Name>工地用电方案</Name><ID>r</ID><ElecPara><EntironmentTemperature>35</EntironmentTemperature>"
+			+ "<CircuitryVoltage>10</CircuitryVoltage><LeadCoreMaterial>铜</LeadCoreMaterial><DielectricMaterial>橡皮</DielectricMaterial>"
+			+ "<MainLeadLay>空气明敷</MainLeadLay><ElecMachineLay>穿焊接钢管</ElecMachineLay></ElecPara>"
+			+ "<ElecBoxNode><Name>总配电箱</Name><ID>b</ID><SynchroParameter>0.9</SynchroParameter><VoltageRate>5</VoltageRate>"
+			+ "<ElecSubLineNode><Name>1号干线</Name><ID>g</ID><NeedParameter>0.35</NeedParameter><PowerFactor>0.9</PowerFactor>"
+			+ "<ElecSubSectionNode><Name>1号分箱</Name><ID>f</ID><NeedParameter>0.35</NeedParameter><PowerFactor>0.9</PowerFactor>"
+			+ "<LineLength>30</LineLength>{0}</ElecSubSectionNode></ElecSubLineNode></ElecBoxNode></ElecRootNode>";
+
+		private static string Equipment(string name, double p1, double cos, int group, int counts, string selSwitch)
+		{
+			return "<Equipment><Name>" + name + "</Name><MType>X</MType><K>0.7</K><P1>" + p1 + "</P1><MaCos>" + cos + "</MaCos><Mp></Mp><Shj></Shj><SelSwitch>"
+				+ selSwitch + "</SelSwitch><GroupID>" + group + "</GroupID><Counts>" + counts + "</Counts></Equipment>";
+		}
+
+		// Three machines in two groups: 10 kW cos 0.8; 3 × 4 kW cos 0.8 with a fuse; 2 kW cos 0.5.
+		private static readonly string ThreeMachines = Equipment("搅拌机", 10, 0.8, 1, 1, "") + Equipment("切断机", 4, 0.8, 2, 3, "HD13") + Equipment("振动器", 2, 0.5, 2, 1, "");
+
+		private static WaterAndElecType_Elec CalculatedUnit()
+		{
+			WaterAndElecType_Elec unit = new WaterAndElecType_Elec();
+			unit.SetField("Field_Tree", string.Format(Tree, ThreeMachines));
+			unit.LoadElecTree();
+			Assert.True(unit.DoCalculate());
+			return unit;
+		}
+
+		[Fact]
+		public void SmallTreeIsSizedFromTheCatalogue()
+		{
+			List<CalResultItem> items = CalculatedUnit().CalItems;
+			// t = round(√(30/45)) = 0.82; each lead is the first whose ampacity ≥ I / t.
+			string[] expected = {
+				"总配电箱 30.35 BX-5×4 45 DZ47-63/3P-C32 DZ47LE-32/4P-32A",            // 27.59 × 1.1; 37.01 A in air
+				"搅拌机 18.99 BX-5×2.5 25 DZ47-63/3P-C20 DZ47LE-32/4P-20A",            // 12.5 kVA / 0.65816
+				"切断机 7.6×3 BX-5×2.5 25 DZ47-63/3P-C10 DZ47LE-32/4P-10A",
+				"振动器 6.08 BX-5×2.5 25 DZ47-63/3P-C10 DZ47LE-32/4P-10A",             // 2 / 0.5 = 4.0 kVA
+				"1号分箱至第1组电机 18.99 BX-5×2.5 25 DZ47-63/3P-C20 DZ47LE-32/4P-20A",
+				"1号分箱至第2组电机 25.08 BX-5×4 33 DZ47-63/3P-C32 DZ47LE-32/4P-32A",  // 22.8 × 1.1; 30.59 A in conduit
+				"1号分箱 27.59 BX-5×2.5 35 DZ47-63/3P-C32 DZ47LE-32/4P-32A",           // 25.08 × 1.1; 33.65 A in air
+				"1号干线 27.59 BX-5×2.5 35 DZ47-63/3P-C32 DZ47LE-32/4P-32A" };
+			Assert.Equal(expected, items.Select(i => string.Join(" ", i.Name, i.Ia, i.Lead, i.SafeCarryCapability, i.Switch, i.LeakagePro)));
+			Assert.Equal(new[] { "19.98", "S11-M-30/10", "30", "32", "0.9", "5" },
+				new[] { items[0].Power, items[0].Transformer, items[0].Capability, items[0].TKIA, items[0].MainBoxPara.SynchroParameter, items[0].MainBoxPara.VoltageRate });
+			Assert.Equal(new[] { "RL1-15", "15" }, new[] { items[2].Fusion, items[2].Cal_Ia });
+			Assert.Equal(new[] { "24", "24" }, new[] { items[6].Power, items[7].Power });
+		}
+
+		[Fact]
+		public void MachineTheCatalogueCannotServeIsListed()
+		{
+			string error;
+			WaterAndElecType_Elec unit = new WaterAndElecType_Elec();
+			// 400 kW at cos 0.8 draws 759.69 A: more than any lead or leakage protector carries.
+			Assert.False(unit.DoCalculate(string.Format(Tree, Equipment("对焊机", 400, 0.8, 1, 1, "")), out error, "1.0"));
+			Assert.Contains("对焊机(1台):导线型号 ? ,其计算电流:759.69A", error);
+			Assert.Contains("对焊机(1台):漏电保护器 ？", error);
+		}
+
+		[Fact]
+		public void ReportFieldsComeFromTheResult()
+		{
+			WaterAndElecType_Elec unit = CalculatedUnit();
+			unit.Calculate(DOCTypeEnum.RTF);
+			Assert.Equal(new[] { "Elec_Report.xlsm" }, unit.CalBooks.Cast<string>());
+			ReportResult table = new ReportResult();
+			Assert.True(unit.GetReportFieldInfo("Field_EquipmentList", table));
+			Assert.Equal(3, ((JYDTable)table.extion1[0]).Rows.Count);
+			ReportResult trans = new ReportResult(), selection = new ReportResult(), image = new ReportResult();
+			Assert.True(unit.GetReportFieldInfo("Field_TransFormer", trans));
+			Assert.True(unit.GetReportFieldInfo("TransSelection", selection));
+			Assert.Contains("选择S11-M-30/10型三相电力变压器，它的容量为30kVA>19.98kVA", (string)selection.result);
+			Assert.Equal("[[@TransItem]]" + selection.result, trans.result);
+			Assert.True(unit.GetReportFieldInfo("Field_UseElecBurthen", new ReportResult()));
+			Assert.True(unit.GetReportFieldInfo("Field_Image", image));
+			Assert.Equal(RtfType.Image, image.type);
+			Assert.NotNull(image.img);
+		}
+
+		[Fact]
+		public void TreeEditedInTheEditorIsSavedWithTheProjectAndReadBack()
+		{
+			Project project = new Project();
+			AlvoNexGroup group = new AlvoNexGroup();
+			project.AddChild(group);
+			WaterAndElecType_Elec unit = (WaterAndElecType_Elec)group.CreateChildByTag(WaterAndElecType_Elec.xmlTag, "1.0");
+			group.AddChild(unit);
+			group.AddChild(group.CreateChildByTag(WaterAndElecType_Water.xmlTag, "1.0"));
+			using (WaterAndElecUI_ElecMainForm editor = new WaterAndElecUI_ElecMainForm())
+			{
+				editor.SetData(unit);
+				ElecBaseNode box = (ElecBaseNode)editor.ElecTree.Nodes[0].Nodes[0];
+				ElecSubLineNode line = new ElecSubLineNode(Guid.NewGuid().ToString(), "1号干线", 0.35, 0.9);
+				box.Nodes.Add(line);
+				line.ContextMenu.MenuItems.Cast<MenuItem>().First(m => m.Text == "添加分配电箱").PerformClick();
+				editor.ShowEquipment((ElecSubSectionNode)line.Nodes[0]);
+				XmlDocument machines = new XmlDocument();
+				machines.Load(AppDomain.CurrentDomain.BaseDirectory + "Machine.xml");
+				XmlNodeList details = machines.SelectNodes("//Machine[@NodeType='Detail']");
+				editor.AddMachines(details[0].Attributes["Guid"].Value + ";" + details[1].Attributes["Guid"].Value);
+			}
+			XmlDocument doc = new XmlDocument();
+			doc.AppendChild(doc.CreateElement("Project"));
+			project.Save2Xml(doc, doc.DocumentElement, "1.0");
+			Project reread = new Project();
+			reread.FromXml(doc.DocumentElement, "1.0");
+
+			WaterAndElecType_Elec back = (WaterAndElecType_Elec)reread.Children[0].Children[0];
+			Assert.IsType<WaterAndElecType_Water>(reread.Children[0].Children[1]);
+			back.LoadElecTree();
+			ElecSubSectionNode subBox = (ElecSubSectionNode)back.UseElecTree.Nodes[0].Nodes[0].Nodes[0].Nodes[0];
+			Assert.Equal("1号分箱", subBox.Text);
+			List<string> equipment = subBox.TransformDataGridViewRowCollection();
+			Assert.Equal(2, equipment.Count);
+			Assert.StartsWith("MachineName:塔式起重机;MType:QTZ40;P1:32;MaCos:0.6;", equipment[0]);
+			Assert.Contains("GroupID:2;Counts:1;", equipment[1]);
+			// A new tree takes its site parameters from the default settings.
+			Assert.Contains("<EntironmentTemperature>35</EntironmentTemperature>", back.GetByField("Field_Tree"));
+		}
+
+		[Fact]
+		public void CatalogueAndMachineTableAreSavedAndReloaded()
+		{
+			DataTable transformers = WaterAndElecAccess.GetWaterAndElecDataSet().Tables["Transformer"];
+			DataRow row = transformers.Rows.Add(99, "S11-M-1600/10", 10, 1600);
+			WaterAndElecAccess.SaveXml();
+			DataSet saved = new DataSet();
+			saved.ReadXml(AppDomain.CurrentDomain.BaseDirectory + WaterAndElecAccess.DataFileName);
+			transformers.Rows.Remove(row);
+			WaterAndElecAccess.SaveXml();
+			Assert.Equal("1600", saved.Tables["Transformer"].Select("ID=99")[0]["capability"]);
+
+			using (SolreRen.UserElec.UserElec_MachineRationTable form = new SolreRen.UserElec.UserElec_MachineRationTable(false))
+			{
+				form.Show();
+				C1.Win.C1FlexGrid.C1FlexGrid grid = form.Controls.OfType<C1.Win.C1FlexGrid.C1FlexGrid>().Single();
+				XmlDocument machines = new XmlDocument();
+				machines.Load(form.MachineXmlFile);
+				Assert.Equal(machines.SelectNodes("//Machine").Count + 1, grid.Rows.Count);
+				grid.Select(3, 0);
+				Assert.Equal(machines.SelectNodes("//Machine")[2].Attributes["Guid"].Value, form.selectedGuidList);
+			}
+		}
+	}
+}
