@@ -104,11 +104,20 @@ namespace C1.Win.C1FlexGrid
 			}
 		}
 
+		/// <summary>
+		/// Widens columns to their contents (never narrower than ColumnInfo set them).
+		/// </summary>
 		public void AutoSizeCols()
 		{
-			this.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
-			if (ExtendLastCol && this.Columns.Count > 0)
-				this.Columns[this.Columns.Count - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+			DataGridViewColumn last = null;
+			foreach (DataGridViewColumn column in this.Columns)
+			{
+				column.Width = Math.Max(column.Width, column.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true));
+				if (column.Visible)
+					last = column;
+			}
+			if (ExtendLastCol && last != null)
+				last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 		}
 
 		public int RowSel

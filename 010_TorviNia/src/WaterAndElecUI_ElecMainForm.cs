@@ -26,7 +26,7 @@ namespace TorviNia
     public WaterAndElecUI_ElecMainForm()
     {
       splitContainer.Dock = DockStyle.Fill;
-      splitContainer.SplitterDistance = 200;
+      splitContainer.FixedPanel = FixedPanel.Panel1;
       dataGridViewEquipment.Dock = DockStyle.Fill;
       dataGridViewEquipment.AllowUserToAddRows = false;
       dataGridViewEquipment.RowHeadersVisible = false;
@@ -53,6 +53,7 @@ namespace TorviNia
       tabPageXXXXXXXXXXX.Text = "用电方案";
       tabPageXXXXXXXXXXX.Controls.Add(splitContainer);
       splitContainer.BringToFront();
+      splitContainer.SplitterDistance = 220;
       ShowEquipment(null);
     }
 
