@@ -25,7 +25,7 @@ namespace AQSoft.Tests
 		}
 
 		/// <summary>Runs act while a timer answers the first modal window it opens.</summary>
-		private static void Answering(Action<Form> answer, Action act)
+		internal static void Answering(Action<Form> answer, Action act)
 		{
 			using (Timer timer = new Timer())
 			{

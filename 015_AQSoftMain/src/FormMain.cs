@@ -70,7 +70,12 @@ namespace AQSoftMain
 			menuFile.MenuItems.Add("保存(&S)", new EventHandler(menuSave_Click));
 			menuFile.MenuItems.Add("-");
 			menuFile.MenuItems.Add("退出(&X)", new EventHandler(menuExit_Click));
-			Menu = new MainMenu(new MenuItem[] { menuFile });
+			MenuItem menuData = new MenuItem("数据(&D)");
+			menuData.MenuItems.Add("电器元件维护", new EventHandler(TorviNia.WaterAndElecDataMenu.EleMrg_Click));
+			menuData.MenuItems.Add("机械定额表", new EventHandler(TorviNia.WaterAndElecDataMenu.MachineRationTable_Click));
+			menuData.MenuItems.Add("用电参数设置", new EventHandler(TorviNia.WaterAndElecDataMenu.ProjectParameterSetting_Click));
+			menuData.MenuItems.Add("工程用水维护", new EventHandler(TorviNia.WaterAndElecDataMenu.ProjectUseWater_Click));
+			Menu = new MainMenu(new MenuItem[] { menuFile, menuData });
 			Text = "施工安全验算软件";
 			ClientSize = new Size(960, 640);
 			StartPosition = FormStartPosition.CenterScreen;
@@ -78,7 +83,7 @@ namespace AQSoftMain
 
 		private MyTreeNodeBase AddProjectNode(Project project)
 		{
-			MyTreeNodeBase node = new UIBase.ProjectNode(project);
+			MyTreeNodeBase node = new ProjectNode(project);
 			treeProjects.Nodes.Add(node);
 			node.LoadChildNodes();
 			return node;

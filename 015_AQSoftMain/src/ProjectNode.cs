@@ -3,7 +3,8 @@ namespace AQSoftMain
     using AQSoftMain.JPWaterWorkUI;
     using AQSoftMain.JSJWorkUI;
     using AQSoftMain.AlvoNexUI;
-    using AQSoftMain.OtherWorkUI;
+    using OtherWorkUI;
+    using ProjectSetting;
     using JPWaterWork;
     using JSJWork;
     using AlvoNex;
@@ -15,10 +16,9 @@ namespace AQSoftMain
     public class ProjectNode : UIBase.ProjectNode
     {
         /// <summary>
-        /// Deletion goes through this node's own manager instance. The file it removes depends only
-        /// on the project's ID.
+        /// Deletion goes through the manager that the main window loaded the projects with.
         /// </summary>
-        private ProjectDocumentMrg _mrg = new ProjectDocumentMrg();
+        private ProjectDocumentMrg _mrg = FormMain.DocumentMrg;
 
         public ProjectNode()
             : base(new Project())

@@ -65,13 +65,21 @@ namespace UIBase
 		/// </summary>
 		public static string FillBook(string template,IBook book)
 		{
-			string rtf = TagPattern.Replace(template,delegate(Match m)
+			// A field's text may hold further tags: fill until a pass fills none.
+			string rtf = template;
+			bool filled = true;
+			while(filled)
 			{
-				ReportResult r = new ReportResult();
-				if(!book.GetReportFieldInfo(m.Groups[1].Value,r))
-					return m.Value;
-				return FieldRtf(r);
-			});
+				filled = false;
+				rtf = TagPattern.Replace(rtf,delegate(Match m)
+				{
+					ReportResult r = new ReportResult();
+					if(!book.GetReportFieldInfo(m.Groups[1].Value,r))
+						return m.Value;
+					filled = true;
+					return FieldRtf(r);
+				});
+			}
 			if(rtf.IndexOf(@"\colortbl")<0)
 			{
 				int head = rtf.IndexOf(@"\rtf1");
