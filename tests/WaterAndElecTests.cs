@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using AlvoNex;
@@ -10,6 +11,7 @@ using ProjectSetting;
 using RalteZo;
 using RalteZo.TreeNodes;
 using TorviNia;
+using UIBase;
 using Xunit;
 using ZENTARAWaterAndElecDataAccess;
 
@@ -91,6 +93,10 @@ namespace AQSoft.Tests
 			Assert.True(unit.GetReportFieldInfo("TransSelection", selection));
 			Assert.Contains("选择S11-M-30/10型三相电力变压器，它的容量为30kVA>19.98kVA", (string)selection.result);
 			Assert.Equal("[[@TransItem]]" + selection.result, trans.result);
+			// Each group lists its own machines; the sub-box load counts every machine.
+			string text = Regex.Replace(FormReport.FillBook("[[@Field_GanLead]]", unit), @"\\u(-?\d+)\?", m => ((char)short.Parse(m.Groups[1].Value)).ToString());
+			Assert.Contains("1号分箱至第2组电机(切断机、振动器)", text);
+			Assert.Contains("= 0.35 × 24 /", text);
 			Assert.True(unit.GetReportFieldInfo("Field_UseElecBurthen", new ReportResult()));
 			Assert.True(unit.GetReportFieldInfo("Field_Image", image));
 			Assert.Equal(RtfType.Image, image.type);

@@ -831,9 +831,9 @@ namespace RalteZo
 
                         formatSelection += "漏电保护器为" + HtmlText(item.LeakagePro) + "。</span><br>";
 
-                        // Adds one unit's P1, not P1 × Count. The running total feeds the next
-                        // distribution-box feeder and is reset there.
-                        sumPower += Convert.ToDouble(item.EquipItem.P1);
+                        // The running total feeds the next distribution-box feeder and is reset
+                        // there.
+                        sumPower += Convert.ToDouble(item.EquipItem.P1) * item.Count;
 
                         _datas[tag_1] = formatSelection;
 
@@ -875,8 +875,8 @@ namespace RalteZo
 
                         // Only switch boxes seen since the previous distribution box are
                         // candidates, and only those whose GroupId matches this box are listed.
-                        // eitems is emptied afterwards, so the switch boxes must come right before
-                        // their distribution box in the list.
+                        // eitems is emptied at the sub-box feeder, so the switch boxes must come before
+                        // their distribution boxes in the list.
                         foreach (CalResultItem citem in eitems)
                         {
                             if (gorup_id == citem.GroupId)
@@ -967,10 +967,6 @@ namespace RalteZo
                         formatKZ += "[[@" + tag_1 + "]]";
 
                         formatKZ += "[[@" + tag_2 + "]]";
-
-                        // Clears every pending switch box, including ones with another GroupId, so
-                        // those are never listed under any box.
-                        eitems.Clear();
                     }
                     #endregion
 
@@ -1047,6 +1043,8 @@ namespace RalteZo
                         // start fresh for the next feeder, while this feeder is queued for the
                         // trunk that follows.
                         fitems.Clear();
+
+                        eitems.Clear();
 
                         sumPower = 0;
 
@@ -1329,9 +1327,9 @@ namespace RalteZo
 
                         formatSelection += "漏电保护器为" + item.LeakagePro + "。\n";
 
-                        // Adds one unit's P1, not P1 × Count. The running total feeds the next
-                        // distribution-box feeder and is reset there.
-                        sumPower += Convert.ToDouble(item.EquipItem.P1);
+                        // The running total feeds the next distribution-box feeder and is reset
+                        // there.
+                        sumPower += Convert.ToDouble(item.EquipItem.P1) * item.Count;
 
                         _datas[tag_1] = formatSelection;
 
@@ -1373,8 +1371,8 @@ namespace RalteZo
 
                         // Only switch boxes seen since the previous distribution box are
                         // candidates, and only those whose GroupId matches this box are listed.
-                        // eitems is emptied afterwards, so the switch boxes must come right before
-                        // their distribution box in the list.
+                        // eitems is emptied at the sub-box feeder, so the switch boxes must come before
+                        // their distribution boxes in the list.
                         foreach (CalResultItem citem in eitems)
                         {
                             if (gorup_id == citem.GroupId)
@@ -1465,10 +1463,6 @@ namespace RalteZo
                         formatKZ += "[[@" + tag_1 + "]]";
 
                         formatKZ += "[[@" + tag_2 + "]]";
-
-                        // Clears every pending switch box, including ones with another GroupId, so
-                        // those are never listed under any box.
-                        eitems.Clear();
                     }
                     #endregion
 
@@ -1543,6 +1537,8 @@ namespace RalteZo
                         // start fresh for the next feeder, while this feeder is queued for the
                         // trunk that follows.
                         fitems.Clear();
+
+                        eitems.Clear();
 
                         sumPower = 0;
 

@@ -30,6 +30,7 @@ namespace TorviNia
       dataGridViewEquipment.Dock = DockStyle.Fill;
       dataGridViewEquipment.AllowUserToAddRows = false;
       dataGridViewEquipment.RowHeadersVisible = false;
+      dataGridViewEquipment.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
       for (int i = 0; i < _columns.Length; i += 2)
       {
         dataGridViewEquipment.Columns.Add(_columns[i], _columns[i + 1]);

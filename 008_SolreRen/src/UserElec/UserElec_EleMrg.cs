@@ -325,7 +325,7 @@ namespace SolreRen.UserElec
                     // Removing a row from a grid bound to a DataTable deletes the underlying
                     // DataRow. AcceptChanges then drops it from the table before the save, which
                     // keeps Rows.Count in step with the ID lookup in the add methods.
-                    this.dataGridViewTransformer.Rows.Remove(this.dataGridViewTransformer.CurrentRow);
+                    ((DataRowView)this.dataGridViewTransformer.CurrentRow.DataBoundItem).Row.Delete();
                     this._transformerDt.GetChanges();
                     this._transformerDt.AcceptChanges();
                     WaterAndElecAccess.SaveXml();
@@ -343,7 +343,7 @@ namespace SolreRen.UserElec
             {
                 if (MessageBox.Show("你确实要删除吗?", "下一步操作", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    this.dataGridViewElecLead.Rows.Remove(this.dataGridViewElecLead.CurrentRow);
+                    ((DataRowView)this.dataGridViewElecLead.CurrentRow.DataBoundItem).Row.Delete();
                     this._elecLeadDt.GetChanges();
                     this._elecLeadDt.AcceptChanges();
                     WaterAndElecAccess.SaveXml();
@@ -361,7 +361,7 @@ namespace SolreRen.UserElec
             {
                 if (MessageBox.Show("你确实要删除吗?", "下一步操作", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    this.dataGridViewFusionDevice.Rows.Remove(this.dataGridViewFusionDevice.CurrentRow);
+                    ((DataRowView)this.dataGridViewFusionDevice.CurrentRow.DataBoundItem).Row.Delete();
                     this._fusionDeviceDt.GetChanges();
                     this._fusionDeviceDt.AcceptChanges();
                     WaterAndElecAccess.SaveXml();
@@ -379,7 +379,7 @@ namespace SolreRen.UserElec
             {
                 if (MessageBox.Show("你确实要删除吗?", "下一步操作", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    this.dataGridViewSwordSwitch.Rows.Remove(this.dataGridViewSwordSwitch.CurrentRow);
+                    ((DataRowView)this.dataGridViewSwordSwitch.CurrentRow.DataBoundItem).Row.Delete();
                     this._swordSwitchDt.GetChanges();
                     this._swordSwitchDt.AcceptChanges();
                     WaterAndElecAccess.SaveXml();
@@ -397,7 +397,7 @@ namespace SolreRen.UserElec
             {
                 if (MessageBox.Show("你确实要删除吗?", "下一步操作", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    this.dataGridViewLeakagePro.Rows.Remove(this.dataGridViewLeakagePro.CurrentRow);
+                    ((DataRowView)this.dataGridViewLeakagePro.CurrentRow.DataBoundItem).Row.Delete();
                     this._leakageProDt.GetChanges();
                     this._leakageProDt.AcceptChanges();
                     WaterAndElecAccess.SaveXml();                    
@@ -415,7 +415,7 @@ namespace SolreRen.UserElec
             {
                 if (MessageBox.Show("你确实要删除吗?", "下一步操作", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    this.dataGridViewAutoSwitch.Rows.Remove(this.dataGridViewAutoSwitch.CurrentRow);
+                    ((DataRowView)this.dataGridViewAutoSwitch.CurrentRow.DataBoundItem).Row.Delete();
                     this._autoSwitchDt.GetChanges();
                     this._autoSwitchDt.AcceptChanges();
                     

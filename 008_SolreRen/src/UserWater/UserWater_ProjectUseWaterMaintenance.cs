@@ -238,7 +238,7 @@ namespace SolreRen.UserWater
                 {
                     // Removing a bound grid row deletes the matching DataRow. AcceptChanges below
                     // then drops the deleted rows and marks the rest unchanged before saving.
-                    dataGridViewProjectUseWater.Rows.Remove(row);
+                    ((DataRowView)row.DataBoundItem).Row.Delete();
                 }
                 this.projectUseWaterTable.GetChanges();
                 this.projectUseWaterTable.AcceptChanges();//执行后修改的行认为已修改成功，执行更新
