@@ -22,6 +22,9 @@ namespace TorviNia
     private Button btnAddEquipment = new Button();
     private Button btnDeleteEquipment = new Button();
     private ElecSubSectionNode _subSection = null;
+    private SolreRen.TextBoxNumber textNeedParameter = new SolreRen.TextBoxNumber(0, 1);
+    private SolreRen.TextBoxNumber textPowerFactor = new SolreRen.TextBoxNumber(0, 1);
+    private SolreRen.TextBoxNumber textLineLength = new SolreRen.TextBoxNumber(0, 100000);
 
     public WaterAndElecUI_ElecMainForm()
     {
@@ -49,6 +52,17 @@ namespace TorviNia
       btnDeleteEquipment.Click += new EventHandler(btnDeleteEquipment_Click);
       panelEquipment.Controls.Add(btnAddEquipment);
       panelEquipment.Controls.Add(btnDeleteEquipment);
+      // 分箱设置：分箱的需要系数、功率因数和线路长度
+      int x = 200;
+      foreach (Control[] pair in new Control[][] { new Control[] { new Label(), textNeedParameter }, new Control[] { new Label(), textPowerFactor }, new Control[] { new Label(), textLineLength } })
+      {
+        pair[0].Text = pair[1] == textNeedParameter ? "需要系数" : pair[1] == textPowerFactor ? "功率因数" : "线路长度(m)";
+        pair[0].SetBounds(x, 8, 72, 20);
+        pair[1].SetBounds(x + 72, 5, 56, 22);
+        pair[1].Validated += new EventHandler(subSectionSetting_Validated);
+        panelEquipment.Controls.AddRange(pair);
+        x += 136;
+      }
       splitContainer.Panel2.Controls.Add(dataGridViewEquipment);
       splitContainer.Panel2.Controls.Add(panelEquipment);
       tabPageXXXXXXXXXXX.Text = "用电方案";
@@ -90,8 +104,12 @@ namespace TorviNia
       _subSection = subSection;
       dataGridViewEquipment.Rows.Clear();
       dataGridViewEquipment.Enabled = btnAddEquipment.Enabled = btnDeleteEquipment.Enabled = subSection != null;
+      textNeedParameter.Enabled = textPowerFactor.Enabled = textLineLength.Enabled = subSection != null;
       if (subSection == null)
         return;
+      textNeedParameter.Text = subSection.NeedParameter.ToString();
+      textPowerFactor.Text = subSection.PowerFactor.ToString();
+      textLineLength.Text = subSection.LineLength.ToString();
       foreach (string machine in subSection.TransformDataGridViewRowCollection())
       {
         DataGridViewRow row = dataGridViewEquipment.Rows[dataGridViewEquipment.Rows.Add()];
@@ -149,6 +167,20 @@ namespace TorviNia
     {
       foreach (DataGridViewRow row in dataGridViewEquipment.SelectedRows)
         dataGridViewEquipment.Rows.Remove(row);
+      StoreEquipment();
+    }
+
+    private void subSectionSetting_Validated(object sender, EventArgs e)
+    {
+      double value;
+      if (_subSection == null || !double.TryParse(((Control)sender).Text, out value))
+        return;
+      if (sender == textNeedParameter)
+        _subSection.NeedParameter = value;
+      else if (sender == textPowerFactor)
+        _subSection.PowerFactor = value;
+      else
+        _subSection.LineLength = value;
       StoreEquipment();
     }
 
