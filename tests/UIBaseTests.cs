@@ -42,6 +42,15 @@ namespace AQSoft.Tests
 		}
 
 		[Fact]
+		public void FolderAddedFromAGroupMenuIsNamed()
+		{
+			OtherWorkUI.TDWorkGroupNode groupNode = new OtherWorkUI.TDWorkGroupNode();
+			groupNode.ContextMenu.MenuItems[0].PerformClick();
+			Assert.Equal("新建文件夹", groupNode.Nodes[0].Text);
+			Assert.Equal("新建文件夹", ((MyTreeNodeBase)groupNode.Nodes[0]).MyObject.Name);
+		}
+
+		[Fact]
 		public void BaseEditorShowsDefinitionsAndRefusesBadValueAndUnlicensedCalculation()
 		{
 			TestUnit unit = new TestUnit();

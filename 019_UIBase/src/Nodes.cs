@@ -62,6 +62,9 @@ namespace UIBase
 	{
 		public FolderNode(Folder folder) : base((MyObject)folder)
 		{
+			// The group nodes' 增加文件夹 makes a Folder with no name.
+			if(string.IsNullOrEmpty(folder.Name))
+				this.Text = folder.Name = "新建文件夹";
 		}
 		private GroupNode Owner
 		{
