@@ -9,6 +9,7 @@ namespace ProjectSetting
 
 		public Folder()
 		{
+			this.Name = "新建文件夹";
 		}
 		public override string XmlTag
 		{

@@ -62,9 +62,6 @@ namespace UIBase
 	{
 		public FolderNode(Folder folder) : base((MyObject)folder)
 		{
-			// The group nodes' 增加文件夹 makes a Folder with no name.
-			if(string.IsNullOrEmpty(folder.Name))
-				this.Text = folder.Name = "新建文件夹";
 		}
 		private GroupNode Owner
 		{
@@ -117,9 +114,7 @@ namespace UIBase
 		}
 		private void AddFolderItem_Click(object sender,EventArgs e)
 		{
-			Folder folder = new Folder();
-			folder.Name = "新建文件夹";
-			AddChildNode(new FolderNode(folder));
+			AddChildNode(new FolderNode(new Folder()));
 		}
 	}
 
