@@ -152,6 +152,22 @@ namespace AQSoft.Tests
 		}
 
 		[Fact]
+		public void EditorsShowTheStoredChoicesAgain()
+		{
+			using (Form host = new Form())
+			{
+				JGDZ_JJFHP shed = new JGDZ_JJFHP();
+				JGDZ_JJFHPEditor editor = Edit(new JGDZ_JJFHPEditor(), shed, host);
+				((ComboBox)Find(editor, "Field_gglx")).SelectedIndex = 4;
+				editor.FetchData();
+				Assert.Equal("Φ51×3", ((ComboBox)Find(Edit(new JGDZ_JJFHPEditor(), shed, host), "Field_gglx")).Text);
+				JGDZ_GGSJJ unit = new JGDZ_GGSJJ();
+				unit.SetField("Field_xgxh_typeid", "3");
+				Assert.Equal("I14", Find(Edit(new JGDZ_GGSJJEditor(), unit, host), "Field_xgxh").Text);
+			}
+		}
+
+		[Fact]
 		public void GroupsRebuildTheirUnitsFromASavedProject()
 		{
 			Group[] groups = { new HNTWorkGroup(), new GJZJWorkGroup(), new JGDZWorkGroup() };

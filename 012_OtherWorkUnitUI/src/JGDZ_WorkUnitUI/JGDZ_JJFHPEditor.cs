@@ -136,16 +136,16 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
 			row3["name"] = "Φ48×3.25";
 			dsTable3.Rows.Add(row3);
 			row3 = dsTable3.NewRow();
-			row3["id"] = 1;
+			row3["id"] = 2;
 			row3["name"] = "Φ48×3.2";
 			dsTable3.Rows.Add(row3);
 
 			row3 = dsTable3.NewRow();
-			row3["id"] = 1;
+			row3["id"] = 3;
 			row3["name"] = "Φ48×3";
 			dsTable3.Rows.Add(row3);
 			row3 = dsTable3.NewRow();
-			row3["id"] = 1;
+			row3["id"] = 4;
 			row3["name"] = "Φ51×3";
 			dsTable3.Rows.Add(row3);
 			Field_gglx.DataSource = dsTable3;

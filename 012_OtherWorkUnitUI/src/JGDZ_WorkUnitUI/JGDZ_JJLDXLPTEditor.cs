@@ -511,6 +511,7 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
         {
             InitData();
             base.SetData(obj);
+            CheckChange();
             _workUnit.DBQuery = new DataAccessJGDZ();
         }
 
@@ -574,17 +575,17 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
             dt2.Rows.Add(dr2);
 
             dr2 = dt2.NewRow();
-            dr2["id"] = 1;
+            dr2["id"] = 2;
             dr2["name"] = "Φ48×3.2";
             dt2.Rows.Add(dr2);
 
             dr2 = dt2.NewRow();
-            dr2["id"] = 1;
+            dr2["id"] = 3;
             dr2["name"] = "Φ48×3";
             dt2.Rows.Add(dr2);
 
             dr2 = dt2.NewRow();
-            dr2["id"] = 1;
+            dr2["id"] = 4;
             dr2["name"] = "Φ51×3";
             dt2.Rows.Add(dr2);            
            
