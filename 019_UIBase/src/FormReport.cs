@@ -16,6 +16,8 @@ namespace UIBase
 	public class FormReport : Form
 	{
 		private static readonly Regex TagPattern = new Regex(@"\[\[@([^\]]+)\]\]");
+		private static readonly Regex SubBookPattern = new Regex(@"\[\[#([^\]]+)\]\]");
+		private static readonly Regex MarkerPattern = new Regex(@"(\[\[[@#][^\]]+\]\])");
 		private const string ColorTable = @"{\colortbl;\red0\green0\blue0;\red255\green0\blue0;\red255\green255\blue255;\red255\green255\blue255;\red0\green0\blue255;\red0\green128\blue0;}";
 
 		public FormReport(WorkUnit unit)
@@ -61,11 +63,12 @@ namespace UIBase
 			}
 		}
 		/// <summary>
-		/// Puts each field's value in place of its [[@Tag]]; a tag the unit cannot answer stays.
+		/// Puts each field's value in place of its [[@Tag]], and the unit's sub-book of that name in
+		/// place of a [[#name]]; a tag the unit cannot answer stays.
 		/// </summary>
 		public static string FillBook(string template,IBook book)
 		{
-			// A field's text may hold further tags: fill until a pass fills none.
+			// A field's text may hold further tags or sub-books: fill until a pass fills none.
 			string rtf = template;
 			bool filled = true;
 			while(filled)
@@ -79,7 +82,24 @@ namespace UIBase
 					filled = true;
 					return FieldRtf(r);
 				});
+				rtf = SubBookPattern.Replace(rtf,delegate(Match m)
+				{
+					WorkUnit unit = book as WorkUnit;
+					if(unit==null)
+						return m.Value;
+					try
+					{
+						string subBook = ReadBook(unit,m.Groups[1].Value);
+						filled = true;
+						return subBook;
+					}
+					catch(FileNotFoundException)
+					{
+						return m.Value;
+					}
+				});
 			}
+			rtf = MarkerPattern.Replace(rtf,delegate(Match m){return EscapeText(m.Value);});
 			if(rtf.IndexOf(@"\colortbl")<0)
 			{
 				int head = rtf.IndexOf(@"\rtf1");
@@ -117,10 +137,20 @@ namespace UIBase
 					return sb.Append('}').ToString();
 			}
 		}
+		/// <summary>
+		/// The text as RTF; the tags and sub-book names in it stay as they are for the next pass.
+		/// </summary>
 		private static string Escape(object val)
 		{
 			StringBuilder sb = new StringBuilder();
-			foreach(char c in val==null ? "" : Convert.ToString(val))
+			foreach(string part in MarkerPattern.Split(val==null ? "" : Convert.ToString(val)))
+				sb.Append(MarkerPattern.IsMatch(part) ? part : EscapeText(part));
+			return sb.ToString();
+		}
+		private static string EscapeText(string text)
+		{
+			StringBuilder sb = new StringBuilder();
+			foreach(char c in text)
 			{
 				if(c=='\\' || c=='{' || c=='}')
 					sb.Append('\\').Append(c);
