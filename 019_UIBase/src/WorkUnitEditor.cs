@@ -84,7 +84,11 @@ namespace UIBase
 						ComboBox cb = (ComboBox)c;
 						string selected = cb.ValueMember!="" ? _workUnit.GetByField(c.Name+"_"+cb.ValueMember) : null;
 						if(selected!=null && cb.DataSource!=null)
-							cb.SelectedValue = selected;
+						{
+							// The stored text is given back in the type of the list's values.
+							object current = cb.SelectedValue;
+							cb.SelectedValue = current==null ? (object)selected : Convert.ChangeType(selected,current.GetType());
+						}
 						else if(val!=null)
 							cb.Text = val;
 					}
