@@ -59,6 +59,16 @@ namespace AQSoft.Tests
 		}
 
 		[Fact]
+		public void SplashShowsItsStatusUntilClosed()
+		{
+			SplashApplication.Show();
+			SplashApplication.Status = "正在加载工程...";
+			Assert.Equal("正在加载工程...", SplashApplication.Status);
+			SplashApplication.Close();
+			Assert.Throws<InvalidOperationException>(() => SplashApplication.Status);
+		}
+
+		[Fact]
 		public void MainWindowShowsLoadedProjectsAndMakesNewOnes()
 		{
 			ProjectDocumentMrg mrg = new ProjectDocumentMrg();
