@@ -9,7 +9,7 @@ using Other_WorkUnitUI.MB_WorkUnitUI;
 namespace OtherWorkUI
 {
     /// <summary>
-    /// Group node: adds calculation schemes through FormMBWorkGroup, folders, rename and delete.
+    /// Group node (its menu from GroupNode): adds calculation schemes through FormMBWorkGroup, folders, rename and delete.
     /// </summary>
     public class MBWorkGroupNode : GroupNode
     {
@@ -34,48 +34,6 @@ namespace OtherWorkUI
             return base.CreateChildNode(child);
         }
 
-        public override ContextMenu ContextMenu
-        {
-            get
-            {
-                ContextMenu contextMenu = new ContextMenu();
-
-                MenuItem addWorkProjectItem = new MenuItem("增加计算方案");
-                addWorkProjectItem.Click += new EventHandler(AddCalItem_Click);
-                contextMenu.MenuItems.Add(addWorkProjectItem);
-
-                MenuItem addFolderItem = new MenuItem("增加文件夹");
-                addFolderItem.Click += new EventHandler(AddFolderItem_Click);
-                contextMenu.MenuItems.Add(addFolderItem);
-
-                contextMenu.MenuItems.Add("-");
-
-                contextMenu.MenuItems.Add(RenameItem);
-                contextMenu.MenuItems.Add(DeleteItem);
-
-                return contextMenu;
-            }
-            set
-            {
-                base.ContextMenu = value;
-            }
-        }
-
-        private void AddFolderItem_Click(object sender, EventArgs e)
-        {
-            Folder folder = new Folder();
-            base.AddChildNode(new FolderNode(folder));
-        }
-
-        private void AddCalItem_Click(object sender, EventArgs e)
-        {
-            MyTreeNodeBase childNode = AddWorkUnit();
-            if (childNode != null)
-            {
-                base.AddChildNode(childNode);
-            }
-        }
-
         public override MyTreeNodeBase AddWorkUnit()
         {
             FormMBWorkGroup form = new FormMBWorkGroup();
@@ -86,16 +44,6 @@ namespace OtherWorkUI
                 return new MBWork_BMBKJGGNode(workUnit);
             }
             return null;
-        }
-
-        protected override int TheImageIndex
-        {
-            get { return 1; }
-        }
-
-        protected override int TheSelectedImageIndex
-        {
-            get { return 2; }
         }
     }
 }

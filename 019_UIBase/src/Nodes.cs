@@ -53,6 +53,40 @@ namespace UIBase
 				return new FolderNode(child as Folder);
 			return base.CreateChildNode(child);
 		}
+		/// <summary>
+		/// 增加计算方案 (through AddWorkUnit), 增加文件夹, rename and delete.
+		/// </summary>
+		public override ContextMenu ContextMenu
+		{
+			get
+			{
+				ContextMenu menu = new ContextMenu();
+				MenuItem addItem = new MenuItem("增加计算方案");
+				addItem.Click += new EventHandler(AddCalItem_Click);
+				menu.MenuItems.Add(addItem);
+				MenuItem folderItem = new MenuItem("增加文件夹");
+				folderItem.Click += new EventHandler(AddFolderItem_Click);
+				menu.MenuItems.Add(folderItem);
+				menu.MenuItems.Add("-");
+				menu.MenuItems.Add(RenameItem);
+				menu.MenuItems.Add(DeleteItem);
+				return menu;
+			}
+			set
+			{
+				base.ContextMenu = value;
+			}
+		}
+		private void AddCalItem_Click(object sender,EventArgs e)
+		{
+			MyTreeNodeBase node = AddWorkUnit();
+			if(node!=null)
+				AddChildNode(node);
+		}
+		private void AddFolderItem_Click(object sender,EventArgs e)
+		{
+			AddChildNode(new FolderNode(new Folder()));
+		}
 	}
 
 	/// <summary>
@@ -82,39 +116,6 @@ namespace UIBase
 		{
 			GroupNode owner = this.Owner;
 			return owner==null ? null : owner.AddWorkUnit();
-		}
-		public override ContextMenu ContextMenu
-		{
-			get
-			{
-				GroupNode owner = this.Owner;
-				ContextMenu menu = new ContextMenu();
-				MenuItem addItem = new MenuItem("增加计算方案");
-				addItem.Click += new EventHandler(AddCalItem_Click);
-				addItem.Enabled = owner!=null;
-				menu.MenuItems.Add(addItem);
-				MenuItem folderItem = new MenuItem("增加文件夹");
-				folderItem.Click += new EventHandler(AddFolderItem_Click);
-				menu.MenuItems.Add(folderItem);
-				menu.MenuItems.Add("-");
-				menu.MenuItems.Add(RenameItem);
-				menu.MenuItems.Add(DeleteItem);
-				return menu;
-			}
-			set
-			{
-				base.ContextMenu = value;
-			}
-		}
-		private void AddCalItem_Click(object sender,EventArgs e)
-		{
-			MyTreeNodeBase node = AddWorkUnit();
-			if(node!=null)
-				AddChildNode(node);
-		}
-		private void AddFolderItem_Click(object sender,EventArgs e)
-		{
-			AddChildNode(new FolderNode(new Folder()));
 		}
 	}
 
