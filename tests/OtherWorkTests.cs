@@ -208,6 +208,17 @@ namespace AQSoft.Tests
 			Assert.Equal(38.58, Result(unit, "Field_Res_40"), 2);
 			// Boom N'Ex = π²·206000·A/(1.1λ²): Φ121×4, A = 1470.27 mm², λ = 6000/41.39 = 144.96.
 			Assert.Equal(129317.28, Result(unit, "Field_Res_28"), 1);
+			Assert.DoesNotContain("[[", FormReport.FillBook(FormReport.ReadBook(unit, "格勾式计算"), unit));
+			// Without the boom, with wall ties and the code-practice base: the tie self-weight, no boom part.
+			unit.SetField("Field_sjybg", "False");
+			unit.SetField("Field_jjcs_id", "1");
+			unit.SetField("Field_fqjds", "2");
+			unit.SetField("Field_chkjc", "True");
+			unit.Calculate(DOCTypeEnum.RTF);
+			string rtf = FormReport.FillBook(FormReport.ReadBook(unit, "格勾式计算"), unit);
+			Assert.DoesNotContain("[[", rtf);
+			Assert.Contains("Nq1=", rtf);
+			Assert.DoesNotContain("T1H", rtf);
 		}
 	}
 }

@@ -341,6 +341,7 @@ namespace HoistFrameCalculation
                 SetReportField("Field_Books2", "[[#井架荷载]]");
                 SetReportField("Field_Books3", "[[#摇臂杆计算]]");
                 SetReportField("Field_Books4", "[[#井架计算]]");
+                SetReportField("Field_LFBQ_Res", "");
                 if (jjcs_id == 1)
                 {
                     SetReportField("Field_Books7", "[[#附墙架自重]]");
@@ -382,9 +383,12 @@ namespace HoistFrameCalculation
                     SetReportField("Field_JJWDCS_Res", "[[#缆风绳总重力]]");
                     SetReportField("Field_Books5", "[[#缆风绳的计算]]");
                 }
-                // Without a boom this clears the boom tension page, so no result from an earlier
-                // layout is shown.
+                // Without a boom this clears the boom pages, so no result from an earlier
+                // layout is shown and no slot of the book stays unfilled.
                 SetReportField("Field_YBGZL_Res", "");
+                SetReportField("Field_Books3", "");
+                SetReportField("Field_Books6", "");
+                SetReportField("Field_Books7", "");
                 if (chkjc)
                 {
                     SetReportField("Field_Books4", "[[#井架基础验算规范做法]]");
