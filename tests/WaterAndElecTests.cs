@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
@@ -10,6 +12,8 @@ using GalvaNix.UseElec;
 using ProjectSetting;
 using RalteZo;
 using RalteZo.TreeNodes;
+using SolreRen.UserElec;
+using SolreRen.UserWater;
 using TorviNia;
 using UIBase;
 using Xunit;
@@ -165,6 +169,128 @@ namespace AQSoft.Tests
 				Assert.Equal(machines.SelectNodes("//Machine").Count + 1, grid.Rows.Count);
 				grid.Select(3, 0);
 				Assert.Equal(machines.SelectNodes("//Machine")[2].Attributes["Guid"].Value, form.selectedGuidList);
+			}
+		}
+
+		private static T Find<T>(Control form, string name) where T : Control
+		{
+			return (T)form.Controls.Find(name, true)[0];
+		}
+
+		[Fact]
+		public void MachineTableFindsAddsAndDeletesMachines()
+		{
+			string file = AppDomain.CurrentDomain.BaseDirectory + "Machine.xml";
+			byte[] shipped = File.ReadAllBytes(file);
+			try
+			{
+				using (UserElec_MachineRationTable form = new UserElec_MachineRationTable())
+				{
+					form.Show();
+					C1.Win.C1FlexGrid.C1FlexGrid grid = Find<C1.Win.C1FlexGrid.C1FlexGrid>(form, "c1FlexGridTree");
+					TextBox key = Find<TextBox>(form, "textBoxKey");
+					key.Text = "卷扬";
+					typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(key, new object[] { new KeyEventArgs(Keys.Return) });
+					Assert.Equal(new object[] { "卷扬机" }, Enumerable.Range(1, grid.Rows.Count - 1).Select(r => grid[r, "Name"]));
+					// A new machine goes after the selected one, in the grid and in Machine.xml.
+					grid.Select(1, 0);
+					OtherWorkTests.Answering(f =>
+					{
+						UserElec_AddMachineRecord record = (UserElec_AddMachineRecord)f;
+						record.MachineName = "电焊机"; record.P1 = "23"; record.K = "0.35"; record.MaCos = "0.4";
+						((Button)f.AcceptButton).PerformClick();
+					}, () => Find<Button>(form, "btnAdd").PerformClick());
+					Assert.Equal(new object[] { "电焊机", "Detail", "23" }, new[] { grid[2, "Name"], grid[2, "NodeType"], grid[2, "P1"] });
+					XmlDocument saved = new XmlDocument();
+					saved.Load(file);
+					Assert.Equal("电焊机", saved.SelectSingleNode("//Machine[@Name='卷扬机']/following-sibling::Machine[1]").Attributes["Name"].Value);
+					OtherWorkTests.Answering(f => f.DialogResult = DialogResult.Yes, () => Find<Button>(form, "btnDelete").PerformClick());
+					Assert.Equal(2, grid.Rows.Count);
+					saved.Load(file);
+					Assert.Null(saved.SelectSingleNode("//Machine[@Name='电焊机']"));
+				}
+			}
+			finally
+			{
+				File.WriteAllBytes(file, shipped);
+			}
+		}
+
+		[Fact]
+		public void DefaultParametersAreReadByTheCalculationAndNewTrees()
+		{
+			string config = AppDomain.CurrentDomain.BaseDirectory + UserElec_ProjectParameterControl.ConfigFileName;
+			byte[] shipped = File.ReadAllBytes(config);
+			try
+			{
+				using (UserElec_ProjectParameterSetting form = new UserElec_ProjectParameterSetting(true))
+				{
+					form.Show();
+					UserElec_ProjectParameterControl control = Find<UserElec_ProjectParameterControl>(form, "userElec_ProjectParameterControl1");
+					Assert.Equal("35", control.EntironmentTemperature);
+					control.EntironmentTemperature = "30";
+					control.ElecMachineLay = "穿硬塑料管";
+					Find<Button>(form, "btnOk").PerformClick();
+				}
+				WaterAndElecType_Elec unit = new WaterAndElecType_Elec();
+				unit.LoadElecTree();
+				Assert.Contains("<EntironmentTemperature>30</EntironmentTemperature>", unit.GetByField("Field_Tree"));
+				Assert.Contains("<ElecMachineLay>穿硬塑料管</ElecMachineLay>", unit.GetByField("Field_Tree"));
+				// A tree without its own site parameters is calculated with the defaults.
+				File.WriteAllText(unit.UseElecXmlFile, Regex.Replace(string.Format(Tree, ThreeMachines), "<ElecPara>.*</ElecPara>", string.Empty));
+				Assert.True(unit.DoCalculate());
+				Assert.Equal(new[] { "30", "穿硬塑料管", "空气明敷" }, new[] { unit.ParaItems.Temperature, unit.ParaItems.ElecleadLay, unit.ParaItems.GanLeadLay });
+				File.Delete(unit.UseElecXmlFile);
+			}
+			finally
+			{
+				File.WriteAllBytes(config, shipped);
+			}
+		}
+
+		[Fact]
+		public void ProjectWaterTableIsAddedEditedSearchedAndDeleted()
+		{
+			string file = AppDomain.CurrentDomain.BaseDirectory + WaterAndElecAccess.DataFileName;
+			byte[] shipped = File.ReadAllBytes(file);
+			DataTable table = WaterAndElecAccess.GetWaterAndElecDataSet().Tables["ProjectUseWater"];
+			int count = table.Rows.Count, max = (int)table.Compute("Max(Id)", string.Empty);
+			try
+			{
+				using (UserWater_ProjectUseWaterMaintenance form = new UserWater_ProjectUseWaterMaintenance())
+				{
+					form.Show();
+					DataGridView grid = Find<DataGridView>(form, "dataGridViewProjectUseWater");
+					OtherWorkTests.Answering(f =>
+					{
+						FormProjectWater water = (FormProjectWater)f;
+						water.MachineName = "冲洗车辆"; water.Unit = "辆"; water.Number = "300";
+						((Button)f.AcceptButton).PerformClick();
+					}, () => Find<Button>(form, "btnAdd").PerformClick());
+					Assert.Equal(count + 1, table.Rows.Count);
+					Assert.Equal(max + 1, (int)table.Rows[count]["Id"]);
+					TextBox key = Find<TextBox>(form, "textBoxKey");
+					key.Text = "冲洗车";
+					Assert.Equal(new object[] { "冲洗车辆" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
+					key.Text = string.Empty;
+					grid.CurrentCell = grid.Rows[count].Cells["Name"];
+					OtherWorkTests.Answering(f => { ((FormProjectWater)f).Number = "350"; ((Button)f.AcceptButton).PerformClick(); },
+						() => Find<Button>(form, "btnModify").PerformClick());
+					Assert.Equal("350", table.Rows[count]["Number"]);
+					Assert.Matches(@"<Name>冲洗车辆</Name>\s*<Unit>辆</Unit>\s*<Number>350</Number>", File.ReadAllText(file));
+					grid.ClearSelection();
+					grid.Rows[count].Selected = true;
+					OtherWorkTests.Answering(f => f.DialogResult = DialogResult.Yes, () => Find<Button>(form, "btnDelete").PerformClick());
+					Assert.Equal(count, table.Rows.Count);
+					Assert.DoesNotContain("冲洗车辆", File.ReadAllText(file));
+				}
+			}
+			finally
+			{
+				// The table stays in memory for the next save: drop what this test added.
+				foreach (DataRow row in table.Select("Id > " + max))
+					table.Rows.Remove(row);
+				File.WriteAllBytes(file, shipped);
 			}
 		}
 	}
