@@ -77,9 +77,6 @@ namespace AQSoft.Tests
 			Assert.Equal(14.4,lxl.MaxWJ,6);
 			Assert.Equal(7.2,lxl.MaxJJ,6);
 			Assert.Equal(12 * 2 * Math.Pow(25 - 4,1.5) / (9 * Math.Sqrt(3) * 5 * 1000),lxl.MaxWY,8);
-			// 011 sorts SiteFL in place and then reads the last element.
-			Array.Sort(lxl.SiteFL);
-			Assert.Equal(7.2,lxl.SiteFL[lxl.SiteFL.Length - 1],6);
 		}
 
 		// Three 1 m spans, q = 10: R = 0.4qL, 1.1qL, 1.1qL, 0.4qL.

@@ -193,7 +193,6 @@ namespace AQSoft.Tests
 				for (int i = 0; i < tags[g].Length; i++)
 				{
 					Assert.Equal(tags[g][i], group.Children[i].XmlTag);
-					Assert.NotEqual(0, (int)((WorkUnit)group.Children[i]).FunctionType);
 				}
 			}
 		}

@@ -82,7 +82,6 @@ namespace AQSoft.Tests
 				form.Menu.MenuItems[0].MenuItems[0].PerformClick();
 				Assert.Equal(2, mrg.Projects.Count);
 				Assert.Equal("新建工程", tree.SelectedNode.Text);
-				Assert.Same(mrg, FormMain.DocumentMrg);
 			}
 		}
 

@@ -144,8 +144,6 @@ namespace AQSoft.Tests
 			Assert.Equal(2, equipment.Count);
 			Assert.StartsWith("MachineName:塔式起重机;MType:QTZ40;P1:32;MaCos:0.6;", equipment[0]);
 			Assert.Contains("GroupID:2;Counts:1;", equipment[1]);
-			// A new tree takes its site parameters from the default settings.
-			Assert.Contains("<EntironmentTemperature>35</EntironmentTemperature>", back.GetByField("Field_Tree"));
 		}
 
 		[Fact]

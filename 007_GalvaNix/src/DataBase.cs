@@ -225,7 +225,7 @@ namespace GalvaNix
 			catch(Exception ex)
 			{
                 // Errors are logged and swallowed, so the caller's next command fails on the
-                // closed connection and is handled there.
+                // missing connection and is handled there.
                 ILog mLog = LogManager.GetLogger(this.GetType());
                 mLog.Error(ex);
 			}

@@ -873,7 +873,7 @@ namespace RalteZo
 
                         formatSelection = string.Empty;
 
-                        // Only switch boxes seen since the previous distribution box are
+                        // Only switch boxes seen since the previous sub-box feeder are
                         // candidates, and only those whose GroupId matches this box are listed.
                         // eitems is emptied at the sub-box feeder, so the switch boxes must come before
                         // their distribution boxes in the list.
@@ -1369,7 +1369,7 @@ namespace RalteZo
 
                         formatSelection = string.Empty;
 
-                        // Only switch boxes seen since the previous distribution box are
+                        // Only switch boxes seen since the previous sub-box feeder are
                         // candidates, and only those whose GroupId matches this box are listed.
                         // eitems is emptied at the sub-box feeder, so the switch boxes must come before
                         // their distribution boxes in the list.

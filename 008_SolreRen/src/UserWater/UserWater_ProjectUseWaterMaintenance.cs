@@ -236,7 +236,7 @@ namespace SolreRen.UserWater
             {
                 foreach (DataGridViewRow row in dataGridViewProjectUseWater.SelectedRows)
                 {
-                    // Removing a bound grid row deletes the matching DataRow. AcceptChanges below
+                    // Each selected grid row's DataRow is deleted. AcceptChanges below
                     // then drops the deleted rows and marks the rest unchanged before saving.
                     ((DataRowView)row.DataBoundItem).Row.Delete();
                 }

@@ -28,8 +28,6 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
         {
             InitData();
             base.SetData(obj);
-            // The section tables' typeid column is an int, which the stored id text does not find.
-            Field_xgxh.SelectedValue = _workUnit.GetByFieldInt("Field_xgxh_typeid");
             SetFloors();
             AQSelectChange();
 

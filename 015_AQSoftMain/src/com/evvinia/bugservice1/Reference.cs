@@ -60,19 +60,8 @@ namespace AQSoftMain.com.evvinia.bugservice1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1318")]
     public partial class GetAllErrorReportsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
-        internal GetAllErrorReportsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+        internal GetAllErrorReportsCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
     
@@ -80,19 +69,8 @@ namespace AQSoftMain.com.evvinia.bugservice1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1318")]
     public partial class GetAllFirstRegsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
-        internal GetAllFirstRegsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+        internal GetAllFirstRegsCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
     
@@ -100,19 +78,8 @@ namespace AQSoftMain.com.evvinia.bugservice1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1318")]
     public partial class GetErrorReportBySoftIdAndDateTimeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
-        internal GetErrorReportBySoftIdAndDateTimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+        internal GetErrorReportBySoftIdAndDateTimeCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
     
@@ -120,19 +87,8 @@ namespace AQSoftMain.com.evvinia.bugservice1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1318")]
     public partial class GetFirstRegsBySoftIdAndDateTimeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
-        internal GetFirstRegsBySoftIdAndDateTimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+        internal GetFirstRegsBySoftIdAndDateTimeCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
     
@@ -140,19 +96,8 @@ namespace AQSoftMain.com.evvinia.bugservice1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1318")]
     public partial class GetAdGetListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
-        internal GetAdGetListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+        internal GetAdGetListCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
     
@@ -160,19 +105,8 @@ namespace AQSoftMain.com.evvinia.bugservice1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1318")]
     public partial class GetAdClickedListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
-        internal GetAdClickedListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+        internal GetAdClickedListCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
     
@@ -180,19 +114,8 @@ namespace AQSoftMain.com.evvinia.bugservice1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1318")]
     public partial class GetAdListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
-        internal GetAdListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+        internal GetAdListCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
     
@@ -200,19 +123,8 @@ namespace AQSoftMain.com.evvinia.bugservice1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1318")]
     public partial class GetAdGetListBySoftIdAndTimeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
-        internal GetAdGetListBySoftIdAndTimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+        internal GetAdGetListBySoftIdAndTimeCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        /// <remarks/>
-        public System.Data.DataSet Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataSet)(this.results[0]));
-            }
         }
     }
 }
