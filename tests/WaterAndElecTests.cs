@@ -147,26 +147,45 @@ namespace AQSoft.Tests
 		}
 
 		[Fact]
-		public void CatalogueAndMachineTableAreSavedAndReloaded()
+		public void CatalogueTransformerIsAddedModifiedAndDeletedThroughTheForm()
 		{
+			string file = AppDomain.CurrentDomain.BaseDirectory + WaterAndElecAccess.DataFileName;
+			byte[] shipped = File.ReadAllBytes(file);
 			DataTable transformers = WaterAndElecAccess.GetWaterAndElecDataSet().Tables["Transformer"];
-			DataRow row = transformers.Rows.Add(99, "S11-M-1600/10", 10, 1600);
-			WaterAndElecAccess.SaveXml();
-			DataSet saved = new DataSet();
-			saved.ReadXml(AppDomain.CurrentDomain.BaseDirectory + WaterAndElecAccess.DataFileName);
-			transformers.Rows.Remove(row);
-			WaterAndElecAccess.SaveXml();
-			Assert.Equal("1600", saved.Tables["Transformer"].Select("ID=99")[0]["capability"]);
-
-			using (SolreRen.UserElec.UserElec_MachineRationTable form = new SolreRen.UserElec.UserElec_MachineRationTable(false))
+			int count = transformers.Rows.Count;
+			Func<string, string> savedCap = type =>
 			{
-				form.Show();
-				C1.Win.C1FlexGrid.C1FlexGrid grid = form.Controls.OfType<C1.Win.C1FlexGrid.C1FlexGrid>().Single();
-				XmlDocument machines = new XmlDocument();
-				machines.Load(form.MachineXmlFile);
-				Assert.Equal(machines.SelectNodes("//Machine").Count + 1, grid.Rows.Count);
-				grid.Select(3, 0);
-				Assert.Equal(machines.SelectNodes("//Machine")[2].Attributes["Guid"].Value, form.selectedGuidList);
+				DataSet saved = new DataSet();
+				saved.ReadXml(file);
+				return saved.Tables["Transformer"].Select("Type='" + type + "'").Select(r => (string)r["capability"]).SingleOrDefault();
+			};
+			try
+			{
+				using (UserElec_EleMrg form = new UserElec_EleMrg())
+				{
+					form.Show();
+					Find<TabControl>(form, "tabControlContainer").SelectedTab = Find<TabPage>(form, "tabPageTransformer");
+					DataGridView grid = Find<DataGridView>(form, "dataGridViewTransformer");
+					Action<string, string, string> fill = (type, cap, button) => OtherWorkTests.Answering(f =>
+					{
+						TextBox[] boxes = f.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<TextBox>().ToArray();
+						boxes[1].Text = type; boxes[2].Text = "10"; boxes[3].Text = cap;
+						((Button)f.AcceptButton).PerformClick();
+					}, () => Find<Button>(form, button).PerformClick());
+					fill("S11-M-1600/10", "1600", "btnAdd");
+					Assert.Equal("1600", savedCap("S11-M-1600/10"));
+					grid.CurrentCell = grid.Rows[count].Cells[1];
+					fill("S11-M-2000/10", "2000", "btnUpdate");
+					Assert.Equal(new[] { null, "2000" }, new[] { savedCap("S11-M-1600/10"), savedCap("S11-M-2000/10") });
+					OtherWorkTests.Answering(f => f.DialogResult = DialogResult.Yes, () => Find<Button>(form, "btnDelete").PerformClick());
+					Assert.Null(savedCap("S11-M-2000/10"));
+				}
+			}
+			finally
+			{
+				File.WriteAllBytes(file, shipped);
+				while (transformers.Rows.Count > count)
+					transformers.Rows.RemoveAt(count);
 			}
 		}
 
