@@ -168,6 +168,12 @@ namespace AQSoft.Tests
 			string rtf = UIBase.FormReport.FillBook(@"{\rtf1\ansi [[@Height]] [[@Nothing]]}", unit);
 			Assert.Contains("{ calc}", rtf);
 			Assert.Contains("[[@Nothing]]", rtf);
+
+			// Rebuilt, the unit's next calculation runs the new code.
+			Assert.False(unit.BuildCal("public override void DoCalculate(int docType)\n{\n\tSetDoubleField(\"Half\", GetFieldDouble(\"Height\") / 2);\n}", "C#").Errors.HasErrors);
+			unit.Calculate(DOCTypeEnum.RTF);
+			Assert.True(book.GetReportFieldInfo("Half", r));
+			Assert.Equal(3.0, r.result);
 		}
 
 		[Fact]

@@ -432,12 +432,13 @@ namespace ProjectSetting
 			
 
 
-			// The assembly is loaded once per instance. If several types derive directly from
+			// The assembly is loaded once per instance and again after BuildCal; it is read into
+			// memory, so BuildCal can write the file again. If several types derive directly from
 			// CalBaseClass, the last one found is used.
 			if(this._calculator==null)
 			{
 
-				Assembly obj = Assembly.LoadFile(this.WorkUnitCalDllPath);
+				Assembly obj = Assembly.Load(File.ReadAllBytes(this.WorkUnitCalDllPath));
 				foreach(System.Type type in obj.GetTypes())
 				{
 					if(type.BaseType==typeof(CalBaseClass))
@@ -463,6 +464,7 @@ namespace ProjectSetting
 		}
 		public System.CodeDom.Compiler.CompilerResults BuildCal(string code,string type)
 		{
+			this._calculator = null;
 			return DoBuildCal(code,type);
 		}
 		private System.CodeDom.Compiler.CompilerResults DoBuildCal(string code,string type)
