@@ -4,7 +4,7 @@ using ProjectSetting;
 namespace Other_WorkUnit
 {
 	/// <summary>
-	/// A rebar, concrete or structural lifting unit: its parameter definitions are read once per
+	/// A work unit whose parameter definitions are read once per
 	/// XmlTag from &lt;XmlTag&gt;.xml inside &lt;XmlTag&gt;Books.jydcalbook and shared by its instances.
 	/// </summary>
 	public abstract class OtherWorkUnit : WorkUnit

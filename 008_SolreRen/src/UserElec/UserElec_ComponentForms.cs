@@ -4,23 +4,34 @@ using System.Windows.Forms;
 namespace SolreRen.UserElec
 {
     /// <summary>
-    /// 变压器
+    /// 电器元件：编号和型号，其余字段由各元件添加
     /// </summary>
-    public class FormTransformer : FormFieldDialog
+    public class FormComponent : FormFieldDialog
     {
         private TextBox textID, textType;
-        private TextBoxNumber textVoltage, textCapability;
-        public FormTransformer()
+        public FormComponent(string title)
         {
-            this.Text = "变压器";
+            this.Text = title;
             textID = AddField("编号", new TextBox());
             textID.ReadOnly = true;
             textType = AddField("型号", new TextBox());
-            textVoltage = AddNumber("电压(kV)", 0, 1000);
-            textCapability = AddNumber("容量(kVA)", 0, 100000);
         }
         public int ID { get { return int.Parse(textID.Text); } set { textID.Text = value.ToString(); } }
         public string Type { get { return textType.Text; } set { textType.Text = value; } }
+    }
+
+    /// <summary>
+    /// 变压器
+    /// </summary>
+    public class FormTransformer : FormComponent
+    {
+        private TextBoxNumber textVoltage, textCapability;
+        public FormTransformer()
+            : base("变压器")
+        {
+            textVoltage = AddNumber("电压(kV)", 0, 1000);
+            textCapability = AddNumber("容量(kVA)", 0, 100000);
+        }
         public double Voltage { get { return double.Parse(textVoltage.Text); } set { textVoltage.Text = value.ToString(); } }
         public double Capability { get { return double.Parse(textCapability.Text); } set { textCapability.Text = value.ToString(); } }
     }
@@ -28,25 +39,19 @@ namespace SolreRen.UserElec
     /// <summary>
     /// 导线
     /// </summary>
-    public class FormEleLead : FormFieldDialog
+    public class FormEleLead : FormComponent
     {
-        private TextBox textID, textType;
         private ComboBox comboDXCL, comboJYCL;
         private TextBoxNumber textMFZ, textGGZ, textSLZ;
         public FormEleLead()
+            : base("导线")
         {
-            this.Text = "导线";
-            textID = AddField("编号", new TextBox());
-            textID.ReadOnly = true;
-            textType = AddField("型号", new TextBox());
             comboDXCL = AddList("导线芯材料", "铜", "铝");
             comboJYCL = AddList("绝缘材料", "橡皮", "塑料");
             textMFZ = AddNumber("空气明敷载流量(A)", 0, 10000);
             textGGZ = AddNumber("穿焊接钢管载流量(A)", 0, 10000);
             textSLZ = AddNumber("穿硬塑料管载流量(A)", 0, 10000);
         }
-        public int ID { get { return int.Parse(textID.Text); } set { textID.Text = value.ToString(); } }
-        public string Type { get { return textType.Text; } set { textType.Text = value; } }
         public string DXCL { get { return comboDXCL.Text; } set { comboDXCL.SelectedItem = value; } }
         public string JYCL { get { return comboJYCL.Text; } set { comboJYCL.SelectedItem = value; } }
         public double MFZ { get { return double.Parse(textMFZ.Text); } set { textMFZ.Text = value.ToString(); } }
@@ -57,81 +62,57 @@ namespace SolreRen.UserElec
     /// <summary>
     /// 熔断器
     /// </summary>
-    public class FormFusion : FormFieldDialog
+    public class FormFusion : FormComponent
     {
-        private TextBox textID, textType;
         private TextBoxNumber textIA;
         public FormFusion()
+            : base("熔断器")
         {
-            this.Text = "熔断器";
-            textID = AddField("编号", new TextBox());
-            textID.ReadOnly = true;
-            textType = AddField("型号", new TextBox());
             textIA = AddNumber("额定电流(A)", 0, 10000);
         }
-        public int ID { get { return int.Parse(textID.Text); } set { textID.Text = value.ToString(); } }
-        public string Type { get { return textType.Text; } set { textType.Text = value; } }
         public string IA { get { return textIA.Text; } set { textIA.Text = value; } }
     }
 
     /// <summary>
     /// 刀开关
     /// </summary>
-    public class FormSwordSwitch : FormFieldDialog
+    public class FormSwordSwitch : FormComponent
     {
-        private TextBox textID, textType;
         private TextBoxNumber textIA;
         public FormSwordSwitch()
+            : base("刀开关")
         {
-            this.Text = "刀开关";
-            textID = AddField("编号", new TextBox());
-            textID.ReadOnly = true;
-            textType = AddField("型号", new TextBox());
             textIA = AddNumber("额定电流(A)", 0, 10000);
         }
-        public int ID { get { return int.Parse(textID.Text); } set { textID.Text = value.ToString(); } }
-        public string Type { get { return textType.Text; } set { textType.Text = value; } }
         public string IA { get { return textIA.Text; } set { textIA.Text = value; } }
     }
 
     /// <summary>
     /// 漏电保护器
     /// </summary>
-    public class FormLeakagePro : FormFieldDialog
+    public class FormLeakagePro : FormComponent
     {
-        private TextBox textID, textType;
         private TextBoxNumber textIA;
         public FormLeakagePro()
+            : base("漏电保护器")
         {
-            this.Text = "漏电保护器";
-            textID = AddField("编号", new TextBox());
-            textID.ReadOnly = true;
-            textType = AddField("型号", new TextBox());
             textIA = AddNumber("额定电流(A)", 0, 10000);
         }
-        public int ID { get { return int.Parse(textID.Text); } set { textID.Text = value.ToString(); } }
-        public string Type { get { return textType.Text; } set { textType.Text = value; } }
         public double IA { get { return double.Parse(textIA.Text); } set { textIA.Text = value.ToString(); } }
     }
 
     /// <summary>
     /// 自动开关
     /// </summary>
-    public class FormAutoSwitch : FormFieldDialog
+    public class FormAutoSwitch : FormComponent
     {
-        private TextBox textID, textType;
         private TextBoxNumber textIA, textKTIA;
         public FormAutoSwitch()
+            : base("自动开关")
         {
-            this.Text = "自动开关";
-            textID = AddField("编号", new TextBox());
-            textID.ReadOnly = true;
-            textType = AddField("型号", new TextBox());
             textIA = AddNumber("额定电流(A)", 0, 10000);
             textKTIA = AddNumber("脱扣器整定电流(A)", 0, 10000);
         }
-        public int ID { get { return int.Parse(textID.Text); } set { textID.Text = value.ToString(); } }
-        public string Type { get { return textType.Text; } set { textType.Text = value; } }
         public double IA { get { return double.Parse(textIA.Text); } set { textIA.Text = value.ToString(); } }
         public double KTIA { get { return double.Parse(textKTIA.Text); } set { textKTIA.Text = value.ToString(); } }
     }
