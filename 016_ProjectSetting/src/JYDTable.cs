@@ -162,7 +162,7 @@ namespace ProjectSetting
         }
         public enum JYDAlign
         {
-            LEFT, RIGHT, CETNERs, Center = CETNERs
+            LEFT, RIGHT, CETNERs
         }
 
         /// <summary>

@@ -323,8 +323,8 @@ namespace SolreRen.UserElec
                 if (MessageBox.Show("你确实要删除吗?", "下一步操作", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // The grid's DataRow is deleted, and AcceptChanges then drops it from the
-                    // table before the save, which
-                    // keeps Rows.Count in step with the ID lookup in the add methods.
+                    // table before the save, which keeps Rows.Count in step with the ID lookup in
+                    // the add methods.
                     ((DataRowView)this.dataGridViewTransformer.CurrentRow.DataBoundItem).Row.Delete();
                     this._transformerDt.GetChanges();
                     this._transformerDt.AcceptChanges();
