@@ -98,10 +98,12 @@ namespace AQSoft.Tests
 			Assert.Contains("选择S11-M-30/10型三相电力变压器，它的容量为30kVA>19.98kVA", (string)selection.result);
 			Assert.Equal("[[@TransItem]]" + selection.result, trans.result);
 			// Each group lists its own machines; the sub-box load counts every machine.
-			string text = Regex.Replace(FormReport.FillBook("[[@Field_GanLead]]", unit), @"\\u(-?\d+)\?", m => ((char)short.Parse(m.Groups[1].Value)).ToString());
+			Func<string, string> fill = tag => Regex.Replace(FormReport.FillBook(tag, unit), @"\\u(-?\d+)\?", m => ((char)short.Parse(m.Groups[1].Value)).ToString());
+			string text = fill("[[@Field_GanLead]]");
 			Assert.Contains("1号分箱至第2组电机(切断机、振动器)", text);
 			Assert.Contains("= 0.35 × 24 /", text);
-			Assert.True(unit.GetReportFieldInfo("Field_UseElecBurthen", new ReportResult()));
+			// The load of 3 × 4 kW cutters takes all three: Kx 0.7 × 12 kW.
+			Assert.Contains("Pjs = 0.7 ×12 = 8.4 kW", fill("[[@Field_UseElecBurthen]]"));
 			Assert.True(unit.GetReportFieldInfo("Field_Image", image));
 			Assert.Equal(RtfType.Image, image.type);
 			Assert.NotNull(image.img);
@@ -195,7 +197,7 @@ namespace AQSoft.Tests
 		}
 
 		[Fact]
-		public void MachineTableFindsAddsAndDeletesMachines()
+		public void MachineTableFindsAddsDeletesAndImportsMachines()
 		{
 			string file = AppDomain.CurrentDomain.BaseDirectory + "Machine.xml";
 			byte[] shipped = File.ReadAllBytes(file);
@@ -225,6 +227,23 @@ namespace AQSoft.Tests
 					Assert.Equal(2, grid.Rows.Count);
 					saved.Load(file);
 					Assert.Null(saved.SelectSingleNode("//Machine[@Name='电焊机']"));
+					// An imported table replaces Machine.xml, where the electricity editor picks machines.
+					string import = Path.Combine(Path.GetTempPath(), "machines.jydxml");
+					File.WriteAllText(import, "<Machine Guid='r' NodeType='Root' Name='机具定额表'><Machine Guid='d' NodeType='Detail' Name='钢筋弯曲机' MType='GW40' P1='3' K='0.3' MaCos='0.7' Mp='' Shj='' SelSwitch='' /></Machine>");
+					OtherWorkTests.Answering(f =>
+					{
+						f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = import;
+						((Button)f.AcceptButton).PerformClick();
+					}, () =>
+					{
+						System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, 0, false);
+						typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
+						grid.ContextMenu.MenuItems[4].PerformClick();
+					});
+					File.Delete(import);
+					Assert.Equal(new object[] { "机具定额表", "钢筋弯曲机" }, Enumerable.Range(1, grid.Rows.Count - 1).Select(r => grid[r, "Name"]));
+					saved.Load(file);
+					Assert.Equal("GW40", saved.SelectSingleNode("//Machine[@Guid='d']").Attributes["MType"].Value);
 				}
 			}
 			finally
@@ -289,14 +308,14 @@ namespace AQSoft.Tests
 					TextBox key = Find<TextBox>(form, "textBoxKey");
 					key.Text = "冲洗车";
 					Assert.Equal(new object[] { "冲洗车辆" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
-					key.Text = string.Empty;
-					grid.CurrentCell = grid.Rows[count].Cells["Name"];
+					// While the search is shown, the edit and the delete reach the saved table.
+					grid.CurrentCell = grid.Rows[0].Cells["Name"];
 					OtherWorkTests.Answering(f => { ((FormProjectWater)f).Number = "350"; ((Button)f.AcceptButton).PerformClick(); },
 						() => Find<Button>(form, "btnModify").PerformClick());
 					Assert.Equal("350", table.Rows[count]["Number"]);
 					Assert.Matches(@"<Name>冲洗车辆</Name>\s*<Unit>辆</Unit>\s*<Number>350</Number>", File.ReadAllText(file));
 					grid.ClearSelection();
-					grid.Rows[count].Selected = true;
+					grid.Rows[0].Selected = true;
 					OtherWorkTests.Answering(f => f.DialogResult = DialogResult.Yes, () => Find<Button>(form, "btnDelete").PerformClick());
 					Assert.Equal(count, table.Rows.Count);
 					Assert.DoesNotContain("冲洗车辆", File.ReadAllText(file));

@@ -185,11 +185,11 @@ namespace RalteZo
 
                     double K = Convert.ToDouble(equip.K);
                     double COS = Convert.ToDouble(equip.MaCos);
-                    double P1 = Convert.ToDouble(equip.P1);
+                    double P1 = equip.SumPower;
 
-                    // Each item is rounded to two places before summing, so the totals add the
-                    // rounded figures shown in the text. Example: K 0.3, P1 10, Cosφ 0.7 gives Pjs
-                    // 3 and Qjs 3 × 1.02 = 3.06.
+                    // P1 is the entry's total power (power × 台数). Each item is rounded to two
+                    // places before summing, so the totals add the rounded figures shown in the
+                    // text. Example: K 0.3, P1 10, Cosφ 0.7 gives Pjs 3 and Qjs 3 × 1.02 = 3.06.
                     double pjs = Math.Round(K * P1, 2);
 
                     double tan = Math.Round(Math.Tan(Math.Acos(COS)), 2);
@@ -231,7 +231,7 @@ namespace RalteZo
                     formatL = string.Empty;
 
                     formatL += "<span style='padding-left:60px;' > Kx = " + HtmlText(equip.K) + ", Cosφ = " + HtmlText(equip.MaCos) + ", tgφ = " + tan.ToString() + "</span><br>";
-                    formatL += "<span style='padding-left:60px;' > Pjs = " + HtmlText(equip.K) + " ×" + HtmlText(equip.P1) + " = " + pjs.ToString() + " kW </span><br>";
+                    formatL += "<span style='padding-left:60px;' > Pjs = " + HtmlText(equip.K) + " ×" + P1.ToString() + " = " + pjs.ToString() + " kW </span><br>";
                     formatL += "<span style='padding-left:60px;' > Qjs = Pjs × tgφ= " + pjs.ToString() + "× " + tan.ToString() + " = " + qjs.ToString() + " kvar </span><br>";
 
                     _datas[tag] = formatL;
@@ -325,11 +325,11 @@ namespace RalteZo
 
                     double K = Convert.ToDouble(equip.K);
                     double COS = Convert.ToDouble(equip.MaCos);
-                    double P1 = Convert.ToDouble(equip.P1);
+                    double P1 = equip.SumPower;
 
-                    // Each item is rounded to two places before summing, so the totals add the
-                    // rounded figures shown in the text. Example: K 0.3, P1 10, Cosφ 0.7 gives Pjs
-                    // 3 and Qjs 3 × 1.02 = 3.06.
+                    // P1 is the entry's total power (power × 台数). Each item is rounded to two
+                    // places before summing, so the totals add the rounded figures shown in the
+                    // text. Example: K 0.3, P1 10, Cosφ 0.7 gives Pjs 3 and Qjs 3 × 1.02 = 3.06.
                     double pjs = Math.Round(K * P1, 2);
 
                     double tan = Math.Round(Math.Tan(Math.Acos(COS)), 2);
@@ -369,7 +369,7 @@ namespace RalteZo
                     formatL = string.Empty;
 
                     formatL += "\t\tKx = " + equip.K + ", Cosφ = " + equip.MaCos + ", tgφ = " + tan.ToString() + "\n";
-                    formatL += "\t\tPjs = " + equip.K + " ×" + equip.P1 + " = " + pjs.ToString() + " kW\n";
+                    formatL += "\t\tPjs = " + equip.K + " ×" + P1.ToString() + " = " + pjs.ToString() + " kW\n";
                     formatL += "\t\tQjs = Pjs × tgφ= " + pjs.ToString() + "× " + tan.ToString() + " = " + qjs.ToString() + " kvar \n";
 
                     _datas[tag] = formatL;

@@ -380,6 +380,7 @@ namespace SolreRen.UserElec
                     _xmlDoc = new XmlDocument();
                     _xmlDoc.XmlResolver = null;
                     _xmlDoc.Load(fileName);
+                    _xmlDoc.Save(this.MachineXmlFile);
                     ConstructTree(_xmlDoc.DocumentElement, 0);
                 }
             }

@@ -412,16 +412,9 @@ namespace SolreRen.UserWater
                     DataRow[] _dataRow = projectUseWaterTable.Select(_strKey);
                     if (_dataRow != null && _dataRow.Length > 0)
                     {
-                        // Search results go into a detached copy built by Clone and ImportRow.
-                        // While a filter is active the grid is bound to this copy, not to
-                        // projectUseWaterTable.
-                        DataTable projectUseWaterTableResult = projectUseWaterTable.Clone();
-                        projectUseWaterTableResult.Clear();
-                        foreach (DataRow row in _dataRow)
-                        {
-                            projectUseWaterTableResult.ImportRow(row);
-                        }
-                        this.dataGridViewProjectUseWater.DataSource = projectUseWaterTableResult;
+                        // Search results are a filtered view of projectUseWaterTable, so edits and
+                        // deletes made while a filter is active reach the table that is saved.
+                        this.dataGridViewProjectUseWater.DataSource = new DataView(projectUseWaterTable, _strKey, string.Empty, DataViewRowState.CurrentRows);
                         //Init DataGridView Header
                         InitDataGridViewHeader();
                     }
