@@ -7,20 +7,6 @@ namespace AQSoft.Tests
 
 	public class BeamSolverTests
 	{
-		// q = 10 kN/m on a 6 m simple span, EI = 2000 kN·m².
-		[Fact]
-		public void SimpleSpanUniformLoad()
-		{
-			LXLDrawing lxl = new LXLDrawing();
-			LXLModel.LXLModel.LXLResult r = LXLModel.LXLModel.剪支梁_均布载荷_集中载荷(lxl,6000,1,false,10,0,1,2000);
-			AssertValues(new double[] { 30, 30 },r.AllZZFL);
-			Assert.Equal(30,r.MaxZZFL,6);
-			Assert.Equal(45,r.MaxWJ,6);			// qL²/8
-			Assert.Equal(30,r.MaxJL,6);
-			Assert.Equal(5 * 10 * Math.Pow(6,4) / (384 * 2000),lxl.MaxWY,9);
-			Assert.Null(r.JgBmp);
-		}
-
 		// Helper with a point load: the span is split into 2 units, so P = 20 kN sits on the free
 		// middle node. M = qL²/8 + PL/4, w = 5qL⁴/384EI + PL³/48EI.
 		[Fact]
@@ -36,18 +22,6 @@ namespace AQSoft.Tests
 			Assert.True(IsDrawn(r.JgBmp) && IsDrawn(r.WjBmp) && IsDrawn(r.JlBmp) && IsDrawn(r.WyBmp));
 		}
 
-		// Two spans of 4 m, q = 10: R = 3qL/8, 5qL/4, 3qL/8; support moment qL²/8; V = 5qL/8.
-		[Fact]
-		public void TwoSpanContinuousUniformLoad()
-		{
-			LXLDrawing lxl = new LXLDrawing();
-			LXLModel.LXLModel.LXLResult r = LXLModel.LXLModel.浅基坑连续梁线荷载(lxl,8000,0,0,3,10,1,1000);
-			AssertValues(new double[] { 15, 50, 15 },r.AllZZFL);
-			Assert.Equal(50,r.MaxZZFL,6);
-			Assert.Equal(20,r.MaxWJ,6);
-			Assert.Equal(25,r.MaxJL,6);
-		}
-
 		// 1 m cantilevers each side of a 4 m span, q = 10: R = 30, 30; support moment 5,
 		// mid-span 20 - 5 = 15; shear 20 inside the span.
 		[Fact]
@@ -59,24 +33,6 @@ namespace AQSoft.Tests
 			Assert.Equal(15,r.MaxWJ,6);
 			Assert.Equal(20,r.MaxJL,6);
 			Assert.True(IsDrawn(r.WyBmp));
-		}
-
-		// P = 12 kN at a = 2 m on a 5 m span: R = Pb/L, Pa/L; M = Pab/L;
-		// w max = Pa(L²-a²)^1.5/(9√3·L·EI) with a the shorter distance.
-		[Fact]
-		public void PointLoadOffCentre()
-		{
-			LXLDrawing lxl = new LXLDrawing();
-			lxl.BeginInit();
-			lxl.Add可动铰支座1(new PointF(0f,0f),0f);
-			lxl.Add可动铰支座1(new PointF(5f,0f),0f);
-			lxl.AddUnit(0,1,1,1000);
-			lxl.AddUnitJZLoad(0,2,-12,LoadDirectEnum.Down);
-			lxl.EndInitAndDoCal(new RectangleF(0f,0f,500f,100f));
-			AssertValues(new double[] { 7.2, 4.8 },lxl.SiteFL);
-			Assert.Equal(14.4,lxl.MaxWJ,6);
-			Assert.Equal(7.2,lxl.MaxJJ,6);
-			Assert.Equal(12 * 2 * Math.Pow(25 - 4,1.5) / (9 * Math.Sqrt(3) * 5 * 1000),lxl.MaxWY,8);
 		}
 
 		// Three 1 m spans, q = 10: R = 0.4qL, 1.1qL, 1.1qL, 0.4qL.

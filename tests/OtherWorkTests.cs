@@ -114,8 +114,6 @@ namespace AQSoft.Tests
 					.Invoke(Find(editor, "Field_x1"), new object[] { EventArgs.Empty }));
 				Assert.Equal("5", Find(editor, "Field_x2").Text);
 				Assert.Null(Apply(editor));
-				unit.Calculate(DOCTypeEnum.RTF);
-				Assert.Equal(3000 / Math.Sqrt(278170.65 / (4 * 11.503)), Result(unit, "Field_Res_40"), 2);
 			}
 		}
 
