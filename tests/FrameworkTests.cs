@@ -186,10 +186,23 @@ namespace AQSoft.Tests
 		[Fact]
 		public void WithoutDongleNoUnitIsLicensed()
 		{
-			TestUnit unit = new TestUnit();
-			unit.ReInit();
-			Assert.False(unit.IsInitOk());
-			Assert.False(new DogIdDll.LMDogClass().IsCheck());
+			// A dongle file that accepts the id "1" is present, so only the device is asked.
+			string dogFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LMDoglib.dll");
+			try
+			{
+				using (MemoryStream mem = new MemoryStream(System.Text.Encoding.UTF8.GetBytes("<ids><id>1</id></ids>")))
+					ZipFileOpUtil.SetStreamToZipFile(dogFile, mem, "DogXml.xml");
+				TestUnit unit = new TestUnit();
+				unit.ReInit();
+				Assert.False(unit.IsInitOk());
+				DogIdDll.LMDogClass dog = new DogIdDll.LMDogClass();
+				dog.DogFile = dogFile;
+				Assert.False(dog.IsCheck());
+			}
+			finally
+			{
+				File.Delete(dogFile);
+			}
 		}
 	}
 }
