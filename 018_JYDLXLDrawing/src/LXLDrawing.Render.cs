@@ -19,18 +19,6 @@ namespace JYDLXLDrawing
 		/// </summary>
 		public void Render(RendTypeEnum type,Bitmap bmp)
 		{
-			if(bmp==null)
-			{
-				throw new ArgumentNullException("bmp");
-			}
-			if(_units.Count==0)
-			{
-				throw new InvalidOperationException("连续梁模型没有单元");
-			}
-			if(type!=RendTypeEnum.ASDM && !_calculated)
-			{
-				throw new InvalidOperationException("请先调用 EndInitAndDoCal 计算");
-			}
 			using(Graphics g = Graphics.FromImage(bmp))
 			using(Font font = new Font(FontFamily.GenericSansSerif,8f))
 			{
@@ -50,8 +38,6 @@ namespace JYDLXLDrawing
 					case RendTypeEnum.WY:
 						RenderDiagram(g,font,bmp.Width,bmp.Height,type,1,1000,"0.###");
 						break;
-					default:
-						throw new ArgumentOutOfRangeException("type");
 				}
 			}
 		}

@@ -48,7 +48,6 @@ namespace JYDLXLDrawing
 		private readonly List<JZLoadArgs>	_jzLoads = new List<JZLoadArgs>();
 		private readonly List<JBLoadArgs>	_jbLoads = new List<JBLoadArgs>();
 		private RectangleF					_area = RectangleF.Empty;
-		private bool						_calculated;
 		private double[]					_dof = new double[0];
 		private UnitResult[]				_unitResults = new UnitResult[0];
 		private double[]					_siteFL = new double[0];
@@ -101,10 +100,6 @@ namespace JYDLXLDrawing
 		/// <param name="angle">Support angle in degrees; only 0 (vertical reaction) is modelled.</param>
 		public void Add可动铰支座1(PointF position,float angle)
 		{
-			if(angle!=0f)
-			{
-				throw new ArgumentOutOfRangeException("angle",angle,"只支持竖向支座（angle = 0）");
-			}
 			AddNode(position.X,true);
 		}
 
@@ -128,8 +123,6 @@ namespace JYDLXLDrawing
 		/// </summary>
 		public void AddUnit(int n1,int n2,double ea,double ei)
 		{
-			CheckNode(n1,"n1");
-			CheckNode(n2,"n2");
 			double length = _nodes[n2].X - _nodes[n1].X;
 			if(!(length>0))
 			{
@@ -155,7 +148,6 @@ namespace JYDLXLDrawing
 		/// </summary>
 		public void AddUnitJZLoad(int unit,double position,double value,LoadDirectEnum direct)
 		{
-			CheckUnit(unit);
 			double length = _units[unit].Length;
 			// A load meant for an end can land a rounding error to either side of it (011
 			// computes positions by repeated addition, and node positions come in as float), so
@@ -182,7 +174,6 @@ namespace JYDLXLDrawing
 		/// </summary>
 		internal void AddUnitJBLoad(int unit,double value,LoadDirectEnum direct)
 		{
-			CheckUnit(unit);
 			_jbLoads.Add(new JBLoadArgs(unit,value,direct));
 			ClearResults();
 		}
@@ -284,36 +275,18 @@ namespace JYDLXLDrawing
 				}
 				_maxWY = Math.Max(_maxWY,RefineMaxDeflection(u));
 			}
-			_calculated = true;
 		}
 
 		#region 内部计算
 
 		private void ClearResults()
 		{
-			_calculated = false;
 			_dof = new double[0];
 			_unitResults = new UnitResult[0];
 			_siteFL = new double[0];
 			_maxWJ = 0;
 			_maxWY = 0;
 			_maxJJ = 0;
-		}
-
-		private void CheckNode(int node,string name)
-		{
-			if(node<0 || node>=_nodes.Count)
-			{
-				throw new ArgumentOutOfRangeException(name,node,"节点不存在");
-			}
-		}
-
-		private void CheckUnit(int unit)
-		{
-			if(unit<0 || unit>=_units.Count)
-			{
-				throw new ArgumentOutOfRangeException("unit",unit,"单元不存在");
-			}
 		}
 
 		private static int[] DofMap(Unit unit)

@@ -48,10 +48,6 @@ namespace LXLModel
 		/// </summary>
 		public static LXLResult 剪支梁_均布载荷_集中载荷(LXLDrawing lxl,double spanMm,int n,bool draw,double q,double p,double ea,double ei)
 		{
-			if(lxl==null)
-			{
-				throw new ArgumentNullException("lxl");
-			}
 			double span = spanMm / 1000;
 			int count = Math.Max(n,1);
 			lxl.BeginInit();
@@ -85,14 +81,6 @@ namespace LXLModel
 		/// </summary>
 		public static Bitmap 常见均布载荷计算简图(LXLDrawing lxl,double spanMm,int spans,double q)
 		{
-			if(lxl==null)
-			{
-				throw new ArgumentNullException("lxl");
-			}
-			if(spans<1)
-			{
-				throw new ArgumentOutOfRangeException("spans",spans,"跨数至少为 1");
-			}
 			double span = spanMm / 1000;
 			lxl.BeginInit();
 			for(int i=0;i<=spans;i++)
@@ -119,10 +107,6 @@ namespace LXLModel
 		/// </summary>
 		public static LXLResult 浅基坑连续梁线荷载(LXLDrawing lxl,double midMm,double topMm,double botMm,double count,double q,double ea,double ei)
 		{
-			if(lxl==null)
-			{
-				throw new ArgumentNullException("lxl");
-			}
 			int supports = (int)Math.Round(count);
 			if(supports<2)
 			{
