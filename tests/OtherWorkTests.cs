@@ -152,6 +152,25 @@ namespace AQSoft.Tests
 		}
 
 		[Fact]
+		public void ShedAndPlatformEditorsReportAnEmptyNumberAndKeepTheValue()
+		{
+			using (Form host = new Form())
+			{
+				JGDZ_JJFHP shed = new JGDZ_JJFHP();
+				JGDZ_JJFHPEditor editor = Edit(new JGDZ_JJFHPEditor(), shed, host);
+				Find(editor, "Field_lghj").Text = "";
+				Assert.NotEmpty(Apply(editor));
+				Assert.Equal("1.2", shed.GetByField("Field_lghj"));
+				JGDZ_JJLDXLPT platform = new JGDZ_JJLDXLPT();
+				JGDZ_JJLDXLPTEditor other = Edit(new JGDZ_JJLDXLPTEditor(), platform, host);
+				string before = platform.GetByField("Field_lazj");
+				Find(other, "Field_lazj").Text = "";
+				Assert.NotEmpty(Apply(other));
+				Assert.Equal(before, platform.GetByField("Field_lazj"));
+			}
+		}
+
+		[Fact]
 		public void EditorsShowTheStoredChoicesAgain()
 		{
 			using (Form host = new Form())

@@ -163,10 +163,10 @@ namespace UIBase
 		/// </summary>
 		public string ApplyData()
 		{
-			if(!ValidataData())
-				return "";
 			try
 			{
+				if(!ValidataData())
+					return "";
 				FetchData();
 			}
 			catch(Exception ex)

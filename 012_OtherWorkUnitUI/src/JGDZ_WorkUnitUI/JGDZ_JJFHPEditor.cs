@@ -184,7 +184,7 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
 			// Only the span that runs along the laying direction is checked. Transverse (id 0)
 			// checks lb against a, and any other value checks la. The id column is untyped, so the
 			// value arrives as text and is parsed. double.Parse throws on empty or non-numeric
-			// text in these fields.
+			// text in these fields, and ApplyData reports that as a bad value.
 			int ldx=int.Parse(Field_dsfs.SelectedValue.ToString());
 			if(ldx==0)//横向搭设
 			{
