@@ -171,6 +171,19 @@ namespace AQSoft.Tests
 		}
 
 		[Fact]
+		public void ShedEditorShowsAndKeepsTheFastenerCoefficient()
+		{
+			using (Form host = new Form())
+			{
+				JGDZ_JJFHP shed = new JGDZ_JJFHP();
+				JGDZ_JJFHPEditor editor = Edit(new JGDZ_JJFHPEditor(), shed, host);
+				Assert.Equal("0.8", Find(editor, "Field_czlxs").Text);
+				Assert.Null(Apply(editor));
+				Assert.Equal("0.8", shed.GetByField("Field_czlxs"));
+			}
+		}
+
+		[Fact]
 		public void EditorsShowTheStoredChoicesAgain()
 		{
 			using (Form host = new Form())

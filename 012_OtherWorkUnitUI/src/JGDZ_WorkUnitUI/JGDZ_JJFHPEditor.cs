@@ -477,6 +477,7 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
 			// 
 			this.Field_czlxs.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.Field_czlxs.FormattingEnabled = true;
+			this.Field_czlxs.Items.AddRange(new object[] {"0.8", "0.85", "0.9", "0.95", "1"});
 			this.Field_czlxs.Location = new System.Drawing.Point(152, 170);
 			this.Field_czlxs.Name = "Field_czlxs";
 			this.Field_czlxs.Size = new System.Drawing.Size(121, 20);
