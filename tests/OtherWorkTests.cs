@@ -184,6 +184,24 @@ namespace AQSoft.Tests
 		}
 
 		[Fact]
+		public void NewLatticeTowerOnWallTiesCalculatesTheRowsItShows()
+		{
+			using (Form host = new Form())
+			{
+				JGDZ_GGSJJ unit = new JGDZ_GGSJJ();
+				JGDZ_GGSJJEditor editor = Edit(new JGDZ_GGSJJEditor(), unit, host);
+				((ComboBox)Find(editor, "Field_jjcs")).SelectedIndex = 1;
+				int rows = ((DataGridView)Find(editor, "dataGridView1")).Rows.Count;
+				Assert.Equal(rows.ToString(), Find(editor, "Field_fqjds").Text);
+				Assert.Null(Apply(editor));
+				unit.Calculate(DOCTypeEnum.RTF);
+				ReportResult r = new ReportResult();
+				Assert.True(((IBook)unit).GetReportFieldInfo("Field_FQJZZ_Res", r));
+				Assert.EndsWith("Nq" + rows + "=1×(30-25)=5", (string)r.result);
+			}
+		}
+
+		[Fact]
 		public void EditorsShowTheStoredChoicesAgain()
 		{
 			using (Form host = new Form())
