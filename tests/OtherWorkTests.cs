@@ -115,7 +115,7 @@ namespace AQSoft.Tests
 				Assert.Equal("5", Find(editor, "Field_x2").Text);
 				Assert.Null(Apply(editor));
 				unit.Calculate(DOCTypeEnum.RTF);
-				Assert.Equal(3000 / Math.Sqrt(278170.65 / (4 * 11.503)), Result(unit, "Field_Res_40"), 2);
+				Assert.Equal(3000 / Math.Sqrt(279101.20 / (4 * 11.503)), Result(unit, "Field_Res_40"), 2);
 			}
 		}
 
@@ -202,6 +202,19 @@ namespace AQSoft.Tests
 		}
 
 		[Fact]
+		public void HoistFrameTakesTheLegCentroidDistanceAndLabelsTheLegMoments()
+		{
+			JGDZ_GGSJJ unit = new JGDZ_GGSJJ();
+			unit.SetField("Field_zzj_typeid", "10");
+			unit.Calculate(DOCTypeEnum.RTF);
+			// ∟90×8: y0 = 2.52 cm, Ix = 106.47 cm⁴, A = 13.944 cm²; on the 1.6 m side the offset is 80 - 2.52.
+			Assert.Equal(4 * (106.47 + 13.944 * 77.48 * 77.48), Result(unit, "Field_Res_39"), 1);
+			string rtf = FormReport.FillBook(FormReport.ReadBook(unit, "格勾式计算"), unit);
+			Assert.Matches(@" Ix\(cm\\u8308\?\)\\u-230\?{[^}]* 106\.47}", rtf);
+			Assert.Matches(@" Ix0\(cm\\u8308\?\)\\u-230\?{[^}]* 168\.97}", rtf);
+		}
+
+		[Fact]
 		public void EditorsShowTheStoredChoicesAgain()
 		{
 			using (Form host = new Form())
@@ -254,7 +267,7 @@ namespace AQSoft.Tests
 			unit.Calculate(DOCTypeEnum.RTF);
 			Assert.True(unit.CalBooks.Contains("格勾式计算"));
 			// Tower slenderness: 30 m = 3000 cm over √(I/4A) of four ∟75×8 legs on the 1.6 m side.
-			Assert.Equal(38.58, Result(unit, "Field_Res_40"), 2);
+			Assert.Equal(38.52, Result(unit, "Field_Res_40"), 2);
 			// Boom N'Ex = π²·206000·A/(1.1λ²): Φ121×4, A = 1470.27 mm², λ = 6000/41.39 = 144.96.
 			Assert.Equal(129317.28, Result(unit, "Field_Res_28"), 1);
 			Assert.DoesNotContain("[[", FormReport.FillBook(FormReport.ReadBook(unit, "格勾式计算"), unit));
