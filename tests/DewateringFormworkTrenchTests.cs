@@ -40,8 +40,8 @@ namespace AQSoft.Tests
 			unit.SetField("Q75", "1000");
 			unit.SetField("L75", "6");
 			unit.Calculate(DOCTypeEnum.RTF);
-			// JP: 0.366*1000/(6*10)*(lg100 - lg(2*5)/2) = 6.1*1.5 = 9.15
-			Assert.Equal(9.15, (double)Field(unit, "S79").result, 2);
+			// JP: 0.366*1000/(6*10)*(lg(90+100) - lg(2*5)/2) = 6.1*1.7788 = 10.85
+			Assert.Equal(10.85, (double)Field(unit, "S79").result, 2);
 			Assert.NotNull(Field(unit, "Image1").img);
 		}
 

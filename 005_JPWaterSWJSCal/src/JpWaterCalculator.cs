@@ -110,7 +110,7 @@ namespace JPWater_SWJS_Cal
 
             if (_selectEquation == "JP")
             {
-                _result = 0.366 * _fieldQ / (_fieldL * _fieldH) * (Math.Log10(_fieldC) - 1.0 / _fieldN * Math.Log10(_sTotal));
+                _result = 0.366 * _fieldQ / (_fieldL * _fieldH) * (Math.Log10(_dPlusC) - 1.0 / _fieldN * Math.Log10(_sTotal));
                 _result = Math.Round(_result, 2);
             }
         }
