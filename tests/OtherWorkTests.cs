@@ -150,6 +150,69 @@ namespace AQSoft.Tests
 		}
 
 		[Fact]
+		public void ShedAndPlatformEditorsReportAnEmptyNumberAndKeepTheValue()
+		{
+			using (Form host = new Form())
+			{
+				JGDZ_JJFHP shed = new JGDZ_JJFHP();
+				JGDZ_JJFHPEditor editor = Edit(new JGDZ_JJFHPEditor(), shed, host);
+				Find(editor, "Field_lghj").Text = "";
+				Assert.NotEmpty(Apply(editor));
+				Assert.Equal("1.2", shed.GetByField("Field_lghj"));
+				JGDZ_JJLDXLPT platform = new JGDZ_JJLDXLPT();
+				JGDZ_JJLDXLPTEditor other = Edit(new JGDZ_JJLDXLPTEditor(), platform, host);
+				string before = platform.GetByField("Field_lazj");
+				Find(other, "Field_lazj").Text = "";
+				Assert.NotEmpty(Apply(other));
+				Assert.Equal(before, platform.GetByField("Field_lazj"));
+			}
+		}
+
+		[Fact]
+		public void ShedEditorShowsAndKeepsTheFastenerCoefficient()
+		{
+			using (Form host = new Form())
+			{
+				JGDZ_JJFHP shed = new JGDZ_JJFHP();
+				JGDZ_JJFHPEditor editor = Edit(new JGDZ_JJFHPEditor(), shed, host);
+				Assert.Equal("0.8", Find(editor, "Field_czlxs").Text);
+				Assert.Null(Apply(editor));
+				Assert.Equal("0.8", shed.GetByField("Field_czlxs"));
+			}
+		}
+
+		[Fact]
+		public void NewLatticeTowerOnWallTiesCalculatesTheRowsItShows()
+		{
+			using (Form host = new Form())
+			{
+				JGDZ_GGSJJ unit = new JGDZ_GGSJJ();
+				JGDZ_GGSJJEditor editor = Edit(new JGDZ_GGSJJEditor(), unit, host);
+				((ComboBox)Find(editor, "Field_jjcs")).SelectedIndex = 1;
+				int rows = ((DataGridView)Find(editor, "dataGridView1")).Rows.Count;
+				Assert.Equal(rows.ToString(), Find(editor, "Field_fqjds").Text);
+				Assert.Null(Apply(editor));
+				unit.Calculate(DOCTypeEnum.RTF);
+				ReportResult r = new ReportResult();
+				Assert.True(((IBook)unit).GetReportFieldInfo("Field_FQJZZ_Res", r));
+				Assert.EndsWith("Nq" + rows + "=1×(30-25)=5", (string)r.result);
+			}
+		}
+
+		[Fact]
+		public void HoistFrameTakesTheLegCentroidDistanceAndLabelsTheLegMoments()
+		{
+			JGDZ_GGSJJ unit = new JGDZ_GGSJJ();
+			unit.SetField("Field_zzj_typeid", "10");
+			unit.Calculate(DOCTypeEnum.RTF);
+			// ∟90×8: y0 = 2.52 cm, Ix = 106.47 cm⁴, A = 13.944 cm²; on the 1.6 m side the offset is 80 - 2.52.
+			Assert.Equal(4 * (106.47 + 13.944 * 77.48 * 77.48), Result(unit, "Field_Res_39"), 1);
+			string rtf = FormReport.FillBook(FormReport.ReadBook(unit, "格勾式计算"), unit);
+			Assert.Matches(@" Ix\(cm\\u8308\?\)\\u-230\?{[^}]* 106\.47}", rtf);
+			Assert.Matches(@" Ix0\(cm\\u8308\?\)\\u-230\?{[^}]* 168\.97}", rtf);
+		}
+
+		[Fact]
 		public void EditorsShowTheStoredChoicesAgain()
 		{
 			using (Form host = new Form())
@@ -202,7 +265,7 @@ namespace AQSoft.Tests
 			unit.Calculate(DOCTypeEnum.RTF);
 			Assert.True(unit.CalBooks.Contains("格勾式计算"));
 			// Tower slenderness: 30 m = 3000 cm over √(I/4A) of four ∟75×8 legs on the 1.6 m side.
-			Assert.Equal(38.58, Result(unit, "Field_Res_40"), 2);
+			Assert.Equal(38.52, Result(unit, "Field_Res_40"), 2);
 			// Boom N'Ex = π²·206000·A/(1.1λ²): Φ121×4, A = 1470.27 mm², λ = 6000/41.39 = 144.96.
 			Assert.Equal(129317.28, Result(unit, "Field_Res_28"), 1);
 			Assert.DoesNotContain("[[", FormReport.FillBook(FormReport.ReadBook(unit, "格勾式计算"), unit));
