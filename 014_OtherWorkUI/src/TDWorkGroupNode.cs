@@ -1,7 +1,5 @@
-using System;
 using System.Windows.Forms;
 using UIBase;
-using ProjectSetting;
 using OtherWork;
 
 namespace OtherWorkUI
@@ -21,33 +19,21 @@ namespace OtherWorkUI
         {
         }
 
+        /// <summary>
+        /// GroupNode's menu without 增加计算方案.
+        /// </summary>
         public override ContextMenu ContextMenu
         {
             get
             {
-                ContextMenu contextMenu = new ContextMenu();
-
-                MenuItem addFolderItem = new MenuItem("增加文件夹");
-                addFolderItem.Click += new EventHandler(AddFolderItem_Click);
-                contextMenu.MenuItems.Add(addFolderItem);
-
-                contextMenu.MenuItems.Add("-");
-
-                contextMenu.MenuItems.Add(RenameItem);
-                contextMenu.MenuItems.Add(DeleteItem);
-
+                ContextMenu contextMenu = base.ContextMenu;
+                contextMenu.MenuItems.RemoveAt(0);
                 return contextMenu;
             }
             set
             {
                 base.ContextMenu = value;
             }
-        }
-
-        private void AddFolderItem_Click(object sender, EventArgs e)
-        {
-            Folder folder = new Folder();
-            base.AddChildNode(new FolderNode(folder));
         }
 
         protected override int TheImageIndex

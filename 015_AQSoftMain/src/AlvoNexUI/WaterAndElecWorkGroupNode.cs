@@ -31,28 +31,19 @@ namespace AQSoftMain.AlvoNexUI
             return base.CreateChildNode(child);
         }
 
+        /// <summary>
+        /// GroupNode's menu, its 增加计算方案 named for electricity, with 增加用水方案 after it.
+        /// </summary>
         public override ContextMenu ContextMenu
         {
             get
             {
-                ContextMenu contextMenu = new ContextMenu();
-
-                MenuItem addElecItem = new MenuItem("增加用电计算方案");
-                addElecItem.Click += new EventHandler(AddElecItem_Click);
-                contextMenu.MenuItems.Add(addElecItem);
+                ContextMenu contextMenu = base.ContextMenu;
+                contextMenu.MenuItems[0].Text = "增加用电计算方案";
 
                 MenuItem addWaterItem = new MenuItem("增加用水方案");
                 addWaterItem.Click += new EventHandler(AddWaterItem_Click);
-                contextMenu.MenuItems.Add(addWaterItem);
-
-                MenuItem addFolderItem = new MenuItem("增加文件夹");
-                addFolderItem.Click += new EventHandler(AddFolderItem_Click);
-                contextMenu.MenuItems.Add(addFolderItem);
-
-                contextMenu.MenuItems.Add("-");
-
-                contextMenu.MenuItems.Add(RenameItem);
-                contextMenu.MenuItems.Add(DeleteItem);
+                contextMenu.MenuItems.Add(1, addWaterItem);
 
                 return contextMenu;
             }
@@ -62,25 +53,9 @@ namespace AQSoftMain.AlvoNexUI
             }
         }
 
-        private void AddElecItem_Click(object sender, EventArgs e)
-        {
-            AddUnitNode(AddWorkUnit());
-        }
-
         private void AddWaterItem_Click(object sender, EventArgs e)
         {
-            AddUnitNode(AddWaterUnit());
-        }
-
-        private void AddFolderItem_Click(object sender, EventArgs e)
-        {
-            Folder folder = new Folder();
-            folder.Name = "新建文件夹";
-            base.AddChildNode(new FolderNode(folder));
-        }
-
-        private void AddUnitNode(MyTreeNodeBase node)
-        {
+            MyTreeNodeBase node = AddWaterUnit();
             if (node != null)
             {
                 base.AddChildNode(node);
