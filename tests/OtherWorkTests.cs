@@ -213,6 +213,24 @@ namespace AQSoft.Tests
 		}
 
 		[Fact]
+		public void HoistFrameTakesTheLegFactorAtItsSlendernessAndHalfMetreHeights()
+		{
+			JGDZ_GGSJJ unit = new JGDZ_GGSJJ();
+			unit.SetField("Field_Floors", "第1层,15;第2层,22.5");
+			unit.SetField("Field_fqjds", "2");
+			unit.Calculate(DOCTypeEnum.RTF);
+			// The legs' λ = 40 takes φ = 0.899 (shown 0.9) from its row of the table, not the 1.0 of λ = 0.
+			Assert.Equal(0.9, Result(unit, "Field_Res_φ"), 2);
+			ReportResult r = new ReportResult();
+			Assert.True(((IBook)unit).GetReportFieldInfo("Field_Res_44", r));
+			Assert.Contains("第2道H1=22.5 m", (string)r.result);
+			unit.SetField("Field_jjcs_id", "1");
+			unit.Calculate(DOCTypeEnum.RTF);
+			Assert.True(((IBook)unit).GetReportFieldInfo("Field_FQJZZ_Res", r));
+			Assert.EndsWith("Nq2=1×(30-22.5)=7.5", (string)r.result);
+		}
+
+		[Fact]
 		public void EditorsShowTheStoredChoicesAgain()
 		{
 			using (Form host = new Form())

@@ -445,7 +445,7 @@ namespace HoistFrameCalculation
                 string[] floor = Floors.Split(';')[i].Split(',');
                 // The tie self-weight is jjzzl times the tower length above this level. For
                 // example, jjzzl = 1, jjgd = 40 and H = 25 give 15.
-                int H = int.Parse(floor[1]);//取在各楼层拉缆风绳的高度
+                double H = double.Parse(floor[1]);//取在各楼层拉缆风绳的高度
                 Nq = jjzzl * (jjgd - H);
                 did = did + "=" + jjzzl + "×(" + jjgd + "-" + H + ")=" + Nq;
                 res = res + "\r\n"+did;
@@ -635,9 +635,9 @@ namespace HoistFrameCalculation
                     int idx = i + 1;
                     // Floors holds one entry per level, split by ';', with fields split by ','.
                     // Field 1 is the height. There must be at least fqjds entries, or indexing
-                    // throws. int.Parse here also needs a whole-number height.
+                    // throws.
                     string[] floor = Floors.Split(';')[i].Split(',');
-                    int LD = int.Parse(floor[1]);//取在各楼层拉缆风绳的高度
+                    double LD = double.Parse(floor[1]);//取在各楼层拉缆风绳的高度
                     Res_31 = jjzzl * (jjgd - LD);
                     double Res_36 = Get_E();
                     double Xg_A = Res_36 *Fqj_A/10000;
@@ -645,7 +645,7 @@ namespace HoistFrameCalculation
                     // Every pass of this loop redraws Field_Image_1 to Field_Image_3, so the
                     // report keeps only the diagrams of the last tie level. The same holds for the
                     // cable loop and the boom block below.
-                    LXLModel.LXLModel.LXLResult R = LXLModel.LXLModel.剪支梁_均布载荷_集中载荷(this.LXL, LD * 1000, int.Parse(LD.ToString()), true, fhzsjz, 0, Xg_A, Xg_I);
+                    LXLModel.LXLModel.LXLResult R = LXLModel.LXLModel.剪支梁_均布载荷_集中载荷(this.LXL, LD * 1000, (int)LD, true, fhzsjz, 0, Xg_A, Xg_I);
                     SetReportField("Field_Image_1", string.Empty, null, RtfColor.White, RtfColor.White, R.JgBmp, RtfType.AbsoluteImage);
                     SetReportField("Field_Image_2", string.Empty, null, RtfColor.White, RtfColor.White, R.WjBmp, RtfType.AbsoluteImage);
                     SetReportField("Field_Image_3", string.Empty, null, RtfColor.White, RtfColor.White, R.JlBmp, RtfType.AbsoluteImage);
@@ -694,9 +694,7 @@ namespace HoistFrameCalculation
                     // self-weight term.
                     LD = LD / Math.Cos(jj * Math.PI / 180);
                     Res_31 = jjzzl * (jjgd - HD);
-                    // int.Parse(HD.ToString()) only accepts whole-number heights. A height such as
-                    // 12.5 throws a FormatException, even though it parsed as a double above.
-                    LXLModel.LXLModel.LXLResult R = LXLModel.LXLModel.剪支梁_均布载荷_集中载荷(this.LXL, LD * 1000, int.Parse(HD.ToString()), true, fhzsjz, 0, Xg_A, Xg_I);
+                    LXLModel.LXLModel.LXLResult R = LXLModel.LXLModel.剪支梁_均布载荷_集中载荷(this.LXL, LD * 1000, (int)HD, true, fhzsjz, 0, Xg_A, Xg_I);
                     SetReportField("Field_Image_1", string.Empty, null, RtfColor.White, RtfColor.White, R.JgBmp, RtfType.AbsoluteImage);
                     SetReportField("Field_Image_2", string.Empty, null, RtfColor.White, RtfColor.White, R.WjBmp, RtfType.AbsoluteImage);
                     SetReportField("Field_Image_3", string.Empty, null, RtfColor.White, RtfColor.White, R.JlBmp, RtfType.AbsoluteImage);
