@@ -49,7 +49,7 @@ namespace IxlaTec
 
 			x246d26f25d96c278 = 5d * x91cd2f8cac3125cf * base.Pow(xf40fa194c03b1aba, 4d) / (7.9104e+10 * x7b28e8a789372508);
 			xf7cada5558f0ce87 = xf40fa194c03b1aba / 0.15;
-			bOver = !(x246d26f25d96c278 <= xf7cada5558f0ce87) || !(x246d26f25d96c278 <= 0.01);
+			bOver = !(x246d26f25d96c278 * 1000d <= xf7cada5558f0ce87) || !(x246d26f25d96c278 <= 0.01);
 			if (!bOver)
 			{
 				x925ade3364dcb73e = "" + Math.Round(x246d26f25d96c278 * 1000d, 2) + "" + Math.Round(xf7cada5558f0ce87, 2) + "";
@@ -110,7 +110,7 @@ namespace IxlaTec
 
 			xae01ee06a3629674 = x6650a9a61c6142e3 * xa07ae85eba497265 * Math.Pow(xe50f75060eac4974, 3d) / (2.06e+10 * x7b28e8a789372508) + 0.677 * x0691117d9225f356 * Math.Pow(xe50f75060eac4974, 4d) / (2.06e+10 * x7b28e8a789372508);
 			x0bade9b3025feb85 = xe50f75060eac4974 / 0.15;
-			bOver = !(xae01ee06a3629674 <= x0bade9b3025feb85 & xae01ee06a3629674 <= 0.01);
+			bOver = !(xae01ee06a3629674 * 1000d <= x0bade9b3025feb85 & xae01ee06a3629674 <= 0.01);
 			if (!bOver)
 			{
 				xb15e66421d72e2b8 = "" + Math.Round(xae01ee06a3629674 * 1000d, 2) + "" + Math.Round(x0bade9b3025feb85, 2) + "";

@@ -77,7 +77,7 @@ namespace IxlaTec
             {
                 str2 = "满足要求";
                 text = str2;
-                base.SetReportField("主梁抗剪验算结论", text, null, RtfColor.Red, RtfColor.White, null, RtfType.Normal);
+                base.SetReportField("主梁抗剪验算结论", text, null, RtfColor.Black, RtfColor.White, null, RtfType.Normal);
             }
             double 计算直径 = base.Pow(2.0 * solvedDouble * 1000.0 / (base.PI * 50.0), 0.5);
             double 竖向分力 = solvedDouble * base.Sin(最大支撑角度);

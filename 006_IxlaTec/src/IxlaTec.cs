@@ -197,7 +197,7 @@ namespace IxlaTec
 		else
 		{
 			areaValue = PI * (Pow(outerDiameter, 2) - Pow(outerDiameter - 2 * wallThickness, 2)) / 4;
-			radiusValue = Pow(Pow(outerDiameter, 2) - Pow(outerDiameter - 2 * wallThickness, 2), 0.5) / 4;
+			radiusValue = Pow(Pow(outerDiameter, 2) + Pow(outerDiameter - 2 * wallThickness, 2), 0.5) / 4;
 		}
 
 		if (limitText == "")
@@ -389,7 +389,7 @@ namespace IxlaTec
 
 		double maxSpacing = Double.MinValue;
 		double spacing = 0;
-		double[] positions = new double[6];
+		double[] positions = new double[positionText.Split(';').Length];
 		positionList.Clear();
 		if (positionText == string.Empty)
 		{
