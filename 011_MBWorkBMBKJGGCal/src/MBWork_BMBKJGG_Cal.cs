@@ -85,14 +85,14 @@ namespace MBWork_BMBKJGG_Cal
             if (joistRows.Length > 0)
             {
                 joistName = joistRows[0]["COLUMN_05"].ToString();
-            }
-            string joistSpecFilter = string.Format("FILTER_03", joistRows[0]["COLUMN_06"].ToString(), joistRows[0]["COLUMN_07"].ToString());
-            DataRow[] joistSpecRows = FindFromDB("TABLE_03", joistSpecFilter, string.Empty);
-            if (joistSpecRows.Length > 0)
-            {
-                joistLength = int.Parse(joistSpecRows[0]["COLUMN_08"].ToString());
-                joistAllowStress = double.Parse(joistSpecRows[0]["COLUMN_09"].ToString());
-                joistAllowShear = double.Parse(joistSpecRows[0]["COLUMN_10"].ToString());
+                string joistSpecFilter = string.Format("FILTER_03", joistRows[0]["COLUMN_06"].ToString(), joistRows[0]["COLUMN_07"].ToString());
+                DataRow[] joistSpecRows = FindFromDB("TABLE_03", joistSpecFilter, string.Empty);
+                if (joistSpecRows.Length > 0)
+                {
+                    joistLength = int.Parse(joistSpecRows[0]["COLUMN_08"].ToString());
+                    joistAllowStress = double.Parse(joistSpecRows[0]["COLUMN_09"].ToString());
+                    joistAllowShear = double.Parse(joistSpecRows[0]["COLUMN_10"].ToString());
+                }
             }
             SetReportField("RESULT_07", (object)joistName);
             SetDoubleField("RESULT_08", (double)joistLength);
@@ -201,7 +201,7 @@ namespace MBWork_BMBKJGG_Cal
             }
 
             double panelDeflectionLoad = panelDeadLoad + panelFormLoad;
-            double panelInertia = joistSpacing * Pow(panelThickness, 3) / 12;
+            double panelInertia = d1 * 1000 * Pow(panelThickness, 3) / 12;
             SetDoubleField("RESULT_33", panelDeflectionLoad);
             SetDoubleField("RESULT_34", panelInertia);
             double panelDeflection = 0.677 * panelDeflectionLoad * Pow(joistSpacing, 4) / (100 * panelModulus * panelInertia);
@@ -248,7 +248,7 @@ namespace MBWork_BMBKJGG_Cal
                 joistSectionModulus = rectWidth * Pow(rectHeight, 2) / 6;
                 joistInertia = rectWidth * Pow(rectHeight, 3) / 12;
                 unitInertia = joistInertia * joistLength;
-                unitArea = rectWidth * rectWidth * joistLength;
+                unitArea = rectWidth * rectHeight * joistLength;
                 joistShearStress = 3 * joistReaction * 1000 / (2 * rectWidth * rectHeight);
                 joistSpan = joistLength;
             }
@@ -260,7 +260,7 @@ namespace MBWork_BMBKJGG_Cal
                 joistInertia = 3.141592654 * Pow(roundDiameter, 4) / 64;
                 unitInertia = joistInertia * joistLength;
                 unitArea = 3.141592654 * Pow(roundDiameter / 2, 2) * joistLength;
-                joistShearStress = 4 * joistReaction * 1000 / (3 * PI * Pow(roundDiameter, 2));
+                joistShearStress = 4 * joistReaction * 1000 / (3 * PI * Pow(roundDiameter / 2, 2));
                 joistSpan = joistLength;
             }
             if (sectionType == "OPTION_08")
@@ -345,7 +345,7 @@ namespace MBWork_BMBKJGG_Cal
                 if (shapeType == "OPTION_10")
                 {
                     unitInertia = joistInertia * joistLength / 1e9;
-                    unitArea = rectWidth * rectWidth * joistLength / 1000;
+                    unitArea = rectWidth * rectHeight * joistLength / 1000;
                 }
                 if (shapeType == "OPTION_11")
                 {
@@ -435,7 +435,7 @@ namespace MBWork_BMBKJGG_Cal
             SetDoubleField("RESULT_78", beamSectionModulus);
             double beamStressShown = SetDoubleField("RESULT_79", beamBendStress);
             string beamStressText = string.Empty;
-            if (beamBendStress < 205)
+            if (beamBendStress < beamStressAllow)
             {
                 beamStressText = "TEXT_46" + shapeType + "TEXT_47" + beamStressShown + "TEXT_48" + shapeType + "TEXT_49";
                 SetReportField("RESULT_80", beamStressText, null, RtfColor.Black, RtfColor.White, null, RtfType.EnumTEXT);
@@ -483,7 +483,7 @@ namespace MBWork_BMBKJGG_Cal
             else
             {
                 beamShearText = "TEXT_64" + shapeType + "TEXT_65" + beamShearShown + "TEXT_66" + shapeType + "TEXT_67";
-                SetReportField("RESULT_85", beamShearText, null, RtfColor.Black, RtfColor.White, null, RtfType.EnumTEXT);
+                SetReportField("RESULT_85", beamShearText, null, RtfColor.Red, RtfColor.White, null, RtfType.EnumTEXT);
             }
 
             // 主梁挠度验算
@@ -735,6 +735,7 @@ namespace MBWork_BMBKJGG_Cal
                 strengthRatio = strengthFactor * Math.Log10(layerDepth) / Math.Log10(28);
                 requiredFactor = ratePercent / 100 * ratioValue / strengthRatio;
                 requiredFactors.Add(requiredFactor);
+                bestFactorDiff = double.MaxValue;
                 foreach (DataRow row in factorTableRows)
                 {
                     double candidate = double.Parse(row["COLUMN_22"].ToString());
@@ -745,6 +746,7 @@ namespace MBWork_BMBKJGG_Cal
                     }
                 }
                 factorValues.Add(factorValue);
+                bestGradeDiff = double.MaxValue;
                 foreach (DataRow row in gradeRows)
                 {
                     double candidate = double.Parse(row["COLUMN_23"].ToString());
