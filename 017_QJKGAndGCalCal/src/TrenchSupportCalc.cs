@@ -121,8 +121,11 @@ namespace QJKGAndGCal_Cal
             DataRow[] dr;
 
             dr = FindFromDB(_文本(357632019), strSql, "");
-            strSql1 = string.Format(_文本(1178532174), dr[0][_文本(1066512361)].ToString(), dr[0][_文本(1576462273)].ToString());
-            dr = FindFromDB(_文本(1932078629), strSql1, string.Empty);
+            if (dr.Length > 0)
+            {
+                strSql1 = string.Format(_文本(1178532174), dr[0][_文本(1066512361)].ToString(), dr[0][_文本(1576462273)].ToString());
+                dr = FindFromDB(_文本(1932078629), strSql1, string.Empty);
+            }
             if (dr.Length > 0)
             {
                 mWCK1 = 1000 * double.Parse(dr[0][_文本(718662074)].ToString());
@@ -203,7 +206,7 @@ namespace QJKGAndGCal_Cal
                 else
                 {
                     strTxt = _文本(114711160) + Math.Round(mLZJYL / 1000, 2) + _文本(1584714185) + mWCK3 / 1000 + _文本(116503919);
-                    SetReportField(_文本(1752642495), strTxt, null, RtfColor.Black, RtfColor.White, null, RtfType.Text);
+                    SetReportField(_文本(1752642495), strTxt, null, RtfColor.Red, RtfColor.White, null, RtfType.Text);
                 }
 
                 strCG = _文本(1257077015);
@@ -277,7 +280,7 @@ namespace QJKGAndGCal_Cal
                 else
                 {
                     strTxt = _文本(1530468364) + Math.Round(mLZJYL / 1000, 2) + _文本(492346042) + mWCK3 / 1000 + _文本(1272628579);
-                    SetReportField(_文本(878290777), strTxt, null, RtfColor.Black, RtfColor.White, null, RtfType.Text);
+                    SetReportField(_文本(878290777), strTxt, null, RtfColor.Red, RtfColor.White, null, RtfType.Text);
                 }
 
                 mZZFL = 0.1 * mPJTYL * mSGJXZJ;
