@@ -84,6 +84,20 @@ namespace AQSoft.Tests
 		}
 
 		[Fact]
+		public void MachineThatCannotBeReadFailsTheCalculation()
+		{
+			// A blank Kx, or a power that is no number, gives the machine no current.
+			foreach (string machines in new[] { ThreeMachines.Replace("<K>0.7</K>", "<K></K>"), ThreeMachines.Replace("<P1>10</P1>", "<P1>十</P1>") })
+			{
+				WaterAndElecType_Elec unit = new WaterAndElecType_Elec();
+				unit.SetField("Field_Tree", string.Format(Tree, machines));
+				unit.LoadElecTree();
+				Assert.False(unit.DoCalculate());
+				File.Delete(unit.UseElecXmlFile);
+			}
+		}
+
+		[Fact]
 		public void ReportFieldsComeFromTheResult()
 		{
 			WaterAndElecType_Elec unit = CalculatedUnit();

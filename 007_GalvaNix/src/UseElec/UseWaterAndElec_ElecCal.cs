@@ -179,7 +179,8 @@ namespace GalvaNix.UseElec
                             fxBoxItems.Add(CalFXBox(calFxItem, fxToFx,fx));
                         }
                         // A null sub-box item caused by an earlier failure makes this feeder
-                        // calculation throw, and CalGanLead then logs the error and returns null.
+                        // calculation throw, and CalGanLead then logs the error and returns null;
+                        // CalMainBox then throws, and the calculation fails.
                         gandItems.Add(CalGanLead(fxBoxItems,gan));
                     }
                     string mainBoxPath = "//ElecBoxNode";
@@ -458,9 +459,10 @@ namespace GalvaNix.UseElec
             }
             catch (Exception ex)
             {
+                // Without the main box there is no result: the calculation fails.
                 log4net.ILog log = log4net.LogManager.GetLogger(GetType());
                 log.Error(ex);
-                return;
+                throw;
             }
         }
 
@@ -1480,7 +1482,7 @@ namespace GalvaNix.UseElec
                 double k = Convert.ToDouble(eq.K);
                 // K is parsed and then overwritten with 1, so the K value in the project file
                 // never affects the current. Parsing still runs, which means a non-numeric K
-                // throws, and the catch below returns 0.
+                // throws, and the catch below passes the error on.
                 k = 1;
                 double macos = Convert.ToDouble(eq.MaCos);
                 double p1 = Convert.ToDouble(eq.P1);
@@ -1502,7 +1504,7 @@ namespace GalvaNix.UseElec
             {
                 log4net.ILog log = log4net.LogManager.GetLogger(GetType());
                 log.Error(ex);
-                return 0;
+                throw;
             }
         }
 
