@@ -71,6 +71,7 @@ namespace GalvaNix
 				da.SelectCommand = cmd;
 				DataTable dt = new DataTable();
 				da.Fill(dt);
+				CloseConn();
 
 				return dt;
 			}
@@ -191,7 +192,10 @@ namespace GalvaNix
 				return null;
 			}
 			finally
-			{}
+			{
+				// Also when ExecuteScalar threw.
+				CloseConn();
+			}
 		}
 
 		public void OpenConn()
@@ -234,8 +238,8 @@ namespace GalvaNix
 
 		public void CloseConn()
 		{
-			// Closing only when open lets this run after a failed open without throwing.
-			if( conn.State == ConnectionState.Open )
+			// Closing only when made and open lets this run after a failed open without throwing.
+			if( conn != null && conn.State == ConnectionState.Open )
 			{
 				conn.Close();
 			}

@@ -29,9 +29,9 @@ namespace GalvaNix.UseElec
         private string _leadCoreMaterial = string.Empty;
         private string _dielectricMaterial = string.Empty;
         /// <summary>
-        /// -1 marks "not set", and the Qa getter treats it specially.
+        /// NaN marks "not set" (no temperature is NaN), and the Qa getter treats it specially.
         /// </summary>
-        private double _Qa = -1;//室外环境温度
+        private double _Qa = double.NaN;//室外环境温度
         private double _kt= -1;
         #endregion
         public UseElecMainLeadSectionSwitch(string para1, string para2, string para3, string para4, string para5,string para6)
@@ -160,9 +160,8 @@ namespace GalvaNix.UseElec
         {
             get
             {
-                // A temperature of exactly -1 also lands here. Reading Qa can then open a message
-                // box and fall back to 40.
-                if (_Qa == -1)
+                // Reading Qa before a temperature is set opens a message box and falls back to 40.
+                if (double.IsNaN(_Qa))
                 {
                     MessageBox.Show("请设置室外温度！");
                     return 40;

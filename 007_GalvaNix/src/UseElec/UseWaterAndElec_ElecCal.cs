@@ -280,15 +280,14 @@ namespace GalvaNix.UseElec
                 string message = "以下电器的计算电流超出数据库选择范围，请点击菜单栏上的'数据'选择'电器元件维护'，在电器元件对话框中选择相应的电器元件类型，点击添加按钮进行添加，添加完成后按保存退出就可从新进行用电计算操作。\n";
                 foreach (CalResultItem result in _resultItems)
                 {
-                    // Items are flagged only for a missing Lead or LeakagePro. An item whose Lead
-                    // is missing gets its label from its node type, so for the main box the text
-                    // names the switch even though the missing value is the lead.
+                    // Items are flagged for a missing Lead, LeakagePro or Switch; the text of a
+                    // missing lead or leakage protector follows the item's node type.
                     if (result.Lead == string.Empty || result.Lead == null)
                     {
                         iscorrect = false;
                         if (result.NodeType == EnumNodeType.ZXNODE)
                         {
-                            message = message + result.Name + ":开关型号 ? ,其计算电流：" + result.Ia + "A\n";
+                            message = message + result.Name + ":导线型号 ? ,其计算电流：" + result.Ia + "A\n";
                         }
                         else if (result.NodeType == EnumNodeType.GXNODE)
                         {
@@ -332,13 +331,20 @@ namespace GalvaNix.UseElec
                         }
 
                     }
+                    if (result.Switch == string.Empty || result.Switch == null)
+                    {
+                        iscorrect = false;
+                        message = message + result.Name + ":开关型号 ? ,其计算电流：" + result.Ia + "A\n";
+                    }
                 }
                 // Only this overload shows the dialog. The other overload returns the same text
                 // through msg instead.
                 if (!iscorrect)
                 {
-                    UseElecErrorInfo info = new UseElecErrorInfo(message);
-                    info.ShowDialog();
+                    using (UseElecErrorInfo info = new UseElecErrorInfo(message))
+                    {
+                        info.ShowDialog();
+                    }
                 }
                 return iscorrect;
             }
@@ -362,7 +368,7 @@ namespace GalvaNix.UseElec
                     iscorrect = false;
                     if (result.NodeType == EnumNodeType.ZXNODE)
                     {
-                        msg = msg + result.Name + ":开关型号 ? ,其计算电流：" + result.Ia + "A\n";
+                        msg = msg + result.Name + ":导线型号 ? ,其计算电流：" + result.Ia + "A\n";
                     }
                     else if (result.NodeType == EnumNodeType.GXNODE)
                     {
@@ -405,6 +411,11 @@ namespace GalvaNix.UseElec
                         msg = msg + result.Name + "(" + result.Count + "台):漏电保护器 ？ ，其计算电流:" + result.Ia + "A\n";
                     }
 
+                }
+                if (result.Switch == string.Empty || result.Switch == null)
+                {
+                    iscorrect = false;
+                    msg = msg + result.Name + ":开关型号 ? ,其计算电流：" + result.Ia + "A\n";
                 }
             }
             return iscorrect;
@@ -1401,8 +1412,7 @@ namespace GalvaNix.UseElec
             try
             {
                 // The first switch with IA at or above the current is chosen, so the table must be
-                // in ascending order. A null result later shows up in CheckCalculateResult only
-                // through the ZXNODE message, because Switch itself is not checked there.
+                // in ascending order. A null result is reported by CheckCalculateResult.
                 string queryStr = "IA >=" + ia;
                 DataRow[] rows = _autoSwitchDt.Select(queryStr);
                 if (rows.Length > 0)
