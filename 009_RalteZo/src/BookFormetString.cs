@@ -1087,9 +1087,9 @@ namespace RalteZo
                             }
                             if (gorupPowerValue != string.Empty) gorupPowerValue += "+";
 
-                            // The printed term divides LineLength by 1000, while the total used in
-                            // S below divides it by 100.
-                            gorupPowerValue += citem.Power + "×" + Convert.ToString(citem.FenBoxPara.LineLength / 1000.0);
+                            // The printed term shows LineLength in metres; the total used in S
+                            // below divides it by 100, which the 0.01 of △U there undoes.
+                            gorupPowerValue += citem.Power + "×" + Convert.ToString(citem.FenBoxPara.LineLength);
 
                             gorupPower += Math.Round(Convert.ToDouble(citem.Power) * citem.FenBoxPara.LineLength / 100.0, 2);
                         }
@@ -1580,9 +1580,9 @@ namespace RalteZo
 
                             if (gorupPowerValue != string.Empty) gorupPowerValue += "+";
 
-                            // The printed term divides LineLength by 1000, while the total used in
-                            // S below divides it by 100.
-                            gorupPowerValue += citem.Power + "×" + Convert.ToString(citem.FenBoxPara.LineLength / 1000.0);
+                            // The printed term shows LineLength in metres; the total used in S
+                            // below divides it by 100, which the 0.01 of △U there undoes.
+                            gorupPowerValue += citem.Power + "×" + Convert.ToString(citem.FenBoxPara.LineLength);
 
                             gorupPower += Math.Round(Convert.ToDouble(citem.Power) * citem.FenBoxPara.LineLength / 100.0, 2);
                         }

@@ -109,6 +109,7 @@ namespace RalteZo
                 //画标题
                 string t = "总配电箱";
                 DrawTitle(_g, t);
+                _g.Dispose();
                 return _zxImage;
             }
             catch (Exception ex)
@@ -126,6 +127,7 @@ namespace RalteZo
             System.Drawing.Point p = new Point(_width / 3, _height - 20);
             System.Drawing.Font font = new System.Drawing.Font("宋体", 12);
             g.DrawString(n, font, _bru, p);
+            font.Dispose();
         }
         private static void DrawZXRectangle(System.Drawing.Graphics g)
         {
@@ -137,6 +139,7 @@ namespace RalteZo
             System.Drawing.Pen p1 = new Pen(Color.Black, 2);
             System.Drawing.Rectangle r = new System.Drawing.Rectangle(p, new System.Drawing.Size(width, height));
             _g.DrawRectangle(p1, r);
+            p1.Dispose();
         }
         /// <summary>
         /// 计算图片的长宽
@@ -439,6 +442,7 @@ namespace RalteZo
                 // The box name drawn here is the Name of the last Fx in the list, or empty if
                 // there was none.
                 DrawFXRectangle(_g, na);
+                _g.Dispose();
 
                 return _fxImage;
             }
@@ -465,6 +469,8 @@ namespace RalteZo
             p2 = new Point(_width / 4, _height - 20);
             font = new System.Drawing.Font("宋体", 11, FontStyle.Bold);
             g.DrawString(na, font, _bru, p2);
+            p1.Dispose();
+            font.Dispose();
         }
         private static void DrawFXSB(System.Drawing.Graphics g, CalResultItem item)
         {
@@ -657,6 +663,7 @@ namespace RalteZo
                     string tag = System.Guid.NewGuid().ToString();
                     _tag = "FXTOSBImage" + tag;
                     DrawEquipImage(_g, equip, item);
+                    _g.Dispose();
 
                     // A new bitmap is created for each device and stored, so the tag keeps its own
                     // image. The field is then cleared so the next image does not reuse it.
@@ -763,6 +770,8 @@ namespace RalteZo
                 p2 = new Point(_width / 4, _height - 20);
                 font = new System.Drawing.Font("宋体", 10, FontStyle.Bold);
                 g.DrawString(fxsb.Name, font, _bru, p2);
+                pen.Dispose();
+                font.Dispose();
             }
             catch (Exception ex)
             {

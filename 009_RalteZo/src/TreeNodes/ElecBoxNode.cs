@@ -140,22 +140,24 @@ namespace RalteZo.TreeNodes
         {
             try
             {
-                UserElec_GanXianParameter frm = new UserElec_GanXianParameter();
-                frm.SubLineName = (Nodes.Count + 1).ToString() + "号干线";
-                frm.NeedParameter = "0.35";
-                frm.PowerFactor = "0.9";
-                if (frm.ShowDialog() == DialogResult.OK)
+                using (UserElec_GanXianParameter frm = new UserElec_GanXianParameter())
                 {
-                    string id = System.Guid.NewGuid().ToString();
-                    ElecSubLineNode elecSubLineNode;
-                    // The dialog text is converted with the current culture. A non-numeric entry
-                    // throws and is logged, and nothing is added or saved.
-                    elecSubLineNode = new ElecSubLineNode(id, frm.SubLineName, Convert.ToDouble(frm.NeedParameter), Convert.ToDouble(frm.PowerFactor));
+                    frm.SubLineName = (Nodes.Count + 1).ToString() + "号干线";
+                    frm.NeedParameter = "0.35";
+                    frm.PowerFactor = "0.9";
+                    if (frm.ShowDialog() == DialogResult.OK)
+                    {
+                        string id = System.Guid.NewGuid().ToString();
+                        ElecSubLineNode elecSubLineNode;
+                        // The dialog text is converted with the current culture. A non-numeric
+                        // entry throws and is logged, and nothing is added or saved.
+                        elecSubLineNode = new ElecSubLineNode(id, frm.SubLineName, Convert.ToDouble(frm.NeedParameter), Convert.ToDouble(frm.PowerFactor));
 
-                    Nodes.Add(elecSubLineNode);
-                    this.TreeView.SelectedNode = elecSubLineNode;
+                        Nodes.Add(elecSubLineNode);
+                        this.TreeView.SelectedNode = elecSubLineNode;
 
-                    this.ElecRootNode.SaveXml("1.0");
+                        this.ElecRootNode.SaveXml("1.0");
+                    }
                 }
 
             }
@@ -230,17 +232,18 @@ namespace RalteZo.TreeNodes
             {
                 base.OpenPropertity();
 
-                UserElec_PeiDianBoxSet frm = new UserElec_PeiDianBoxSet();
-
-                frm.SynchroParameter = _synchroParameter.ToString();
-                frm.VoltageRate = _voltageRate.ToString();
-
-                if (frm.ShowDialog() == DialogResult.OK)
+                using (UserElec_PeiDianBoxSet frm = new UserElec_PeiDianBoxSet())
                 {
-                    _synchroParameter = System.Convert.ToDouble(frm.SynchroParameter);
-                    _voltageRate = Convert.ToDouble(frm.VoltageRate);
+                    frm.SynchroParameter = _synchroParameter.ToString();
+                    frm.VoltageRate = _voltageRate.ToString();
 
-                    this.ElecRootNode.SaveXml("1.0");
+                    if (frm.ShowDialog() == DialogResult.OK)
+                    {
+                        _synchroParameter = System.Convert.ToDouble(frm.SynchroParameter);
+                        _voltageRate = Convert.ToDouble(frm.VoltageRate);
+
+                        this.ElecRootNode.SaveXml("1.0");
+                    }
                 }
 
             }

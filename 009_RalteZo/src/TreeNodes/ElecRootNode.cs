@@ -154,9 +154,11 @@ namespace RalteZo.TreeNodes
                             _para.Temperature = node.InnerText;
                             break;
                         case Para_CircuitryVoltage:                    //线路电压
-                            // A bad voltage text throws, and the empty catch below drops it,
-                            // leaving this value and any later siblings unread.
-                            _para.Voltage = Convert.ToDouble(node.InnerText);
+                            // A bad voltage text keeps the earlier voltage; later siblings are
+                            // still read.
+                            double voltage;
+                            if (double.TryParse(node.InnerText, out voltage))
+                                _para.Voltage = voltage;
                             break;
                         case Para_LeadCoreMaterial:                    //导线芯材料
                             _para.LeadCoreMaterial = node.InnerText;

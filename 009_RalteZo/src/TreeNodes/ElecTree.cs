@@ -50,7 +50,11 @@ namespace RalteZo.TreeNodes
             this.LabelEdit = true;
             this.Dock = DockStyle.Fill;
 
-            LoadChildren(filePath,wn);
+            // Without a work unit the tree is read from the file itself.
+            if (wn == null)
+                LoadChildren(filePath);
+            else
+                LoadChildren(filePath,wn);
         }
 
         #region Control Inherit
@@ -105,9 +109,9 @@ namespace RalteZo.TreeNodes
             try
             {
                 curXml = wn.GetByField("Field_Tree");
-                // Treats anything under 10 characters as no saved tree yet, e.g. an empty or blank
-                // field. A default tree is then built and stored back.
-                if (curXml.Length < 10)
+                // Treats anything under 10 characters as no saved tree yet, e.g. an empty, blank
+                // or missing field. A default tree is then built and stored back.
+                if (curXml == null || curXml.Length < 10)
                 {
                     // The default tree has one main distribution box with coincidence factor 0.9
                     // and allowed voltage loss 5. Both get fresh GUIDs as IDs. Its site parameters
