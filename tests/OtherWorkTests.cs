@@ -107,12 +107,26 @@ namespace AQSoft.Tests
 				Assert.Equal(2, grid.Rows.Count);
 				Find(editor, "Field_lfsds").Text = "3";
 				Assert.Equal("第3层", grid.Rows[2].Cells["FloorID"].Value);
+				Assert.Equal("第1层,15;第2层,30;第3层,0", unit.GetByField("Field_Floors"));
 				((ComboBox)Find(editor, "Field_jjcs")).SelectedIndex = 1;
 				Assert.Equal("第1层,15;第2层,20;第3层,25", unit.GetByField("Field_Floors"));
+				Find(editor, "Field_fqjds").Text = "2";
+				Assert.Equal("第1层,15;第2层,20", unit.GetByField("Field_Floors"));
+				MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
 				Find(editor, "Field_x1").Text = "4";
-				Answering(f => f.Close(), () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-					.Invoke(Find(editor, "Field_x1"), new object[] { EventArgs.Empty }));
+				Answering(f => f.Close(), () => onClick.Invoke(Find(editor, "Field_x1"), new object[] { EventArgs.Empty }));
 				Assert.Equal("5", Find(editor, "Field_x2").Text);
+				// Text that is no number yet is left alone: an empty pipe size, a lone minus, a letter.
+				Find(editor, "Field_ggbh").Text = "";
+				Find(editor, "Field_ggwj").Text = "49";
+				Find(editor, "Field_ggwj").Text = "";
+				Find(editor, "Field_ggbh").Text = "3";
+				Find(editor, "Field_ggwj").Text = "50";
+				Find(editor, "Field_x1").Text = "-";
+				onClick.Invoke(Find(editor, "Field_x2"), new object[] { EventArgs.Empty });
+				Find(editor, "Field_x1").Text = "4";
+				Find(editor, "Field_fqjds").Text = "a";
+				Find(editor, "Field_fqjds").Text = "2";
 				Assert.Null(Apply(editor));
 			}
 		}
@@ -222,6 +236,11 @@ namespace AQSoft.Tests
 				((ComboBox)Find(editor, "Field_gglx")).SelectedIndex = 4;
 				editor.FetchData();
 				Assert.Equal("Φ51×3", ((ComboBox)Find(Edit(new JGDZ_JJFHPEditor(), shed, host), "Field_gglx")).Text);
+				JGDZ_JJLDXLPT platform = new JGDZ_JJLDXLPT();
+				JGDZ_JJLDXLPTEditor other = Edit(new JGDZ_JJLDXLPTEditor(), platform, host);
+				((ComboBox)Find(other, "Field_gglx")).SelectedIndex = 2;
+				other.FetchData();
+				Assert.Equal("Φ48×3.2", ((ComboBox)Find(Edit(new JGDZ_JJLDXLPTEditor(), platform, host), "Field_gglx")).Text);
 				JGDZ_GGSJJ unit = new JGDZ_GGSJJ();
 				unit.SetField("Field_xgxh_typeid", "3");
 				Assert.Equal("I14", Find(Edit(new JGDZ_GGSJJEditor(), unit, host), "Field_xgxh").Text);

@@ -57,7 +57,8 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
                 if (Field_x1.Text.Trim().EndsWith(".")) return;
                 double x2;
                 if (!double.TryParse(Field_x2.Text, out x2)) return;
-                double x1 = double.Parse(Field_x1.Text);
+                double x1;
+                if (!double.TryParse(Field_x1.Text, out x1)) return;
                 if (x1 > x2)
                 {
                     MessageBox.Show("x1 不能大于 x2!");
@@ -73,7 +74,8 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
             if (Field_x2.Text != "")
             {
                 if (Field_x2.Text.Trim().EndsWith(".")) return;
-                double x2 = double.Parse(Field_x2.Text);
+                double x2;
+                if (!double.TryParse(Field_x2.Text, out x2)) return;
                 double x1;
                 if (!double.TryParse(Field_x1.Text, out x1)) return;
                 if (x1 > x2)
@@ -170,8 +172,8 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
         {
             if (Field_ggbh.Text != "")
             {
-                double bh = double.Parse(Field_ggbh.Text);
-                double wj = double.Parse(Field_ggwj.Text);
+                double bh, wj;
+                if (!double.TryParse(Field_ggbh.Text, out bh) || !double.TryParse(Field_ggwj.Text, out wj)) return;
                 if (wj < 2 * bh)
                 {
                     MessageBox.Show("钢管外径必须大于两倍的壁厚!", "提示信息");
@@ -181,15 +183,19 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
         }
 
         /// <summary>
-        /// Grows or shrinks the brace attachment list so its length equals the entered count.
-        /// Counts above 10 are ignored and the list is left unchanged. Example: 3 rows and a count
-        /// of 5 gives change = -2, which appends "第4层" and "第5层" with height 0.
+        /// Grows or shrinks the brace attachment list so its length equals the entered count, and
+        /// stores it while the count is in use (a reload in SetData sets the disabled count too).
+        /// Text that is no number, and counts above 10, are ignored and the list is left unchanged.
+        /// Example: 3 rows and a count of 5 gives change = -2, which appends "第4层" and "第5层"
+        /// with height 0.
         /// </summary>
         private void Field_fqjds_TextChanged(object sender, EventArgs e)
         {
             if (Field_fqjds.Text != "")
             {
-                int dst = (int)Math.Floor(double.Parse(Field_fqjds.Text));
+                double count;
+                if (!double.TryParse(Field_fqjds.Text, out count)) return;
+                int dst = (int)Math.Floor(count);
                 if (dst > 10) return;
                 int fCount = _fqjFloors.Count;
                 // A positive change removes rows from the end. Example: 5 rows and a count of 2
@@ -214,6 +220,7 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
                 }
                 dataGridView1.DataSource = null;
                 dataGridView1.DataSource = _fqjFloors;
+                if (Field_fqjds.Enabled) SaveFloors();
             }
         }
 
@@ -224,7 +231,9 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
         {
             if (Field_lfsds.Text != "")
             {
-                int dst = (int)Math.Floor(double.Parse(Field_lfsds.Text));
+                double count;
+                if (!double.TryParse(Field_lfsds.Text, out count)) return;
+                int dst = (int)Math.Floor(count);
                 if (dst > 10) return;
                 int fCount = _lfsFloors.Count;
                 int change = fCount - dst;
@@ -248,6 +257,7 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
                 dataGridView1.DataSource = null;
                 dataGridView1.DataSource = _lfsFloors;
                 dataGridView1.Update();
+                if (Field_lfsds.Enabled) SaveFloors();
             }
         }
 
@@ -322,8 +332,8 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
         {
             if (Field_ggwj.Text != "")
             {
-                double bh = double.Parse(Field_ggbh.Text);
-                double wj = double.Parse(Field_ggwj.Text);
+                double bh, wj;
+                if (!double.TryParse(Field_ggbh.Text, out bh) || !double.TryParse(Field_ggwj.Text, out wj)) return;
                 if (wj < 2 * bh)
                 {
                     MessageBox.Show("钢管外径必须大于两倍的壁厚!", "提示信息");
