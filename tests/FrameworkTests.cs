@@ -169,11 +169,16 @@ namespace AQSoft.Tests
 			Assert.Contains("{ calc}", rtf);
 			Assert.Contains("[[@Nothing]]", rtf);
 
-			// Rebuilt, the unit's next calculation runs the new code.
+			// Rebuilt, the unit's next calculation runs the new code, and so does another of its type.
+			TestUnit other = new TestUnit();
+			group.AddChild(other);
+			other.Calculate(DOCTypeEnum.RTF);
 			Assert.False(unit.BuildCal("public override void DoCalculate(int docType)\n{\n\tSetDoubleField(\"Half\", GetFieldDouble(\"Height\") / 2);\n}", "C#").Errors.HasErrors);
 			unit.Calculate(DOCTypeEnum.RTF);
 			Assert.True(book.GetReportFieldInfo("Half", r));
 			Assert.Equal(3.0, r.result);
+			other.Calculate(DOCTypeEnum.RTF);
+			Assert.True(((IBook)other).GetReportFieldInfo("Half", r));
 		}
 
 		[Fact]

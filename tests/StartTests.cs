@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using AQSoftMain;
 using Microsoft.ApplicationBlocks.Updater;
@@ -114,6 +115,9 @@ namespace AQSoft.Tests
 					};
 					timer.Start();
 					DialogResult result = form.ShowDialog();
+					// The window's check ends with it, so it polls no more.
+					object poll = typeof(FormUpader).GetField("pollThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+					Assert.True(((System.Threading.Thread)poll).Join(2000));
 					events = (ListBox)form.Controls["eventList"];
 					return result;
 				}

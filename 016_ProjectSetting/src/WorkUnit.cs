@@ -18,6 +18,7 @@ namespace ProjectSetting
 	public abstract class WorkUnit : MyObject, IBook
 	{
 		private CalBaseClass		_calculator = null;
+		private DateTime		_calWritten;
 		protected IDBQuery			_dbQuery =null;
 		private bool				_isDogOk;
 		public abstract ParametersDefineDataSet ParametersDefines
@@ -432,11 +433,14 @@ namespace ProjectSetting
 			
 
 
-			// The assembly is loaded once per instance and again after BuildCal; it is read into
-			// memory, so BuildCal can write the file again. If several types derive directly from
-			// CalBaseClass, the last one found is used.
-			if(this._calculator==null)
+			// The assembly is loaded once per instance and again after BuildCal (of any unit of this
+			// type) has written the file anew; it is read into memory, so BuildCal can write the file
+			// again. If several types derive directly from CalBaseClass, the last one found is used.
+			DateTime written = File.GetLastWriteTimeUtc(this.WorkUnitCalDllPath);
+			if(this._calculator==null || written!=this._calWritten)
 			{
+				this._calWritten = written;
+				this._calculator = null;
 
 				Assembly obj = Assembly.Load(File.ReadAllBytes(this.WorkUnitCalDllPath));
 				foreach(System.Type type in obj.GetTypes())
