@@ -87,27 +87,29 @@ namespace OtherWorkUI
 
         public override MyTreeNodeBase AddWorkUnit()
         {
-            FormGJZJWorkGroup form = new FormGJZJWorkGroup();
-            if (form.ShowDialog() == DialogResult.OK)
+            using (FormGJZJWorkGroup form = new FormGJZJWorkGroup())
             {
-                if (form.WorkUnitType != null)
+                if (form.ShowDialog() == DialogResult.OK)
                 {
-                    // The dialog's type is instantiated without a check; the cast yields null if
-                    // that type is not a WorkUnit, and the Name assignment below would then throw.
-                    WorkUnit workProjectNode = System.Activator.CreateInstance(form.WorkUnitType) as WorkUnit;
-                    workProjectNode.Name = form.WorkProjectName;
+                    if (form.WorkUnitType != null)
+                    {
+                        // The dialog's type is instantiated without a check; the cast yields null if
+                        // that type is not a WorkUnit, and the Name assignment below would then throw.
+                        WorkUnit workProjectNode = System.Activator.CreateInstance(form.WorkUnitType) as WorkUnit;
+                        workProjectNode.Name = form.WorkProjectName;
 
-                    if (workProjectNode is GJZJ_GJZJ)
-                    {
-                        return new GJZJ_GJZJNode(workProjectNode as GJZJ_GJZJ);
-                    }
-                    else if (workProjectNode is GJZJ_GJGQDWDX)
-                    {
-                        return new GJZJ_GJGQDWDXNode(workProjectNode as GJZJ_GJGQDWDX);
-                    }
-                    else
-                    {
-                        return new GJZJ_GJGLJNode(workProjectNode as GJZJ_GJGLJ);
+                        if (workProjectNode is GJZJ_GJZJ)
+                        {
+                            return new GJZJ_GJZJNode(workProjectNode as GJZJ_GJZJ);
+                        }
+                        else if (workProjectNode is GJZJ_GJGQDWDX)
+                        {
+                            return new GJZJ_GJGQDWDXNode(workProjectNode as GJZJ_GJGQDWDX);
+                        }
+                        else
+                        {
+                            return new GJZJ_GJGLJNode(workProjectNode as GJZJ_GJGLJ);
+                        }
                     }
                 }
             }

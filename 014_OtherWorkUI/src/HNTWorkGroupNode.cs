@@ -130,64 +130,66 @@ namespace OtherWorkUI
         /// </summary>
         public override MyTreeNodeBase AddWorkUnit()
         {
-            FormHNTWorkGroup ff = new FormHNTWorkGroup();
-            if (ff.ShowDialog() == DialogResult.OK)
+            using (FormHNTWorkGroup ff = new FormHNTWorkGroup())
             {
-                if (ff.WorkUnitType != null)
+                if (ff.ShowDialog() == DialogResult.OK)
                 {
-                    // The dialog's type must derive from WorkUnit and have a public parameterless
-                    // constructor; otherwise the cast yields null and setting Name throws.
-                    WorkUnit workunit = Activator.CreateInstance(ff.WorkUnitType) as WorkUnit;
-                    workunit.Name = ff.WorkProjectName;
+                    if (ff.WorkUnitType != null)
+                    {
+                        // The dialog's type must derive from WorkUnit and have a public parameterless
+                        // constructor; otherwise the cast yields null and setting Name throws.
+                        WorkUnit workunit = Activator.CreateInstance(ff.WorkUnitType) as WorkUnit;
+                        workunit.Name = ff.WorkProjectName;
 
-                    // This chain must list the same scheme types as CreateChildNode, so a scheme
-                    // added here also reappears with its own node when the tree is rebuilt from
-                    // stored data.
-                    if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_ZYSLFKZ)
-                    {
-                        return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_ZYSLFKZNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_ZYSLFKZ);
-                    }
-                    else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_JZQLFKZ)
-                    {
-                        return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_JZQLFKZNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_JZQLFKZ);
-                    }
-                    else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_LFKZCS)
-                    {
-                        return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_LFKZCSNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_LFKZCS);
-                    }
-                    else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_WDKZJS)
-                    {
-                        return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_WDKZJSNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_WDKZJS);
-                    }
-                    else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_JZHLFKZ)
-                    {
-                        return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_JZHLFKZNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_JZHLFKZ);
-                    }
-                    else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_SSFJS)
-                    {
-                        return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_SSFJSNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_SSFJS);
-                    }
-                    else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_JGWYZJS)
-                    {
-                        return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_JGWYZJSNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_JGWYZJS);
-                    }
-                    else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_TLLJS)
-                    {
-                        return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_TLLJSNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_TLLJS);
-                    }
-                    else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_XJSGJS)
-                    {
-                        return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_XJSGJSNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_XJSGJS);
-                    }
-                    else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_PHBJS)
-                    {
-                        return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_PHBJSNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_PHBJS);
-                    }
-                    else
-                    {
-                        // A WorkUnit type offered by the dialog but missing from this chain stops
-                        // here, before any node is added to the tree.
-                        throw new Exception("没有实现！");
+                        // This chain must list the same scheme types as CreateChildNode, so a scheme
+                        // added here also reappears with its own node when the tree is rebuilt from
+                        // stored data.
+                        if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_ZYSLFKZ)
+                        {
+                            return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_ZYSLFKZNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_ZYSLFKZ);
+                        }
+                        else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_JZQLFKZ)
+                        {
+                            return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_JZQLFKZNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_JZQLFKZ);
+                        }
+                        else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_LFKZCS)
+                        {
+                            return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_LFKZCSNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_LFKZCS);
+                        }
+                        else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_WDKZJS)
+                        {
+                            return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_WDKZJSNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_WDKZJS);
+                        }
+                        else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_JZHLFKZ)
+                        {
+                            return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_JZHLFKZNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_JZHLFKZ);
+                        }
+                        else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_SSFJS)
+                        {
+                            return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_SSFJSNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_SSFJS);
+                        }
+                        else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_JGWYZJS)
+                        {
+                            return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_JGWYZJSNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_JGWYZJS);
+                        }
+                        else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_TLLJS)
+                        {
+                            return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_TLLJSNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_TLLJS);
+                        }
+                        else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_XJSGJS)
+                        {
+                            return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_XJSGJSNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_XJSGJS);
+                        }
+                        else if (workunit is Other_WorkUnit.HNT_WorkUnit.HNT_PHBJS)
+                        {
+                            return new Other_WorkUnitUI.HNT_WorkUnitUI.HNT_PHBJSNode(workunit as Other_WorkUnit.HNT_WorkUnit.HNT_PHBJS);
+                        }
+                        else
+                        {
+                            // A WorkUnit type offered by the dialog but missing from this chain stops
+                            // here, before any node is added to the tree.
+                            throw new Exception("没有实现！");
+                        }
                     }
                 }
             }

@@ -21,7 +21,7 @@ namespace AQSoftMain
 				return;
 			}
 			_splashThread = new Thread(new ThreadStart(ShowThread));
-			_splashThread.ApartmentState = ApartmentState.MTA;
+			_splashThread.ApartmentState = ApartmentState.STA;
 			_splashThread.Start();
 			// Blocks the caller four seconds, giving the splash thread time to create _splashForm.
 			Thread.Sleep(4000);

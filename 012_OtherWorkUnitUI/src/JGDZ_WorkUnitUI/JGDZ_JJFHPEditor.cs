@@ -162,17 +162,21 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
 		/// <param name="e"></param>
 		private void btnDJCS_Click(object sender, System.EventArgs e)
 		{
-			FormDJCS frm =new FormDJCS();
-			// The foundation dialog gets the same work unit, so its edits apply to the data this
-			// editor holds.
-			frm.SetData(_workUnit);
-			frm.ShowDialog();
+			using(FormDJCS frm =new FormDJCS())
+			{
+				// The foundation dialog gets the same work unit, so its edits apply to the data this
+				// editor holds.
+				frm.SetData(_workUnit);
+				frm.ShowDialog();
+			}
 		}
         private void btnlmt_Click(object sender, EventArgs e)
         {
             // The elevation dialog takes no data and only shows the drawing.
-            FormFHPLMT frm = new FormFHPLMT();
-            frm.ShowDialog();
+            using (FormFHPLMT frm = new FormFHPLMT())
+            {
+                frm.ShowDialog();
+            }
         }
 		public override void FetchData()
 		{

@@ -672,14 +672,18 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
 
         private void btnZLMT_Click(object sender, EventArgs e)
         {
-            FormZLMT fZLMT = new FormZLMT();
-            fZLMT.ShowDialog();
+            using (FormZLMT fZLMT = new FormZLMT())
+            {
+                fZLMT.ShowDialog();
+            }
         }
 
         private void btnXLMT_Click(object sender, EventArgs e)
         {
-            FormXLMT fxlmt = new FormXLMT();
-            fxlmt.ShowDialog();
+            using (FormXLMT fxlmt = new FormXLMT())
+            {
+                fxlmt.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -687,9 +691,11 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
         /// </summary>
         private void btnDJCS_Click(object sender, EventArgs e)
         {
-            FormDJCS fdjcs = new FormDJCS();
-            fdjcs.SetData(this._workUnit);
-            fdjcs.ShowDialog();
+            using (FormDJCS fdjcs = new FormDJCS())
+            {
+                fdjcs.SetData(this._workUnit);
+                fdjcs.ShowDialog();
+            }
         }
     }
 }
