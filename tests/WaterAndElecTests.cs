@@ -196,6 +196,13 @@ namespace AQSoft.Tests
 			return (T)form.Controls.Find(name, true)[0];
 		}
 
+		/// <summary>Names the file in a file dialog and accepts it.</summary>
+		private static void ChooseFile(Form dialog, string file)
+		{
+			dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+			((Button)dialog.AcceptButton).PerformClick();
+		}
+
 		[Fact]
 		public void MachineTableFindsAddsDeletesAndImportsMachines()
 		{
@@ -230,11 +237,7 @@ namespace AQSoft.Tests
 					// An imported table replaces Machine.xml, where the electricity editor picks machines.
 					string import = Path.Combine(Path.GetTempPath(), "machines.jydxml");
 					File.WriteAllText(import, "<Machine Guid='r' NodeType='Root' Name='机具定额表'><Machine Guid='d' NodeType='Detail' Name='钢筋弯曲机' MType='GW40' P1='3' K='0.3' MaCos='0.7' Mp='' Shj='' SelSwitch='' /></Machine>");
-					OtherWorkTests.Answering(f =>
-					{
-						f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = import;
-						((Button)f.AcceptButton).PerformClick();
-					}, () =>
+					OtherWorkTests.Answering(f => ChooseFile(f, import), () =>
 					{
 						System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, 0, false);
 						typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
@@ -277,6 +280,16 @@ namespace AQSoft.Tests
 				Assert.True(unit.DoCalculate());
 				Assert.Equal(new[] { "30", "穿硬塑料管", "空气明敷" }, new[] { unit.ParaItems.Temperature, unit.ParaItems.ElecleadLay, unit.ParaItems.GanLeadLay });
 				File.Delete(unit.UseElecXmlFile);
+				// With no file to write, OK says so and keeps the dialog open.
+				File.Delete(config);
+				using (UserElec_ProjectParameterSetting form = new UserElec_ProjectParameterSetting(true))
+				{
+					form.Show();
+					bool told = false;
+					OtherWorkTests.Answering(f => { told = true; f.Close(); }, () => Find<Button>(form, "btnOk").PerformClick());
+					Assert.True(told);
+					Assert.Equal(DialogResult.None, form.DialogResult);
+				}
 			}
 			finally
 			{
@@ -319,6 +332,22 @@ namespace AQSoft.Tests
 					OtherWorkTests.Answering(f => f.DialogResult = DialogResult.Yes, () => Find<Button>(form, "btnDelete").PerformClick());
 					Assert.Equal(count, table.Rows.Count);
 					Assert.DoesNotContain("冲洗车辆", File.ReadAllText(file));
+					// A file that cannot be read keeps the rows: yes to the warning, then the file.
+					string bad = Path.Combine(Path.GetTempPath(), "bad.guw");
+					File.WriteAllText(bad, "<WaterAndElecDataSet><ProjectUseWater><Name>");
+					OtherWorkTests.Answering(box =>
+					{
+						Timer next = new Timer { Interval = 20 };
+						next.Tick += delegate
+						{
+							Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f != box);
+							if (dialog != null) { next.Dispose(); ChooseFile(dialog, bad); }
+						};
+						next.Start();
+						box.DialogResult = DialogResult.Yes;
+					}, () => form.ContextMenuT.Items[3].PerformClick());
+					File.Delete(bad);
+					Assert.Equal(count, table.Rows.Count);
 				}
 			}
 			finally

@@ -74,7 +74,7 @@ namespace SolreRen.UserElec
                                 {
                                     case "EntironmentTemperature":
                                         // A matching node without a value attribute throws here;
-                                        // the exception is logged and the file is not saved.
+                                        // the exception is shown and the file is not saved.
                                         _xn.Attributes["value"].Value = userElec_ProjectParameterControl1.EntironmentTemperature;
                                         break;
                                     case "CircuitryVoltage":
@@ -102,9 +102,11 @@ namespace SolreRen.UserElec
             }
             catch (Exception ex)
             {
-                // Failures are only logged; btnOk still closes the dialog with OK.
+                // A failure is shown and keeps the dialog open, so OK never stands for a save.
                 ILog logger = log4net.LogManager.GetLogger(this.GetType());
                 logger.Error(ex.Message, ex);
+                MessageBox.Show("参数保存失败:" + ex.Message);
+                this.DialogResult = DialogResult.None;
             }
         }
     }

@@ -149,11 +149,12 @@ namespace SolreRen.UserWater
                     // Lets the form repaint after the file dialog closes, before the blocking
                     // read.
                     Application.DoEvents();
+                    DataTable kept = projectUseWaterTable.Copy();
                     try
                     {
                         string inFileName = openfiledialog.FileName;//导入文件名
                         // Import replaces the data rather than merging it. The table is emptied
-                        // before reading, so if ReadXml throws, the rows in memory are gone,
+                        // before reading; if ReadXml throws, the catch puts the kept rows back,
                         // SaveXml is skipped and the error is only logged.
                         projectUseWaterTable.Clear();
                         XmlReaderSettings readerSettings = new XmlReaderSettings();
@@ -174,6 +175,8 @@ namespace SolreRen.UserWater
                     }
                     catch (Exception ex)
                     {
+                        projectUseWaterTable.Clear();
+                        projectUseWaterTable.Merge(kept);
                         ILog log = log4net.LogManager.GetLogger(this.GetType());
                         log.Error(ex);
                     }
