@@ -191,6 +191,52 @@ namespace AQSoft.Tests
 			}
 		}
 
+		[Fact]
+		public void CatalogueTablesTakeAFirstRowAndAnUnreadableFileIsShown()
+		{
+			DataSet data = WaterAndElecAccess.GetWaterAndElecDataSet();
+			string[] tabs = { "AutoSwitch", "LeakagePro", "SwordSwitch", "FusionDevice", "ElecLead", "Transformer" };
+			DataTable[] kept = tabs.Select(t => data.Tables[t].Copy()).ToArray();
+			FieldInfo cached = typeof(WaterAndElecAccess).GetField("_dataSet", BindingFlags.NonPublic | BindingFlags.Static);
+			string file = AppDomain.CurrentDomain.BaseDirectory + WaterAndElecAccess.DataFileName;
+			byte[] shipped = File.ReadAllBytes(file);
+			try
+			{
+				using (UserElec_EleMrg form = new UserElec_EleMrg())
+				{
+					form.Show();
+					for (int i = 0; i < tabs.Length; i++)
+					{
+						data.Tables[tabs[i]].Clear();
+						Find<TabControl>(form, "tabControlContainer").SelectedIndex = i;
+						int id = 0;
+						OtherWorkTests.Answering(f => { id = ((FormComponent)f).ID; f.DialogResult = DialogResult.Cancel; }, () => Find<Button>(form, "btnAdd").PerformClick());
+						Assert.Equal(1, id);
+					}
+				}
+				// A catalogue file that cannot be read is shown, and the window closes.
+				cached.SetValue(null, null);
+				File.WriteAllText(file, "<WaterAndElecDataSet><Transformer>");
+				using (UserElec_EleMrg form = new UserElec_EleMrg())
+				{
+					bool told = false;
+					OtherWorkTests.Answering(f => { told = true; f.Close(); }, () => form.Show());
+					Assert.True(told);
+					Assert.False(form.Visible);
+				}
+			}
+			finally
+			{
+				cached.SetValue(null, data);
+				File.WriteAllBytes(file, shipped);
+				for (int i = 0; i < tabs.Length; i++)
+				{
+					data.Tables[tabs[i]].Clear();
+					data.Tables[tabs[i]].Merge(kept[i]);
+				}
+			}
+		}
+
 		private static T Find<T>(Control form, string name) where T : Control
 		{
 			return (T)form.Controls.Find(name, true)[0];

@@ -35,9 +35,8 @@ namespace SolreRen.UserElec
         {
             try
             {
-                // If loading fails, the error is only logged. The table fields stay null and the
-                // grids stay unbound, so the add, delete and modify handlers will fail on their
-                // first use of a table.
+                // If loading fails, the error is shown and the window closes, as the table fields
+                // stay null and the grids unbound.
                 DataSet test = WaterAndElecAccess.GetWaterAndElecDataSet();
                 _autoSwitchDt = test.Tables["AutoSwitch"];
                 _elecLeadDt = test.Tables["ElecLead"];
@@ -63,6 +62,8 @@ namespace SolreRen.UserElec
             {
                 ILog log = LogManager.GetLogger(this.GetType());
                 log.Error(ex.Message, ex);
+                MessageBox.Show("读取电器元件数据失败:" + ex.Message);
+                this.Close();
             }
         }
         #endregion
