@@ -242,6 +242,26 @@ namespace AQSoft.Tests
 			return (T)form.Controls.Find(name, true)[0];
 		}
 
+		/// <summary>From a timer, answers each modal window that opens in turn, the newest first.</summary>
+		private static void AnsweringEach(Action act, params Action<Form>[] answers)
+		{
+			List<Form> answered = new List<Form>();
+			using (Timer timer = new Timer())
+			{
+				timer.Interval = 20;
+				timer.Tick += delegate
+				{
+					Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal && !answered.Contains(o));
+					if (f == null) return;
+					answered.Add(f);
+					if (answered.Count == answers.Length) timer.Stop();
+					answers[answered.Count - 1](f);
+				};
+				timer.Start();
+				act();
+			}
+		}
+
 		/// <summary>Names the file in a file dialog and accepts it.</summary>
 		private static void ChooseFile(Form dialog, string file)
 		{
@@ -283,16 +303,23 @@ namespace AQSoft.Tests
 					// An imported table replaces Machine.xml, where the electricity editor picks machines.
 					string import = Path.Combine(Path.GetTempPath(), "machines.jydxml");
 					File.WriteAllText(import, "<Machine Guid='r' NodeType='Root' Name='机具定额表'><Machine Guid='d' NodeType='Detail' Name='钢筋弯曲机' MType='GW40' P1='3' K='0.3' MaCos='0.7' Mp='' Shj='' SelSwitch='' /></Machine>");
-					OtherWorkTests.Answering(f => ChooseFile(f, import), () =>
+					Action<int> menu = item =>
 					{
 						System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, 0, false);
 						typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
-						grid.ContextMenu.MenuItems[4].PerformClick();
-					});
+						grid.ContextMenu.MenuItems[item].PerformClick();
+					};
+					OtherWorkTests.Answering(f => ChooseFile(f, import), () => menu(4));
 					File.Delete(import);
 					Assert.Equal(new object[] { "机具定额表", "钢筋弯曲机" }, Enumerable.Range(1, grid.Rows.Count - 1).Select(r => grid[r, "Name"]));
 					saved.Load(file);
 					Assert.Equal("GW40", saved.SelectSingleNode("//Machine[@Guid='d']").Attributes["MType"].Value);
+					// Export writes over a file the user chose to replace.
+					string export = Path.Combine(Path.GetTempPath(), "export.jydxml");
+					File.WriteAllText(export, "old");
+					AnsweringEach(() => menu(5), f => AnsweringEach(() => ChooseFile(f, export), box => box.DialogResult = DialogResult.Yes));
+					Assert.Equal(File.ReadAllText(file), File.ReadAllText(export));
+					File.Delete(export);
 				}
 			}
 			finally
@@ -381,17 +408,7 @@ namespace AQSoft.Tests
 					// A file that cannot be read keeps the rows: yes to the warning, then the file.
 					string bad = Path.Combine(Path.GetTempPath(), "bad.guw");
 					File.WriteAllText(bad, "<WaterAndElecDataSet><ProjectUseWater><Name>");
-					OtherWorkTests.Answering(box =>
-					{
-						Timer next = new Timer { Interval = 20 };
-						next.Tick += delegate
-						{
-							Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f != box);
-							if (dialog != null) { next.Dispose(); ChooseFile(dialog, bad); }
-						};
-						next.Start();
-						box.DialogResult = DialogResult.Yes;
-					}, () => form.ContextMenuT.Items[3].PerformClick());
+					AnsweringEach(() => form.ContextMenuT.Items[3].PerformClick(), box => box.DialogResult = DialogResult.Yes, f => ChooseFile(f, bad));
 					File.Delete(bad);
 					Assert.Equal(count, table.Rows.Count);
 				}
