@@ -265,9 +265,9 @@ namespace SolreRen
         {
             public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
             {
-                // ProduceInfoClass is accepted as a source type here, but ConvertFrom handles only
-                // string input. Any other value goes to the base converter.
-                if (sourceType == typeof(ProduceInfoClass))
+                // Text is accepted, as ConvertFrom parses it; any other source type goes to the
+                // base converter.
+                if (sourceType == typeof(string))
                 {
                     return (true);
                 }

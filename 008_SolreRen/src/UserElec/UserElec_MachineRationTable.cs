@@ -407,8 +407,13 @@ namespace SolreRen.UserElec
                     this._currentRowID = this.c1FlexGridTree.RowSel;
                     this._currentColID = this.c1FlexGridTree.ColSel;
                     // The menu is rebuilt on every right click so that its enabled states match
-                    // the row just clicked.
+                    // the row just clicked; the menu it replaces is released.
+                    ContextMenu replaced = this.c1FlexGridTree.ContextMenu;
                     this.c1FlexGridTree.ContextMenu = ContextMenuTree;
+                    if (replaced != null)
+                    {
+                        replaced.Dispose();
+                    }
                 }
                 else
                 {

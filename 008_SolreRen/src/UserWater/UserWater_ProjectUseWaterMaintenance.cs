@@ -266,7 +266,8 @@ namespace SolreRen.UserWater
                     // Column index -1 is the row header, so right clicks there count too. Row
                     // index -1 is the column header, and a right click there removes the menu
                     // instead. The clicked row becomes the only selection so Delete acts on it,
-                    // and EndEdit commits any open edit first.
+                    // and EndEdit commits any open edit first. The menu replaced is released.
+                    ContextMenuStrip replaced = dataGridViewProjectUseWater.ContextMenuStrip;
                     if (e.ColumnIndex >= (-1) && e.RowIndex >= 0)
                     {
                         currentRowID = e.RowIndex;
@@ -279,6 +280,10 @@ namespace SolreRen.UserWater
                     else
                     {
                         dataGridViewProjectUseWater.ContextMenuStrip = null;
+                    }
+                    if (replaced != null)
+                    {
+                        replaced.Dispose();
                     }
                 }
             }
