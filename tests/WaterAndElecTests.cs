@@ -205,9 +205,82 @@ namespace AQSoft.Tests
 			}
 		}
 
+		[Fact]
+		public void CatalogueTablesTakeAFirstRowAndAnUnreadableFileIsShown()
+		{
+			DataSet data = WaterAndElecAccess.GetWaterAndElecDataSet();
+			string[] tabs = { "AutoSwitch", "LeakagePro", "SwordSwitch", "FusionDevice", "ElecLead", "Transformer" };
+			DataTable[] kept = tabs.Select(t => data.Tables[t].Copy()).ToArray();
+			FieldInfo cached = typeof(WaterAndElecAccess).GetField("_dataSet", BindingFlags.NonPublic | BindingFlags.Static);
+			string file = AppDomain.CurrentDomain.BaseDirectory + WaterAndElecAccess.DataFileName;
+			byte[] shipped = File.ReadAllBytes(file);
+			try
+			{
+				using (UserElec_EleMrg form = new UserElec_EleMrg())
+				{
+					form.Show();
+					for (int i = 0; i < tabs.Length; i++)
+					{
+						data.Tables[tabs[i]].Clear();
+						Find<TabControl>(form, "tabControlContainer").SelectedIndex = i;
+						int id = 0;
+						OtherWorkTests.Answering(f => { id = ((FormComponent)f).ID; f.DialogResult = DialogResult.Cancel; }, () => Find<Button>(form, "btnAdd").PerformClick());
+						Assert.Equal(1, id);
+					}
+				}
+				// A catalogue file that cannot be read is shown, and the window closes.
+				cached.SetValue(null, null);
+				File.WriteAllText(file, "<WaterAndElecDataSet><Transformer>");
+				using (UserElec_EleMrg form = new UserElec_EleMrg())
+				{
+					bool told = false;
+					OtherWorkTests.Answering(f => { told = true; f.Close(); }, () => form.Show());
+					Assert.True(told);
+					Assert.False(form.Visible);
+				}
+			}
+			finally
+			{
+				cached.SetValue(null, data);
+				File.WriteAllBytes(file, shipped);
+				for (int i = 0; i < tabs.Length; i++)
+				{
+					data.Tables[tabs[i]].Clear();
+					data.Tables[tabs[i]].Merge(kept[i]);
+				}
+			}
+		}
+
 		private static T Find<T>(Control form, string name) where T : Control
 		{
 			return (T)form.Controls.Find(name, true)[0];
+		}
+
+		/// <summary>From a timer, answers each modal window that opens in turn, the newest first.</summary>
+		private static void AnsweringEach(Action act, params Action<Form>[] answers)
+		{
+			List<Form> answered = new List<Form>();
+			using (Timer timer = new Timer())
+			{
+				timer.Interval = 20;
+				timer.Tick += delegate
+				{
+					Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal && !answered.Contains(o));
+					if (f == null) return;
+					answered.Add(f);
+					if (answered.Count == answers.Length) timer.Stop();
+					answers[answered.Count - 1](f);
+				};
+				timer.Start();
+				act();
+			}
+		}
+
+		/// <summary>Names the file in a file dialog and accepts it.</summary>
+		private static void ChooseFile(Form dialog, string file)
+		{
+			dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+			((Button)dialog.AcceptButton).PerformClick();
 		}
 
 		[Fact]
@@ -244,20 +317,23 @@ namespace AQSoft.Tests
 					// An imported table replaces Machine.xml, where the electricity editor picks machines.
 					string import = Path.Combine(Path.GetTempPath(), "machines.jydxml");
 					File.WriteAllText(import, "<Machine Guid='r' NodeType='Root' Name='机具定额表'><Machine Guid='d' NodeType='Detail' Name='钢筋弯曲机' MType='GW40' P1='3' K='0.3' MaCos='0.7' Mp='' Shj='' SelSwitch='' /></Machine>");
-					OtherWorkTests.Answering(f =>
-					{
-						f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = import;
-						((Button)f.AcceptButton).PerformClick();
-					}, () =>
+					Action<int> menu = item =>
 					{
 						System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, 0, false);
 						typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
-						grid.ContextMenu.MenuItems[4].PerformClick();
-					});
+						grid.ContextMenu.MenuItems[item].PerformClick();
+					};
+					OtherWorkTests.Answering(f => ChooseFile(f, import), () => menu(4));
 					File.Delete(import);
 					Assert.Equal(new object[] { "机具定额表", "钢筋弯曲机" }, Enumerable.Range(1, grid.Rows.Count - 1).Select(r => grid[r, "Name"]));
 					saved.Load(file);
 					Assert.Equal("GW40", saved.SelectSingleNode("//Machine[@Guid='d']").Attributes["MType"].Value);
+					// Export writes over a file the user chose to replace.
+					string export = Path.Combine(Path.GetTempPath(), "export.jydxml");
+					File.WriteAllText(export, "old");
+					AnsweringEach(() => menu(5), f => AnsweringEach(() => ChooseFile(f, export), box => box.DialogResult = DialogResult.Yes));
+					Assert.Equal(File.ReadAllText(file), File.ReadAllText(export));
+					File.Delete(export);
 				}
 			}
 			finally
@@ -291,6 +367,16 @@ namespace AQSoft.Tests
 				Assert.True(unit.DoCalculate());
 				Assert.Equal(new[] { "30", "穿硬塑料管", "空气明敷" }, new[] { unit.ParaItems.Temperature, unit.ParaItems.ElecleadLay, unit.ParaItems.GanLeadLay });
 				File.Delete(unit.UseElecXmlFile);
+				// With no file to write, OK says so and keeps the dialog open.
+				File.Delete(config);
+				using (UserElec_ProjectParameterSetting form = new UserElec_ProjectParameterSetting(true))
+				{
+					form.Show();
+					bool told = false;
+					OtherWorkTests.Answering(f => { told = true; f.Close(); }, () => Find<Button>(form, "btnOk").PerformClick());
+					Assert.True(told);
+					Assert.Equal(DialogResult.None, form.DialogResult);
+				}
 			}
 			finally
 			{
@@ -333,6 +419,12 @@ namespace AQSoft.Tests
 					OtherWorkTests.Answering(f => f.DialogResult = DialogResult.Yes, () => Find<Button>(form, "btnDelete").PerformClick());
 					Assert.Equal(count, table.Rows.Count);
 					Assert.DoesNotContain("冲洗车辆", File.ReadAllText(file));
+					// A file that cannot be read keeps the rows: yes to the warning, then the file.
+					string bad = Path.Combine(Path.GetTempPath(), "bad.guw");
+					File.WriteAllText(bad, "<WaterAndElecDataSet><ProjectUseWater><Name>");
+					AnsweringEach(() => form.ContextMenuT.Items[3].PerformClick(), box => box.DialogResult = DialogResult.Yes, f => ChooseFile(f, bad));
+					File.Delete(bad);
+					Assert.Equal(count, table.Rows.Count);
 				}
 			}
 			finally

@@ -149,11 +149,12 @@ namespace SolreRen.UserWater
                     // Lets the form repaint after the file dialog closes, before the blocking
                     // read.
                     Application.DoEvents();
+                    DataTable kept = projectUseWaterTable.Copy();
                     try
                     {
                         string inFileName = openfiledialog.FileName;//导入文件名
                         // Import replaces the data rather than merging it. The table is emptied
-                        // before reading, so if ReadXml throws, the rows in memory are gone,
+                        // before reading; if ReadXml throws, the catch puts the kept rows back,
                         // SaveXml is skipped and the error is only logged.
                         projectUseWaterTable.Clear();
                         XmlReaderSettings readerSettings = new XmlReaderSettings();
@@ -174,6 +175,8 @@ namespace SolreRen.UserWater
                     }
                     catch (Exception ex)
                     {
+                        projectUseWaterTable.Clear();
+                        projectUseWaterTable.Merge(kept);
                         ILog log = log4net.LogManager.GetLogger(this.GetType());
                         log.Error(ex);
                     }
@@ -263,7 +266,8 @@ namespace SolreRen.UserWater
                     // Column index -1 is the row header, so right clicks there count too. Row
                     // index -1 is the column header, and a right click there removes the menu
                     // instead. The clicked row becomes the only selection so Delete acts on it,
-                    // and EndEdit commits any open edit first.
+                    // and EndEdit commits any open edit first. The menu replaced is released.
+                    ContextMenuStrip replaced = dataGridViewProjectUseWater.ContextMenuStrip;
                     if (e.ColumnIndex >= (-1) && e.RowIndex >= 0)
                     {
                         currentRowID = e.RowIndex;
@@ -276,6 +280,10 @@ namespace SolreRen.UserWater
                     else
                     {
                         dataGridViewProjectUseWater.ContextMenuStrip = null;
+                    }
+                    if (replaced != null)
+                    {
+                        replaced.Dispose();
                     }
                 }
             }
