@@ -1,4 +1,4 @@
-// Stand-in for the string decoder that 017_QJKGAndGCalCal calls as
+// Stand-in for the string decoder that QJKGAndGCal_Cal calls as
 // Strings.StringResolver.ResolveString("", key). The decoder and its string table are not in the
 // tree: this one decodes nothing and hands back the string it is given.
 namespace Strings
