@@ -107,7 +107,7 @@ namespace AQSoft.Tests
 					timer.Interval = 200;
 					timer.Tick += delegate
 					{
-						foreach (Form open in Application.OpenForms)
+						foreach (Form open in new System.Collections.ArrayList(Application.OpenForms))
 							if (open != form)
 								open.BeginInvoke(new MethodInvoker(open.Close));
 						if (quit.Enabled)
