@@ -46,7 +46,7 @@ namespace AQSoft.Tests
 			Assert.True(IsDrawn(bmp));
 		}
 
-		// The 011 main-beam model: 3 spans of 0.9 m with point loads every 0.3 m.
+		// The formwork calculator's main-beam model: 3 spans of 0.9 m with point loads every 0.3 m.
 		[Theory]
 		[InlineData(RendTypeEnum.ASDM)]
 		[InlineData(RendTypeEnum.M)]
