@@ -34,14 +34,14 @@ namespace GalvaNix.UseElec
         private double _Qa = double.NaN;//室外环境温度
         private double _kt= -1;
         #endregion
-        public UseElecMainLeadSectionSwitch(string para1, string para2, string para3, string para4, string para5,string para6)
+        public UseElecMainLeadSectionSwitch(string temperature, string leadName, string mainInputLeadSwitch, string leadCoreMaterial, string dielectricMaterial,string leakageProtect)
         {
-            _temperature = para1;
-            _leadName = para2;
-            _mainInputLeadSwitch = para3;
-            _leadCoreMaterial = para4;
-            _dielectricMaterial = para5;
-            _leakageProtect = para6;
+            _temperature = temperature;
+            _leadName = leadName;
+            _mainInputLeadSwitch = mainInputLeadSwitch;
+            _leadCoreMaterial = leadCoreMaterial;
+            _dielectricMaterial = dielectricMaterial;
+            _leakageProtect = leakageProtect;
             
             
             // Empty or non-numeric text throws FormatException; null gives 0. A temperature above
@@ -77,15 +77,15 @@ namespace GalvaNix.UseElec
         /// 获得安全截面
         /// </summary>
         /// <param name="name"></param>
-        /// <param name="material1"></param>
-        /// <param name="material2"></param>
-        public void GetSaftCapability(string name,string material1,string material2)
+        /// <param name="leadCoreMaterial"></param>
+        /// <param name="dielectricMaterial"></param>
+        public void GetSaftCapability(string name,string leadCoreMaterial,string dielectricMaterial)
         {
             try
             {
                 DataBase dataBase = new DataBase();
                 // Doubling single quotes keeps each value inside its SQL string literal.
-                string sql = "select MFZ from ElcLead where Type = '" + EscapeQuote(name) + "' and DxCl='" + EscapeQuote(material1) + "' and JyCl='" + EscapeQuote(material2) + "'";
+                string sql = "select MFZ from ElcLead where Type = '" + EscapeQuote(name) + "' and DxCl='" + EscapeQuote(leadCoreMaterial) + "' and JyCl='" + EscapeQuote(dielectricMaterial) + "'";
                 object obj = dataBase.ExecuteSchema(sql);
                 // With no row, _safeCapability keeps its previous value rather than being reset.
                 if (obj != null)
