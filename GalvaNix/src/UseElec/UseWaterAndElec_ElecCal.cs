@@ -751,8 +751,7 @@ namespace GalvaNix.UseElec
                         double iaMax = Convert.ToDouble(iaToCal[0]);
                         foreach (string iastr in iaToCal)
                         {
-                            string iaToCalStr = iastr;
-                            double valueOfia = Convert.ToDouble(iaToCalStr);
+                            double valueOfia = Convert.ToDouble(iastr);
                             if (iaMax < valueOfia)
                             {
                                 iaMax = valueOfia;
@@ -1488,7 +1487,6 @@ namespace GalvaNix.UseElec
         {
             try
             {
-                double value = 0;
                 double k = Convert.ToDouble(eq.K);
                 // K is parsed and then overwritten with 1, so the K value in the project file
                 // never affects the current. Parsing still runs, which means a non-numeric K
@@ -1507,8 +1505,7 @@ namespace GalvaNix.UseElec
                 // Continuing the example, 12.5 / 0.65816 = 18.99 A. A cosφ outside [-1, 1] makes
                 // acos return NaN, and the NaN then flows into every lookup that uses this
                 // current.
-                value = Math.Round(temp / 0.65816, 2);
-                return value;
+                return Math.Round(temp / 0.65816, 2);
             }
             catch (Exception ex)
             {
