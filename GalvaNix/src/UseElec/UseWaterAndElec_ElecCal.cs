@@ -1272,7 +1272,7 @@ namespace GalvaNix.UseElec
                 {
                     item.Power = eq.P1;
                 }
-                // SetIA is called a second time here; the call on 1187 discarded its result. The
+                // SetIA is called a second time here; the first call above discarded its result. The
                 // current stored in Ia is for a single unit only, and Power has already been
                 // multiplied by Count above.
                 item.Ia = SetIA(eq).ToString();
