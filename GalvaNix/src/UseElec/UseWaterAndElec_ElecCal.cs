@@ -148,7 +148,7 @@ namespace GalvaNix.UseElec
                         string fxXpaths = "./ElecSubSectionNode";
                         XmlNodeList fxList = gan.SelectNodes(fxXpaths);
                         List<CalResultItem> calFxItem = new List<CalResultItem>();
-                        List<CalResultItem> fxToFx = new List<CalResultItem>();
+                        List<CalResultItem> fxToEquip = new List<CalResultItem>();
                         List<CalResultItem> fxBoxItems = new List<CalResultItem>();
                         //开始循环单个分箱
                         foreach (XmlNode fx in fxList)
@@ -174,9 +174,9 @@ namespace GalvaNix.UseElec
                             // calFxItem holds only this sub-box's equipment. It is cleared after
                             // grouping so the next sub-box starts empty. CalFXBox therefore
                             // receives an empty list and works only from the group items.
-                            fxToFx = CalFXToEquip(fxName, groupID, calFxItem);
+                            fxToEquip = CalFXToEquip(fxName, groupID, calFxItem);
                             calFxItem.Clear();
-                            fxBoxItems.Add(CalFXBox(calFxItem, fxToFx,fx));
+                            fxBoxItems.Add(CalFXBox(calFxItem, fxToEquip,fx));
                         }
                         // A null sub-box item caused by an earlier failure makes this feeder
                         // calculation throw, and CalGanLead then logs the error and returns null;
@@ -223,7 +223,7 @@ namespace GalvaNix.UseElec
                     string fxXpaths = "./ElecSubSectionNode";
                     XmlNodeList fxList = gan.SelectNodes(fxXpaths);
                     List<CalResultItem> calFxItem = new List<CalResultItem>();
-                    List<CalResultItem> fxToFx = new List<CalResultItem>();
+                    List<CalResultItem> fxToEquip = new List<CalResultItem>();
                     List<CalResultItem> fxBoxItems = new List<CalResultItem>();
                     //开始循环单个分箱
                     foreach (XmlNode fx in fxList)
@@ -248,9 +248,9 @@ namespace GalvaNix.UseElec
                         }
                         // Same reason as the other overload: the equipment list must be reset per
                         // sub-box. CalFXBox reads only the group items.
-                        fxToFx = CalFXToEquip(fxName, groupID, calFxItem);
+                        fxToEquip = CalFXToEquip(fxName, groupID, calFxItem);
                         calFxItem.Clear();
-                        fxBoxItems.Add(CalFXBox(calFxItem, fxToFx, fx));
+                        fxBoxItems.Add(CalFXBox(calFxItem, fxToEquip, fx));
                     }
                     gandItems.Add(CalGanLead(fxBoxItems, gan));
                 }
@@ -525,14 +525,14 @@ namespace GalvaNix.UseElec
         {
             try
             {
-                CalResultItem fenbox = new CalResultItem();
+                CalResultItem ganItem = new CalResultItem();
                 UseElecGanLeadPara para = new UseElecGanLeadPara();
                 SetGanLeadPara(para, current);
                 double power = 0;
                 //单个分箱
                 if (fxItems.Count == 1)
                 {
-                    fenbox.Ia = fxItems[0].Ia;
+                    ganItem.Ia = fxItems[0].Ia;
                     power = Convert.ToDouble(fxItems[0].Power);
                 }
                 //多个分箱
@@ -548,21 +548,21 @@ namespace GalvaNix.UseElec
                         }
                         power = power + Convert.ToDouble(item.Power);
                     }
-                    fenbox.Ia = Convert.ToString(Math.Round(doubleIA * 1.1, 2));
+                    ganItem.Ia = Convert.ToString(Math.Round(doubleIA * 1.1, 2));
                 }
-                fenbox.Name = current.ChildNodes[0].InnerText;
-                fenbox.Power = power.ToString();
-                fenbox.Switch = SetTypeAutoSwitch(fenbox.Ia);
-                fenbox.LeakagePro = SetTypeLeakagePro(fenbox.Ia);
-                fenbox.Transformer = string.Empty;
-                fenbox.Fusion = string.Empty;
-                fenbox.Lead = SetLead(fenbox.Ia,_projectPara,true);
-                fenbox.SafeCarryCapability = SetSaftCarrayCapa(_projectPara, fenbox.Lead,true);
-                fenbox.TKIA = SetTKIAAutoSwitch(fenbox.Switch);
-                fenbox.NodeType = EnumNodeType.GXNODE;
-                fenbox.GanLeadPara = para;
-                _resultItems.Add(fenbox);
-                return fenbox;
+                ganItem.Name = current.ChildNodes[0].InnerText;
+                ganItem.Power = power.ToString();
+                ganItem.Switch = SetTypeAutoSwitch(ganItem.Ia);
+                ganItem.LeakagePro = SetTypeLeakagePro(ganItem.Ia);
+                ganItem.Transformer = string.Empty;
+                ganItem.Fusion = string.Empty;
+                ganItem.Lead = SetLead(ganItem.Ia,_projectPara,true);
+                ganItem.SafeCarryCapability = SetSaftCarrayCapa(_projectPara, ganItem.Lead,true);
+                ganItem.TKIA = SetTKIAAutoSwitch(ganItem.Switch);
+                ganItem.NodeType = EnumNodeType.GXNODE;
+                ganItem.GanLeadPara = para;
+                _resultItems.Add(ganItem);
+                return ganItem;
             }
             catch (Exception ex)
             {
@@ -1494,18 +1494,18 @@ namespace GalvaNix.UseElec
                 k = 1;
                 double macos = Convert.ToDouble(eq.MaCos);
                 double p1 = Convert.ToDouble(eq.P1);
-                double ii = Math.Round(p1 * k, 2);
+                double pjs = Math.Round(p1 * k, 2);
                 // This step turns real power into apparent power. Q = P * tan(acos(cosφ)), then S
                 // = sqrt(P² + Q²), which is P / cosφ up to rounding. For example, P = 10 and cosφ
                 // = 0.8 give Q = 7.5 and S = 12.5.
-                double ii_tan = Math.Tan(Math.Acos(macos));
-                double qq = Math.Round(ii * ii_tan, 2);
-                double temp = Math.Round(Math.Sqrt(Math.Pow(ii, 2) + Math.Pow(qq, 2)), 2);
+                double tg = Math.Tan(Math.Acos(macos));
+                double qjs = Math.Round(pjs * tg, 2);
+                double sjs = Math.Round(Math.Sqrt(Math.Pow(pjs, 2) + Math.Pow(qjs, 2)), 2);
                 // 0.65816 is 1.732 * 0.38, so this gives the three-phase current at 380 V.
                 // Continuing the example, 12.5 / 0.65816 = 18.99 A. A cosφ outside [-1, 1] makes
                 // acos return NaN, and the NaN then flows into every lookup that uses this
                 // current.
-                return Math.Round(temp / 0.65816, 2);
+                return Math.Round(sjs / 0.65816, 2);
             }
             catch (Exception ex)
             {
