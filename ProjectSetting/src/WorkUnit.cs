@@ -71,11 +71,11 @@ namespace ProjectSetting
 			{
 				if(tag=="PrjName")
 				{
-					rowFind = (KeyValuePairDataSet.KeyValuePairRow)project.KeyValuesPairs.KeyValuePair.FindByKey(this.NameField);
+					rowFind = project.KeyValuesPairs.KeyValuePair.FindByKey(this.NameField);
 				}
 				else
 				{
-					rowFind = (KeyValuePairDataSet.KeyValuePairRow)project.KeyValuesPairs.KeyValuePair.FindByKey(tag);
+					rowFind = project.KeyValuesPairs.KeyValuePair.FindByKey(tag);
 				}
 			}
 
@@ -91,7 +91,7 @@ namespace ProjectSetting
 			}
 
 			
-			rowFind = (KeyValuePairDataSet.KeyValuePairRow)this._keyValues.KeyValuePair.FindByKey(tag);
+			rowFind = this._keyValues.KeyValuePair.FindByKey(tag);
 			if(rowFind!=null)
 			{
 				rptResult.result=rowFind.Value;
@@ -578,7 +578,7 @@ Public Class {{{@ClassName}}}
 			
 			foreach(ParametersDefineDataSet.ParametersDefineRow def in this.ParametersDefines.ParametersDefine)
 			{
-				KeyValuePairDataSet.KeyValuePairRow rowVal = (KeyValuePairDataSet.KeyValuePairRow)_keyValues.KeyValuePair.FindByKey(def.FieldName);
+				KeyValuePairDataSet.KeyValuePairRow rowVal = _keyValues.KeyValuePair.FindByKey(def.FieldName);
 				if(rowVal!=null)
 				{
 					// Current values become the new defaults and are persisted at once.
@@ -593,7 +593,7 @@ Public Class {{{@ClassName}}}
 
 			foreach(ParametersDefineDataSet.ParametersDefineRow def in this.ParametersDefines.ParametersDefine)
 			{
-				KeyValuePairDataSet.KeyValuePairRow rowVal = (KeyValuePairDataSet.KeyValuePairRow)_keyValues.KeyValuePair.FindByKey(def.FieldName);
+				KeyValuePairDataSet.KeyValuePairRow rowVal = _keyValues.KeyValuePair.FindByKey(def.FieldName);
 				if(rowVal!=null)
 				{
 					rowVal.Value = def.DefaultValue;
