@@ -383,8 +383,7 @@ namespace ProjectSetting
 			{
 				using(StreamReader sr = fi.OpenText())
 				{
-					string ret = sr.ReadToEnd();
-					return ret;
+					return sr.ReadToEnd();
 				}
 			}
 			else
@@ -543,8 +542,7 @@ Public Class {{{@ClassName}}}
 			CompilerParameters para = new CompilerParameters(new string[]{"System.dll","System.Drawing.dll","System.Data.dll",file1},this.WorkUnitCalDllPath,false);
 			para.GenerateExecutable=false;
 			
-			CompilerResults results=compiler.CompileAssemblyFromSource(para,code);
-			return results;						
+			return compiler.CompileAssemblyFromSource(para,code);						
 		}
 		public override void SetField(string field,object val)
 		{
