@@ -441,8 +441,8 @@ namespace ProjectSetting
 				this._calWritten = written;
 				this._calculator = null;
 
-				Assembly obj = Assembly.Load(File.ReadAllBytes(this.WorkUnitCalDllPath));
-				foreach(System.Type type in obj.GetTypes())
+				Assembly calAssembly = Assembly.Load(File.ReadAllBytes(this.WorkUnitCalDllPath));
+				foreach(System.Type type in calAssembly.GetTypes())
 				{
 					if(type.BaseType==typeof(CalBaseClass))
 					{
@@ -532,14 +532,14 @@ Public Class {{{@ClassName}}}
 		}
 		private System.CodeDom.Compiler.CompilerResults DoBuildCal(string code,CodeDomProvider provider)
 		{
-			string file1 = AppDomain.CurrentDomain.BaseDirectory;
-			if(!file1.EndsWith("\\"))
-				file1+="\\";
-			file1+="IxveMex.dll";
+			string frameworkDllPath = AppDomain.CurrentDomain.BaseDirectory;
+			if(!frameworkDllPath.EndsWith("\\"))
+				frameworkDllPath+="\\";
+			frameworkDllPath+="IxveMex.dll";
 			System.CodeDom.Compiler.ICodeCompiler compiler =provider.CreateCompiler();
 			// Writes to the same DLL path that DoCalculate loads. IxveMex.dll must be in the base
 			// directory.
-			CompilerParameters para = new CompilerParameters(new string[]{"System.dll","System.Drawing.dll","System.Data.dll",file1},this.WorkUnitCalDllPath,false);
+			CompilerParameters para = new CompilerParameters(new string[]{"System.dll","System.Drawing.dll","System.Data.dll",frameworkDllPath},this.WorkUnitCalDllPath,false);
 			para.GenerateExecutable=false;
 			
 			return compiler.CompileAssemblyFromSource(para,code);						
