@@ -94,7 +94,7 @@ namespace UIBase
 	/// </summary>
 	public class FolderNode : GroupNode
 	{
-		public FolderNode(Folder folder) : base((MyObject)folder)
+		public FolderNode(Folder folder) : base(folder)
 		{
 		}
 		private GroupNode Owner
