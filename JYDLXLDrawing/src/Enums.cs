@@ -7,7 +7,7 @@ namespace JYDLXLDrawing
 	{
 		/// <summary>
 		/// Vertical (the global Y axis). The load value is signed along +Y (up), so a load that
-		/// pushes the beam down is passed as a negative number, as 011 does with -P.
+		/// pushes the beam down is passed as a negative number, as MBWork_BMBKJGG_Cal does with -P.
 		/// </summary>
 		Down
 	}

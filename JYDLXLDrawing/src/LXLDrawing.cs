@@ -58,7 +58,7 @@ namespace JYDLXLDrawing
 		/// <summary>
 		/// Support reactions (up positive), one per support in the order the supports were
 		/// added. The same array is returned on every read, so Array.Sort(LXL.SiteFL) followed by
-		/// LXL.SiteFL[n-1] gives the largest reaction (011 relies on this).
+		/// LXL.SiteFL[n-1] gives the largest reaction (MBWork_BMBKJGG_Cal relies on this).
 		/// </summary>
 		public double[] SiteFL
 		{
@@ -149,7 +149,7 @@ namespace JYDLXLDrawing
 		public void AddUnitJZLoad(int unit,double position,double value,LoadDirectEnum direct)
 		{
 			double length = _units[unit].Length;
-			// A load meant for an end can land a rounding error to either side of it (011
+			// A load meant for an end can land a rounding error to either side of it (MBWork_BMBKJGG_Cal
 			// computes positions by repeated addition, and node positions come in as float), so
 			// snap those onto the end. A load on an end goes straight into the node.
 			double tolerance = 1e-6 * length;
