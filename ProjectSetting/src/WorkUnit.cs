@@ -71,11 +71,11 @@ namespace ProjectSetting
 			{
 				if(tag=="PrjName")
 				{
-					rowFind = (KeyValuePairDataSet.KeyValuePairRow)project.KeyValuesPairs.KeyValuePair.FindByKey(this.NameField);
+					rowFind = project.KeyValuesPairs.KeyValuePair.FindByKey(this.NameField);
 				}
 				else
 				{
-					rowFind = (KeyValuePairDataSet.KeyValuePairRow)project.KeyValuesPairs.KeyValuePair.FindByKey(tag);
+					rowFind = project.KeyValuesPairs.KeyValuePair.FindByKey(tag);
 				}
 			}
 
@@ -91,7 +91,7 @@ namespace ProjectSetting
 			}
 
 			
-			rowFind = (KeyValuePairDataSet.KeyValuePairRow)this._keyValues.KeyValuePair.FindByKey(tag);
+			rowFind = this._keyValues.KeyValuePair.FindByKey(tag);
 			if(rowFind!=null)
 			{
 				rptResult.result=rowFind.Value;
@@ -383,8 +383,7 @@ namespace ProjectSetting
 			{
 				using(StreamReader sr = fi.OpenText())
 				{
-					string ret = sr.ReadToEnd();
-					return ret;
+					return sr.ReadToEnd();
 				}
 			}
 			else
@@ -442,8 +441,8 @@ namespace ProjectSetting
 				this._calWritten = written;
 				this._calculator = null;
 
-				Assembly obj = Assembly.Load(File.ReadAllBytes(this.WorkUnitCalDllPath));
-				foreach(System.Type type in obj.GetTypes())
+				Assembly calAssembly = Assembly.Load(File.ReadAllBytes(this.WorkUnitCalDllPath));
+				foreach(System.Type type in calAssembly.GetTypes())
 				{
 					if(type.BaseType==typeof(CalBaseClass))
 					{
@@ -533,18 +532,17 @@ Public Class {{{@ClassName}}}
 		}
 		private System.CodeDom.Compiler.CompilerResults DoBuildCal(string code,CodeDomProvider provider)
 		{
-			string file1 = AppDomain.CurrentDomain.BaseDirectory;
-			if(!file1.EndsWith("\\"))
-				file1+="\\";
-			file1+="IxveMex.dll";
+			string frameworkDllPath = AppDomain.CurrentDomain.BaseDirectory;
+			if(!frameworkDllPath.EndsWith("\\"))
+				frameworkDllPath+="\\";
+			frameworkDllPath+="IxveMex.dll";
 			System.CodeDom.Compiler.ICodeCompiler compiler =provider.CreateCompiler();
 			// Writes to the same DLL path that DoCalculate loads. IxveMex.dll must be in the base
 			// directory.
-			CompilerParameters para = new CompilerParameters(new string[]{"System.dll","System.Drawing.dll","System.Data.dll",file1},this.WorkUnitCalDllPath,false);
+			CompilerParameters para = new CompilerParameters(new string[]{"System.dll","System.Drawing.dll","System.Data.dll",frameworkDllPath},this.WorkUnitCalDllPath,false);
 			para.GenerateExecutable=false;
 			
-			CompilerResults results=compiler.CompileAssemblyFromSource(para,code);
-			return results;						
+			return compiler.CompileAssemblyFromSource(para,code);						
 		}
 		public override void SetField(string field,object val)
 		{
@@ -578,7 +576,7 @@ Public Class {{{@ClassName}}}
 			
 			foreach(ParametersDefineDataSet.ParametersDefineRow def in this.ParametersDefines.ParametersDefine)
 			{
-				KeyValuePairDataSet.KeyValuePairRow rowVal = (KeyValuePairDataSet.KeyValuePairRow)_keyValues.KeyValuePair.FindByKey(def.FieldName);
+				KeyValuePairDataSet.KeyValuePairRow rowVal = _keyValues.KeyValuePair.FindByKey(def.FieldName);
 				if(rowVal!=null)
 				{
 					// Current values become the new defaults and are persisted at once.
@@ -593,7 +591,7 @@ Public Class {{{@ClassName}}}
 
 			foreach(ParametersDefineDataSet.ParametersDefineRow def in this.ParametersDefines.ParametersDefine)
 			{
-				KeyValuePairDataSet.KeyValuePairRow rowVal = (KeyValuePairDataSet.KeyValuePairRow)_keyValues.KeyValuePair.FindByKey(def.FieldName);
+				KeyValuePairDataSet.KeyValuePairRow rowVal = _keyValues.KeyValuePair.FindByKey(def.FieldName);
 				if(rowVal!=null)
 				{
 					rowVal.Value = def.DefaultValue;
