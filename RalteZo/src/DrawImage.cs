@@ -285,7 +285,6 @@ namespace RalteZo
                     // The Fx rows hang 100 px to the right of the switch. Each row moves P4 down
                     // by 40 and grows _fxHeight by 50, after an extra 30 for the first row.
                     P3 += 100;
-                    P4 = P4;
                     _fxHeight += 30;
                     foreach (CalResultItem item in fxList)
                     {
@@ -318,7 +317,6 @@ namespace RalteZo
                         p1 = new System.Drawing.Point(P3 + 110, P4 + 40 + 4);
                         g.DrawString(fxName, _font, _bru, p1);
 
-                        P3 = P3;
                         P4 += 40;
 
                         _fxHeight += 50;
