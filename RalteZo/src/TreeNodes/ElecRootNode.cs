@@ -399,7 +399,7 @@ namespace RalteZo.TreeNodes
         private void SettingPara()
         {
             // The dialog reads from and edits the same XML path as this node.
-            UserELec_ProjectPara para = (UserELec_ProjectPara)new UserELec_ProjectPara(this._elecXmlPath);
+            UserELec_ProjectPara para = new UserELec_ProjectPara(this._elecXmlPath);
             if (para.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 _para.Temperature = para.EntironmentTemperature;
