@@ -453,12 +453,10 @@ namespace RalteZo
                 // returned after logging.
                 string xpath = "//ElecRootNode/ElecBoxNode/SynchroParameter";
 
-                string value = string.Empty;
-
                 XmlNode node = doc.SelectSingleNode(xpath);
                 if (null != node)
                 {
-                    k = Convert.ToDouble(value = node.InnerText);
+                    k = Convert.ToDouble(node.InnerText);
                 }
                 else
                 {
@@ -494,12 +492,10 @@ namespace RalteZo
                 // returned after logging.
                 string xpath = "//ElecRootNode/ElecBoxNode/SynchroParameter";
 
-                string value = string.Empty;
-
                 XmlNode node = doc.SelectSingleNode(xpath);
                 if (null != node)
                 {
-                    k = Convert.ToDouble(value = node.InnerText);
+                    k = Convert.ToDouble(node.InnerText);
                 }
                 else
                 {
