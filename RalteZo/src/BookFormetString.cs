@@ -559,8 +559,6 @@ namespace RalteZo
 
                         items.Add(item);
 
-                        // The callee sets formatStr itself, which is harmless here because
-                        // formatStr was reset above and is only appended to afterwards.
                         formatStr += SetGanLead(items, idx++, para, voltageRate);
 
                         items.Clear();
@@ -982,14 +980,14 @@ namespace RalteZo
                         double pIjs = Math.Round((needPara * pP) / (0.65816 * powerFactor), 2);
 
                         //从总功率的最大那台机器取 选择数据
-                        double gorupCount = 0;
+                        double maxIa = 0;
 
                         #region 从总功率的最大那台机器取 选择数据
                         foreach (CalResultItem citem in fitems)
                         {
-                            if (Convert.ToDouble(citem.Ia) > gorupCount)
+                            if (Convert.ToDouble(citem.Ia) > maxIa)
                             {
-                                gorupCount = Convert.ToDouble(citem.Ia);
+                                maxIa = Convert.ToDouble(citem.Ia);
                             }
                         }
                         #endregion
@@ -1010,21 +1008,21 @@ namespace RalteZo
 
                         formatSelection += "<span style='padding-left:60px;'>Kx = " + needPara.ToString() + "，Cosφ = " + powerFactor.ToString() + "</span><br>";
                         formatSelection += "<span style='padding-left:60px;'>Ijs = Kx×Pe  /(1.732×Ue  ×Cosφ) = " + needPara.ToString() + " × " + pP.ToString() + " /( 1.732×0.38× " + HtmlText(item.FenBoxPara.PowerFactor) + " ) = " + pIjs + "A</span><br>";
-                        formatSelection += "<span style='padding-left:60px;'>该分箱下最大组线电流Ijs= " + gorupCount + "A</span><br>";
+                        formatSelection += "<span style='padding-left:60px;'>该分箱下最大组线电流Ijs= " + maxIa + "A</span><br>";
 
-                        gorupCount = (gorupCount > pIjs) ? gorupCount : pIjs;
+                        maxIa = (maxIa > pIjs) ? maxIa : pIjs;
 
                         if (fitems.Count > 1)
                         {
                             formatSelection += "<span style='padding-left:60px;'>由于分配箱下有多组机械，所以最大电流需要乘以1.1的系数</span><br>";
 
-                            double sigorupCount = Math.Round((gorupCount * 1.1), 2);
+                            double raisedIa = Math.Round((maxIa * 1.1), 2);
 
-                            formatSelection += "<span style='padding-left:60px;'>两者中取大值Ijs=" + gorupCount + " ×1.1= " + sigorupCount + "A</span><br>";
+                            formatSelection += "<span style='padding-left:60px;'>两者中取大值Ijs=" + maxIa + " ×1.1= " + raisedIa + "A</span><br>";
                         }
                         else
                         {
-                            formatSelection += "<span style='padding-left:60px;'>两者中取大值Ijs= " + gorupCount + "A</span><br>";
+                            formatSelection += "<span style='padding-left:60px;'>两者中取大值Ijs= " + maxIa + "A</span><br>";
                         }
 
                         formatSelection += "<span style='padding-left:60px;'>ii)选择导线</span><br>";
@@ -1072,14 +1070,14 @@ namespace RalteZo
                         string gorupPowerValue = string.Empty;
 
                         //从总功率的最大那台机器取 选择数据
-                        double gorupCount = 0;
+                        double maxIa = 0;
 
                         #region 从总功率的最大那台机器取 选择数据
                         foreach (CalResultItem citem in fitems_2)
                         {
-                            if (Convert.ToDouble(citem.Ia) > gorupCount)
+                            if (Convert.ToDouble(citem.Ia) > maxIa)
                             {
-                                gorupCount = Convert.ToDouble(citem.Ia);
+                                maxIa = Convert.ToDouble(citem.Ia);
                             }
                             if (gorupPowerValue != string.Empty) gorupPowerValue += "+";
 
@@ -1110,21 +1108,21 @@ namespace RalteZo
 
                         formatSelection += "<span style='padding-left:60px;'>Ijs = Kx×ΣPe/(1.732×Ue×Cosφ) = " + needPara.ToString() + "×" + HtmlText(item.Power) + "/(1.732×0.38× " + powerFactor.ToString() + ") = " + pIjs.ToString() + "A</span><br>";
 
-                        formatSelection += "<span style='padding-left:60px;'>该干线下最大的分配箱电流Ijs=" + gorupCount + "A</span><br>";
+                        formatSelection += "<span style='padding-left:60px;'>该干线下最大的分配箱电流Ijs=" + maxIa + "A</span><br>";
 
-                        gorupCount = (pIjs >= gorupCount) ? pIjs : gorupCount;
+                        maxIa = (pIjs >= maxIa) ? pIjs : maxIa;
 
                         if (fitems_2.Count > 1)
                         {
                             formatSelection += "<span style='padding-left:60px;'>由于该干线下有多个分配箱，所以最大电流需要乘以1.1的系数</span><br>";
 
-                            double pGorupCount = Math.Round(gorupCount * 1.1, 2);
+                            double raisedIa = Math.Round(maxIa * 1.1, 2);
 
-                            formatSelection += "<span style='padding-left:60px;'>选择的电流Ijs=" + gorupCount + "×1.1= " + pGorupCount + "A</span><br>";
+                            formatSelection += "<span style='padding-left:60px;'>选择的电流Ijs=" + maxIa + "×1.1= " + raisedIa + "A</span><br>";
                         }
                         else
                         {
-                            formatSelection += "<span style='padding-left:60px;'>选择的电流Ijs=" + gorupCount + "A</span><br>";
+                            formatSelection += "<span style='padding-left:60px;'>选择的电流Ijs=" + maxIa + "A</span><br>";
                         }
 
                         formatSelection += "<span style='padding-left:60px;'>按允许电压降：</span><br>";
@@ -1476,14 +1474,14 @@ namespace RalteZo
                         double pIjs = Math.Round((needPara * pP) / (0.65816 * powerFactor), 2);
 
                         //从总功率的最大那台机器取 选择数据
-                        double gorupCount = 0;
+                        double maxIa = 0;
 
                         #region 从总功率的最大那台机器取 选择数据
                         foreach (CalResultItem citem in fitems)
                         {
-                            if (Convert.ToDouble(citem.Ia) > gorupCount)
+                            if (Convert.ToDouble(citem.Ia) > maxIa)
                             {
-                                gorupCount = Convert.ToDouble(citem.Ia);
+                                maxIa = Convert.ToDouble(citem.Ia);
                             }
                         }
                         #endregion
@@ -1504,21 +1502,21 @@ namespace RalteZo
 
                         formatSelection += "\t\tKx = " + needPara.ToString() + "，Cosφ = " + powerFactor.ToString() + "\n";
                         formatSelection += "\t\tIjs = Kx×Pe  /(1.732×Ue  ×Cosφ) = " + needPara.ToString() + " × " + pP.ToString() + " /( 1.732×0.38× " + item.FenBoxPara.PowerFactor + " ) = " + pIjs + "A\n";
-                        formatSelection += "\t\t该分箱下最大组线电流Ijs= " + gorupCount + "A\n";
+                        formatSelection += "\t\t该分箱下最大组线电流Ijs= " + maxIa + "A\n";
 
-                        gorupCount = (gorupCount > pIjs) ? gorupCount : pIjs;
+                        maxIa = (maxIa > pIjs) ? maxIa : pIjs;
 
                         if (fitems.Count > 1)
                         {
                             formatSelection += "\t\t由于分配箱下有多组机械，所以最大电流需要乘以1.1的系数\n";
 
-                            double sigorupCount = Math.Round((gorupCount * 1.1), 2);
+                            double raisedIa = Math.Round((maxIa * 1.1), 2);
 
-                            formatSelection += "\t\t两者中取大值Ijs=" + gorupCount + " ×1.1= " + sigorupCount + "A\n";
+                            formatSelection += "\t\t两者中取大值Ijs=" + maxIa + " ×1.1= " + raisedIa + "A\n";
                         }
                         else
                         {
-                            formatSelection += "\t\t两者中取大值Ijs= " + gorupCount + "A\n";
+                            formatSelection += "\t\t两者中取大值Ijs= " + maxIa + "A\n";
                         }
 
                         formatSelection += "\t\tii)选择导线\n";
@@ -1564,14 +1562,14 @@ namespace RalteZo
                         string gorupPowerValue = string.Empty;
 
                         //从总功率的最大那台机器取 选择数据
-                        double gorupCount = 0;
+                        double maxIa = 0;
 
                         #region 从总功率的最大那台机器取 选择数据
                         foreach (CalResultItem citem in fitems_2)
                         {
-                            if (Convert.ToDouble(citem.Ia) > gorupCount)
+                            if (Convert.ToDouble(citem.Ia) > maxIa)
                             {
-                                gorupCount = Convert.ToDouble(citem.Ia);
+                                maxIa = Convert.ToDouble(citem.Ia);
                             }
 
                             if (gorupPowerValue != string.Empty) gorupPowerValue += "+";
@@ -1603,21 +1601,21 @@ namespace RalteZo
 
                         formatSelection += "\t\tIjs = Kx×ΣPe/(1.732×Ue×Cosφ) = " + needPara.ToString() + "×" + item.Power + "/(1.732×0.38× " + powerFactor.ToString() + ") = " + pIjs.ToString() + "A\n";
 
-                        formatSelection += "\t\t该干线下最大的分配箱电流Ijs=" + gorupCount + "A\n";
+                        formatSelection += "\t\t该干线下最大的分配箱电流Ijs=" + maxIa + "A\n";
 
-                        gorupCount = (pIjs >= gorupCount) ? pIjs : gorupCount;
+                        maxIa = (pIjs >= maxIa) ? pIjs : maxIa;
 
                         if (fitems_2.Count > 1)
                         {
                             formatSelection += "\t\t由于该干线下有多个分配箱，所以最大电流需要乘以1.1的系数\n";
 
-                            double pGorupCount = Math.Round(gorupCount * 1.1, 2);
+                            double raisedIa = Math.Round(maxIa * 1.1, 2);
 
-                            formatSelection += "\t\t选择的电流Ijs=" + gorupCount + "×1.1= " + pGorupCount + "A\n";
+                            formatSelection += "\t\t选择的电流Ijs=" + maxIa + "×1.1= " + raisedIa + "A\n";
                         }
                         else
                         {
-                            formatSelection += "\t\t选择的电流Ijs=" + gorupCount + "A\n";
+                            formatSelection += "\t\t选择的电流Ijs=" + maxIa + "A\n";
                         }
 
                         formatSelection += "\t\t按允许电压降：\n";
