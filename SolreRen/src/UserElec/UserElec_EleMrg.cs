@@ -37,13 +37,13 @@ namespace SolreRen.UserElec
             {
                 // If loading fails, the error is shown and the window closes, as the table fields
                 // stay null and the grids unbound.
-                DataSet test = WaterAndElecAccess.GetWaterAndElecDataSet();
-                _autoSwitchDt = test.Tables["AutoSwitch"];
-                _elecLeadDt = test.Tables["ElecLead"];
-                _fusionDeviceDt = test.Tables["FusionDevice"];
-                _leakageProDt = test.Tables["LeakagePro"];
-                _swordSwitchDt = test.Tables["SwordSwitch"];
-                _transformerDt = test.Tables["Transformer"];
+                DataSet dataSet = WaterAndElecAccess.GetWaterAndElecDataSet();
+                _autoSwitchDt = dataSet.Tables["AutoSwitch"];
+                _elecLeadDt = dataSet.Tables["ElecLead"];
+                _fusionDeviceDt = dataSet.Tables["FusionDevice"];
+                _leakageProDt = dataSet.Tables["LeakagePro"];
+                _swordSwitchDt = dataSet.Tables["SwordSwitch"];
+                _transformerDt = dataSet.Tables["Transformer"];
 
 
                 this.dataGridViewAutoSwitch.DataSource = _autoSwitchDt;
@@ -149,9 +149,9 @@ namespace SolreRen.UserElec
             // in the Deleted state.
             DataRow[] selectedRow=_transformerDt.Select("","ID asc");
              // The ID is parsed from its text form, so each stored ID has to be an integer string.
-             int orn = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
+             int maxId = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
             FormTransformer frm = new FormTransformer();
-            frm.ID = orn + 1;
+            frm.ID = maxId + 1;
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 DataRow newrow = this._transformerDt.NewRow();
@@ -174,9 +174,9 @@ namespace SolreRen.UserElec
         {
             int rowcount = _elecLeadDt.Rows.Count;
             DataRow[] selectedRow = _elecLeadDt.Select("", "ID asc");
-            int orn = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
+            int maxId = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
             FormEleLead frm = new FormEleLead();
-            frm.ID = orn + 1;
+            frm.ID = maxId + 1;
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 DataRow newrow = this._elecLeadDt.NewRow();
@@ -195,20 +195,20 @@ namespace SolreRen.UserElec
         }
 
         /// <summary>
-        /// Fuses, knife switches, leakage protectors and automatic switches store orn + 1 as the ID
+        /// Fuses, knife switches, leakage protectors and automatic switches store maxId + 1 as the ID
         /// rather than reading frm.ID back. Any change the dialog makes to its ID is ignored.
         /// </summary>
         private void AddFusion()
         {
             int rowcount = _fusionDeviceDt.Rows.Count;
             DataRow[] selectedRow = _fusionDeviceDt.Select("", "ID asc");
-            int orn = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
+            int maxId = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
             FormFusion frm = new FormFusion();
-            frm.ID = orn + 1;
+            frm.ID = maxId + 1;
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 DataRow newrow = this._fusionDeviceDt.NewRow();
-                newrow["ID"] = orn+1;
+                newrow["ID"] = maxId+1;
                 newrow["Type"] = frm.Type;
                 newrow["Current"] = frm.IA;
                 this._fusionDeviceDt.Rows.Add(newrow);
@@ -221,13 +221,13 @@ namespace SolreRen.UserElec
         {
             int rowcount = _swordSwitchDt.Rows.Count;
             DataRow[] selectedRow = _swordSwitchDt.Select("", "ID asc");
-            int orn = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
+            int maxId = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
             FormSwordSwitch frm = new FormSwordSwitch();
-            frm.ID = orn + 1;
+            frm.ID = maxId + 1;
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 DataRow newrow = this._swordSwitchDt.NewRow();
-                newrow["ID"] = orn + 1;
+                newrow["ID"] = maxId + 1;
                 newrow["Type"] = frm.Type;
                 newrow["IA"] = frm.IA;
                 this._swordSwitchDt.Rows.Add(newrow);
@@ -240,13 +240,13 @@ namespace SolreRen.UserElec
         {
             int rowcount = _leakageProDt.Rows.Count;
             DataRow[] selectedRow = _leakageProDt.Select("", "ID asc");
-            int orn = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
+            int maxId = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
             FormLeakagePro frm = new FormLeakagePro();
-            frm.ID = orn + 1;
+            frm.ID = maxId + 1;
             if (frm.ShowDialog()==DialogResult.OK)
             {
                 DataRow newrow = this._leakageProDt.NewRow();
-                newrow["ID"] =orn+1;
+                newrow["ID"] =maxId+1;
                 newrow["Type"] = frm.Type;
                 newrow["IA"] = frm.IA;
                 this._leakageProDt.Rows.Add(newrow);
@@ -259,13 +259,13 @@ namespace SolreRen.UserElec
         {
             int rowcount = _autoSwitchDt.Rows.Count;
             DataRow[] selectedRow = _autoSwitchDt.Select("", "ID asc");
-            int orn = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
+            int maxId = rowcount == 0 ? 0 : int.Parse(selectedRow[rowcount - 1]["ID"].ToString());
             FormAutoSwitch frm = new FormAutoSwitch();
-            frm.ID = orn + 1;
+            frm.ID = maxId + 1;
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 DataRow newrow = this._autoSwitchDt.NewRow();
-                newrow["ID"] = orn+1;
+                newrow["ID"] = maxId+1;
                 newrow["Type"] = frm.Type;
                 newrow["IA"] = frm.IA;
                 // The dialog property is named KTIA, but the column it fills is TKIA.
