@@ -139,10 +139,10 @@ namespace SolreRen.UserWater
             OpenFileDialog openfiledialog = new OpenFileDialog();
             openfiledialog.InitialDirectory = ExportImportFolder;
             openfiledialog.Filter = "*.工程用水文件(*.guw)|*.guw";
-            DialogResult resultsql = MessageBox.Show("导入操作将覆盖现有的数据,你要导入数据吗？", "下一步操作", MessageBoxButtons.YesNo);
+            DialogResult result = MessageBox.Show("导入操作将覆盖现有的数据,你要导入数据吗？", "下一步操作", MessageBoxButtons.YesNo);
             // The confirmation comes before the file dialog; answering No leaves the table
             // untouched.
-            if (resultsql == DialogResult.Yes)
+            if (result == DialogResult.Yes)
             {
                 if (openfiledialog.ShowDialog() == DialogResult.OK)
                 {
@@ -326,19 +326,19 @@ namespace SolreRen.UserWater
             {
                 int _Id = Convert.ToInt32(dataGridViewProjectUseWater.Rows[e.RowIndex].Cells["Id"].Value);
                 string _name = dataGridViewProjectUseWater["Name", e.RowIndex].Value == null ? string.Empty : dataGridViewProjectUseWater["Name", e.RowIndex].Value.ToString();
-                string _Weight = dataGridViewProjectUseWater["Unit", e.RowIndex].Value == null ? string.Empty : dataGridViewProjectUseWater["Unit", e.RowIndex].Value.ToString();
-                string _Steel = dataGridViewProjectUseWater["Number", e.RowIndex].Value == null ? string.Empty : dataGridViewProjectUseWater["Number", e.RowIndex].Value.ToString();
-                string id = "Id='" + _Id + "'";
+                string _unit = dataGridViewProjectUseWater["Unit", e.RowIndex].Value == null ? string.Empty : dataGridViewProjectUseWater["Unit", e.RowIndex].Value.ToString();
+                string _number = dataGridViewProjectUseWater["Number", e.RowIndex].Value == null ? string.Empty : dataGridViewProjectUseWater["Number", e.RowIndex].Value.ToString();
+                string filter = "Id='" + _Id + "'";
                 // Looks up the table row by the edited row's Id. A match is updated in place;
                 // otherwise a new row is appended with P_id -1.
-                DataRow[] rowarray = projectUseWaterTable.Select(id);
+                DataRow[] rowarray = projectUseWaterTable.Select(filter);
                 if (rowarray != null)
                 {
                     if (rowarray.Length > 0)
                     {
                         rowarray[0]["Name"] = _name;
-                        rowarray[0]["Number"] = _Steel;
-                        rowarray[0]["Unit"] = _Weight;
+                        rowarray[0]["Number"] = _number;
+                        rowarray[0]["Unit"] = _unit;
                         projectUseWaterTable.AcceptChanges();
                         WaterAndElecAccess.SaveXml();
                     }
@@ -347,8 +347,8 @@ namespace SolreRen.UserWater
                         DataRow dr = projectUseWaterTable.NewRow();
                         dr["Id"] = _Id;
                         dr["Name"] = _name;
-                        dr["Number"] = _Steel;
-                        dr["Unit"] = _Weight;
+                        dr["Number"] = _number;
+                        dr["Unit"] = _unit;
                         dr["P_id"] = -1;
                         projectUseWaterTable.Rows.Add(dr);
                         projectUseWaterTable.AcceptChanges();
