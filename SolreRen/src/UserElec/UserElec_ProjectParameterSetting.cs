@@ -45,18 +45,18 @@ namespace SolreRen.UserElec
         {
             try
             {
-                string _str = AppDomain.CurrentDomain.BaseDirectory;
+                string _configFile = AppDomain.CurrentDomain.BaseDirectory;
                 // BaseDirectory may lack a trailing backslash, so one is added before the file
                 // name is joined on.
-                if (!_str.EndsWith("\\"))
+                if (!_configFile.EndsWith("\\"))
                 {
-                    _str += "\\";
+                    _configFile += "\\";
                 }
-                _str += "FenbeNex.exe.config";
+                _configFile += "FenbeNex.exe.config";
                 XmlDocument _xmlDoc = new XmlDocument();
                 // With no resolver, loading the config fetches nothing outside the file.
                 _xmlDoc.XmlResolver = null;
-                _xmlDoc.Load(_str);
+                _xmlDoc.Load(_configFile);
                 string _strXPath = "//UseElecProjectParameterSetting";
                 XmlNode _xmlNode = _xmlDoc.SelectSingleNode(_strXPath);
                 if (_xmlNode != null)
@@ -98,7 +98,7 @@ namespace SolreRen.UserElec
                     }
                 }
                 // When the section is missing, the file is saved back unchanged.
-                _xmlDoc.Save(_str);
+                _xmlDoc.Save(_configFile);
             }
             catch (Exception ex)
             {

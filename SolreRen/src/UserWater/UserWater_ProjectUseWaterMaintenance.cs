@@ -520,12 +520,12 @@ namespace SolreRen.UserWater
             {
                 // The folder is created on first use, so every read of this property may touch the
                 // disk.
-                string _str = AppDomain.CurrentDomain.BaseDirectory + "导入导出";
-                if (!Directory.Exists(_str))
+                string _folder = AppDomain.CurrentDomain.BaseDirectory + "导入导出";
+                if (!Directory.Exists(_folder))
                 {
-                    Directory.CreateDirectory(_str);
+                    Directory.CreateDirectory(_folder);
                 }
-                return _str;
+                return _folder;
             }
         }
 
