@@ -120,16 +120,16 @@ namespace SolreRen.UserElec
                 this.c1FlexGridTree.Tree.Style = C1.Win.C1FlexGrid.TreeStyleFlags.Complete;
                 this.c1FlexGridTree.AllowMerging = C1.Win.C1FlexGrid.AllowMergingEnum.Nodes;
                 this.c1FlexGridTree.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
-                C1.Win.C1FlexGrid.CellStyle cellStyle2 = this.c1FlexGridTree.Styles.Highlight;
-                cellStyle2.Border.Direction = C1.Win.C1FlexGrid.BorderDirEnum.Horizontal;
-                cellStyle2.TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter;
-                cellStyle2.WordWrap = false;
+                C1.Win.C1FlexGrid.CellStyle highlightStyle = this.c1FlexGridTree.Styles.Highlight;
+                highlightStyle.Border.Direction = C1.Win.C1FlexGrid.BorderDirEnum.Horizontal;
+                highlightStyle.TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter;
+                highlightStyle.WordWrap = false;
                 ////建立一个新的List风格
-                C1.Win.C1FlexGrid.CellStyle cellStyle3 = this.c1FlexGridTree.Styles.Add("Data");
-                cellStyle3.BackColor = Color.White;
-                cellStyle3.ForeColor = Color.Blue;
-                C1.Win.C1FlexGrid.CellStyle cellStyle4 = this.c1FlexGridTree.Styles.Add("Source");
-                cellStyle4.BackColor = Color.Blue;
+                C1.Win.C1FlexGrid.CellStyle dataStyle = this.c1FlexGridTree.Styles.Add("Data");
+                dataStyle.BackColor = Color.White;
+                dataStyle.ForeColor = Color.Blue;
+                C1.Win.C1FlexGrid.CellStyle sourceStyle = this.c1FlexGridTree.Styles.Add("Source");
+                sourceStyle.BackColor = Color.Blue;
                 // Only the header row is kept before LoadXmlFile fills the tree.
                 this.c1FlexGridTree.Rows.Count = 1;
                 this.c1FlexGridTree.ExtendLastCol = true;
