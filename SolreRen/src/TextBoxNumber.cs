@@ -40,7 +40,7 @@ namespace SolreRen
             {
                 try
                 {
-                    _minValue = Convert.ToDouble(value);
+                    _minValue = value;
                 }
                 catch (System.Exception)
                 {
@@ -94,7 +94,7 @@ namespace SolreRen
             {
                 try
                 {
-                    _maxValue = Convert.ToDouble(value);
+                    _maxValue = value;
                 }
                 catch (System.Exception)
                 {
@@ -166,7 +166,7 @@ namespace SolreRen
 
                 // The bounds are inclusive. With both left at their default of 0, only 0 passes.
                 // For example, typing 5 shows "请输入0到0之间的数!".
-                if ((val > Convert.ToDouble(maxValue)) || (val < Convert.ToDouble(minValue)))
+                if ((val > maxValue) || (val < minValue))
                 {
                     System.Windows.Forms.MessageBox.Show("请输入" + minValue.ToString() + "到" + maxValue.ToString() + "之间的数!");
                     // Selects the whole text so that the user's next input replaces the

@@ -193,8 +193,8 @@ namespace SolreRen.UserElec
                 {
                     for (int i = 0; i < current.Attributes.Count; i++)
                     {
-                        string name = current.Attributes[i].Name.ToString();
-                        string value = current.Attributes[i].Value.ToString();
+                        string name = current.Attributes[i].Name;
+                        string value = current.Attributes[i].Value;
                         this.c1FlexGridTree[RowCount, name] = value;
                         // The Data style is applied by attribute position i, not by the column the
                         // value went into, so which cells turn blue depends on attribute order in
@@ -209,11 +209,11 @@ namespace SolreRen.UserElec
                     // The indexer returns null for a missing attribute, so a parent element
                     // without Name, Guid or NodeType throws here. The error is logged and its
                     // children are not added.
-                    string value = current.Attributes["Name"].Value.ToString();
+                    string value = current.Attributes["Name"].Value;
                     this.c1FlexGridTree[RowCount, "Name"] = value;
-                    value = current.Attributes["Guid"].Value.ToString();
+                    value = current.Attributes["Guid"].Value;
                     this.c1FlexGridTree[RowCount, "Guid"] = value;
-                    value = current.Attributes["NodeType"].Value.ToString();
+                    value = current.Attributes["NodeType"].Value;
                     this.c1FlexGridTree[RowCount, "NodeType"] = value;
                     this.c1FlexGridTree.Rows[RowCount].IsNode = true;
                     this.c1FlexGridTree.Rows[RowCount].Node.Level = level;
