@@ -157,12 +157,10 @@ namespace SolreRen.UserElec
                 // With no resolver, external DTDs and entities are not fetched while loading.
                 _xmlDoc.XmlResolver = null;
                 _xmlDoc.Load(this.MachineXmlFile);
-                XmlNode root = _xmlDoc.DocumentElement;
-                int level = 0;
                 // Keeping one row leaves only the header before the tree is built from the
                 // document element at level 0.
                 this.c1FlexGridTree.Rows.Count = 1;
-                ConstructTree(root, level);
+                ConstructTree(_xmlDoc.DocumentElement, 0);
             }
             catch (Exception ex)
             {
@@ -345,9 +343,8 @@ namespace SolreRen.UserElec
                 sfd.Title = "保存为";
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
-                    string fileName = sfd.FileName;
                     // The dialog has already asked before overwriting an existing file.
-                    File.Copy(this.MachineXmlFile, fileName, true);
+                    File.Copy(this.MachineXmlFile, sfd.FileName, true);
                 }
             }
             catch (Exception ex)

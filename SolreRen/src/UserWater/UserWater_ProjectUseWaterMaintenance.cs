@@ -64,8 +64,7 @@ namespace SolreRen.UserWater
             {
                 foreach (DataGridViewColumn column in dataGridViewProjectUseWater.Columns)
                 {
-                    string _headerText = column.Name;
-                    switch (_headerText)
+                    switch (column.Name)
                     {
                         case "Id":
                             column.HeaderText = "Id";
