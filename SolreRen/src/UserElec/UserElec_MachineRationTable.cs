@@ -120,16 +120,16 @@ namespace SolreRen.UserElec
                 this.c1FlexGridTree.Tree.Style = C1.Win.C1FlexGrid.TreeStyleFlags.Complete;
                 this.c1FlexGridTree.AllowMerging = C1.Win.C1FlexGrid.AllowMergingEnum.Nodes;
                 this.c1FlexGridTree.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
-                C1.Win.C1FlexGrid.CellStyle cellStyle2 = this.c1FlexGridTree.Styles.Highlight;
-                cellStyle2.Border.Direction = C1.Win.C1FlexGrid.BorderDirEnum.Horizontal;
-                cellStyle2.TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter;
-                cellStyle2.WordWrap = false;
+                C1.Win.C1FlexGrid.CellStyle highlightStyle = this.c1FlexGridTree.Styles.Highlight;
+                highlightStyle.Border.Direction = C1.Win.C1FlexGrid.BorderDirEnum.Horizontal;
+                highlightStyle.TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter;
+                highlightStyle.WordWrap = false;
                 ////建立一个新的List风格
-                C1.Win.C1FlexGrid.CellStyle cellStyle3 = this.c1FlexGridTree.Styles.Add("Data");
-                cellStyle3.BackColor = Color.White;
-                cellStyle3.ForeColor = Color.Blue;
-                C1.Win.C1FlexGrid.CellStyle cellStyle4 = this.c1FlexGridTree.Styles.Add("Source");
-                cellStyle4.BackColor = Color.Blue;
+                C1.Win.C1FlexGrid.CellStyle dataStyle = this.c1FlexGridTree.Styles.Add("Data");
+                dataStyle.BackColor = Color.White;
+                dataStyle.ForeColor = Color.Blue;
+                C1.Win.C1FlexGrid.CellStyle sourceStyle = this.c1FlexGridTree.Styles.Add("Source");
+                sourceStyle.BackColor = Color.Blue;
                 // Only the header row is kept before LoadXmlFile fills the tree.
                 this.c1FlexGridTree.Rows.Count = 1;
                 this.c1FlexGridTree.ExtendLastCol = true;
@@ -157,12 +157,10 @@ namespace SolreRen.UserElec
                 // With no resolver, external DTDs and entities are not fetched while loading.
                 _xmlDoc.XmlResolver = null;
                 _xmlDoc.Load(this.MachineXmlFile);
-                XmlNode root = _xmlDoc.DocumentElement;
-                int level = 0;
                 // Keeping one row leaves only the header before the tree is built from the
                 // document element at level 0.
                 this.c1FlexGridTree.Rows.Count = 1;
-                ConstructTree(root, level);
+                ConstructTree(_xmlDoc.DocumentElement, 0);
             }
             catch (Exception ex)
             {
@@ -193,8 +191,8 @@ namespace SolreRen.UserElec
                 {
                     for (int i = 0; i < current.Attributes.Count; i++)
                     {
-                        string name = current.Attributes[i].Name.ToString();
-                        string value = current.Attributes[i].Value.ToString();
+                        string name = current.Attributes[i].Name;
+                        string value = current.Attributes[i].Value;
                         this.c1FlexGridTree[RowCount, name] = value;
                         // The Data style is applied by attribute position i, not by the column the
                         // value went into, so which cells turn blue depends on attribute order in
@@ -209,11 +207,11 @@ namespace SolreRen.UserElec
                     // The indexer returns null for a missing attribute, so a parent element
                     // without Name, Guid or NodeType throws here. The error is logged and its
                     // children are not added.
-                    string value = current.Attributes["Name"].Value.ToString();
+                    string value = current.Attributes["Name"].Value;
                     this.c1FlexGridTree[RowCount, "Name"] = value;
-                    value = current.Attributes["Guid"].Value.ToString();
+                    value = current.Attributes["Guid"].Value;
                     this.c1FlexGridTree[RowCount, "Guid"] = value;
-                    value = current.Attributes["NodeType"].Value.ToString();
+                    value = current.Attributes["NodeType"].Value;
                     this.c1FlexGridTree[RowCount, "NodeType"] = value;
                     this.c1FlexGridTree.Rows[RowCount].IsNode = true;
                     this.c1FlexGridTree.Rows[RowCount].Node.Level = level;
@@ -345,9 +343,8 @@ namespace SolreRen.UserElec
                 sfd.Title = "保存为";
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
-                    string fileName = sfd.FileName;
                     // The dialog has already asked before overwriting an existing file.
-                    File.Copy(this.MachineXmlFile, fileName, true);
+                    File.Copy(this.MachineXmlFile, sfd.FileName, true);
                 }
             }
             catch (Exception ex)
