@@ -346,8 +346,8 @@ namespace HoistFrameCalculation
                 {
                     SetReportField("Field_Books7", "[[#附墙架自重]]");
                     SetReportField("Field_Books5", "[[#附着计算]]");
-                    SetReportField("Field_Books5", (JYDTable)null);
-                    SetReportField("Field_JJWDCS_Res", (JYDTable)null);
+                    SetReportField("Field_Books5", null);
+                    SetReportField("Field_JJWDCS_Res", null);
                     SetReportField("Field_YBGZL_Res", "[[#摇臂杆张力井架计算2]]");
                 }
                 else
@@ -375,7 +375,7 @@ namespace HoistFrameCalculation
                 {
                     SetReportField("Field_LFBQ_Res", "[[#附墙架自重]]");
                     SetReportField("Field_Books5", "[[#附着计算]]");
-                    SetReportField("Field_Books5", (JYDTable)null); 
+                    SetReportField("Field_Books5", null); 
                 }
                 else
                 {
