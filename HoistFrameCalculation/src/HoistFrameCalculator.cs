@@ -614,8 +614,7 @@ namespace HoistFrameCalculation
             // Res_40 is jjgd (m, taken to cm) divided by the radius √(JJGXJ / (4 · Ao)) in cm. If
             // no row was found for zzj_typeid, Ao stays 0 and this divides by zero.
             Res_40 = jjgd * 100 / Math.Pow(JJGXJ / (4 * ZJXGLX_Ao), 0.5);
-            double Res_41a = Res_40 * Res_40 + 40 * ZJXGLX_Ao / 4.98;
-            Res_41 = Math.Pow(Res_41a, 0.5);
+            Res_41 = Math.Pow(Res_40 * Res_40 + 40 * ZJXGLX_Ao / 4.98, 0.5);
             // Convert.ToInt32 rounds half to even, so 60.5 becomes 60. This integer is both the
             // table key for GetV_1 and the value printed in Field_Res_41.
             int Res_41b = System.Convert.ToInt32(Res_41);
@@ -768,9 +767,8 @@ namespace HoistFrameCalculation
             // jj is converted from degrees. At 0° the sine is 0, so Res_33 is infinite. This needs
             // the Res_32 maximum that ReturnResJJ finds.
             Res_33 = Res_32 / Math.Sin(jj * Math.PI / 180);
-            double Res_34c = 11 * Res_33 / 0.8;
             // For example, Res_33 = 8 gives 11 × 8 / 0.8 = 110, and Res_34 ≈ 10.49.
-            Res_34 = Math.Pow(Res_34c, 0.5);
+            Res_34 = Math.Pow(11 * Res_33 / 0.8, 0.5);
             SetDoubleField("Field_Res_32", Res_32);
             SetDoubleField("Field_Res_33", Res_33);
             SetDoubleField("Field_Res_34", Res_34);
