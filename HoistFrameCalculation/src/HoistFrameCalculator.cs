@@ -883,16 +883,16 @@ namespace HoistFrameCalculation
 
             // A missing or unreadable Field_IsBS counts as false, so the XML is read straight from
             // the base directory.
-            bool bButton = false;
+            bool isBS = false;
             try
             {
-                bButton = GetFieldBool("Field_IsBS");
+                isBS = GetFieldBool("Field_IsBS");
             }
             catch
             {
             }
 
-            if (bButton)
+            if (isBS)
             {
                 // When Field_IsBS is true, the XML is read from the Soft/BasicComponents subfolder
                 // instead.
@@ -1012,18 +1012,18 @@ namespace HoistFrameCalculation
         /// <summary>
         /// 取得[2]B区心表的值
         /// </summary>
-        private double GetV_1(int V_)
+        private double GetV_1(int slenderness)
         {
             try
             {
-                string filterop = "x<=" + V_;
-                // φ falls as x rises, so the smallest Value among the rows with x at or below V_ is
-                // φ at V_. With no such row, Compute returns DBNull, not null, so Parse fails on the
-                // empty text and the method returns 0.
-                object z2 = _ds.Tables["valueofb_fy"].Compute("min(Value)", filterop);
-                if (z2 != null)
+                string filterop = "x<=" + slenderness;
+                // φ falls as x rises, so the smallest Value among the rows with x at or below slenderness
+                // is φ at slenderness. With no such row, Compute returns DBNull, not null, so Parse fails
+                // on the empty text and the method returns 0.
+                object phi = _ds.Tables["valueofb_fy"].Compute("min(Value)", filterop);
+                if (phi != null)
                 {
-                    return double.Parse(z2.ToString());
+                    return double.Parse(phi.ToString());
                 }
             }catch
             { }
