@@ -117,8 +117,8 @@ namespace JPWater_SWJS_Cal
 
         private void WriteResults()
         {
-            SetReportField("S78", (object)_dPlusC);
-            SetReportField("S79", (object)_result);
+            SetReportField("S78", _dPlusC);
+            SetReportField("S79", _result);
         }
     }
 }
