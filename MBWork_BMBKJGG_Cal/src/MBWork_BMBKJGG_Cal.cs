@@ -69,7 +69,7 @@ namespace MBWork_BMBKJGG_Cal
                 panelAllowStress = double.Parse(panelRows[0]["COLUMN_03"].ToString());
                 panelAllowShear = double.Parse(panelRows[0]["COLUMN_04"].ToString());
             }
-            SetReportField("RESULT_03", (object)panelName);
+            SetReportField("RESULT_03", panelName);
             SetDoubleField("RESULT_04", panelModulus);
             SetDoubleField("RESULT_05", panelAllowStress);
             SetDoubleField("RESULT_06", panelAllowShear);
@@ -94,8 +94,8 @@ namespace MBWork_BMBKJGG_Cal
                     joistAllowShear = double.Parse(joistSpecRows[0]["COLUMN_10"].ToString());
                 }
             }
-            SetReportField("RESULT_07", (object)joistName);
-            SetDoubleField("RESULT_08", (double)joistLength);
+            SetReportField("RESULT_07", joistName);
+            SetDoubleField("RESULT_08", joistLength);
             SetDoubleField("RESULT_09", joistAllowStress);
             SetDoubleField("RESULT_10", joistAllowShear);
 
@@ -149,7 +149,7 @@ namespace MBWork_BMBKJGG_Cal
             {
                 edgeText = "TEXT_01" + edgeLength;
             }
-            SetReportField("RESULT_19", (object)edgeText);
+            SetReportField("RESULT_19", edgeText);
 
             string materialText = string.Empty;
             double beamAllowStress = 0;
@@ -166,7 +166,7 @@ namespace MBWork_BMBKJGG_Cal
                 beamAllowStress = allowBendStress;
                 beamAllowShear = allowShearStress;
             }
-            SetReportField("RESULT_20", (object)("TEXT_04" + materialText + "TEXT_05"));
+            SetReportField("RESULT_20", "TEXT_04" + materialText + "TEXT_05");
 
             // 面板验算
             double panelSectionModulus = d1 * 1000 * Pow(panelThickness, 2) / 6;
@@ -278,8 +278,8 @@ namespace MBWork_BMBKJGG_Cal
             SetDoubleField("RESULT_45", joistSectionModulus);
             SetDoubleField("RESULT_46", joistInertia);
             double joistShearShown = SetDoubleField("RESULT_47", joistShearStress);
-            SetReportField("RESULT_48", (object)("TEXT_24" + joistShapeName + "TEXT_25"));
-            SetReportField("RESULT_49", (object)("TEXT_26" + joistSectionName + "TEXT_27"));
+            SetReportField("RESULT_48", "TEXT_24" + joistShapeName + "TEXT_25");
+            SetReportField("RESULT_49", "TEXT_26" + joistSectionName + "TEXT_27");
 
             double joistMoment = joistDesignLoad * Pow(d1, 2) / 8;
             double joistLineLoad = joistDesignLoad * d1;
@@ -473,7 +473,7 @@ namespace MBWork_BMBKJGG_Cal
                 beamShearStress = 2 * shearN / (PI * Pow(tubeRadius, 2) - PI * Pow(tubeRadius - tubeWall, 2));
                 shearFormulaText = "TEXT_57";
             }
-            SetReportField("RESULT_82", (object)("TEXT_58" + shearFormulaText + "TEXT_59"));
+            SetReportField("RESULT_82", "TEXT_58" + shearFormulaText + "TEXT_59");
             double beamShearShown = SetDoubleField("RESULT_83", beamShearStress);
             if (beamShearStress < 125)
             {
@@ -540,12 +540,12 @@ namespace MBWork_BMBKJGG_Cal
                 }
                 supportLabel = "TEXT_86";
             }
-            SetReportField("RESULT_93", (object)noteA);
-            SetReportField("RESULT_94", (object)noteB);
-            SetReportField("RESULT_95", (object)noteC);
-            SetReportField("RESULT_96", (object)supportLabel);
+            SetReportField("RESULT_93", noteA);
+            SetReportField("RESULT_94", noteB);
+            SetReportField("RESULT_95", noteC);
+            SetReportField("RESULT_96", supportLabel);
             SetReportField("RESULT_97", extraSupport);
-            SetReportField("RESULT_98", (object)supportText);
+            SetReportField("RESULT_98", supportText);
 
             double jointCount = (int)(totalLength / segmentLength);
             double jointTotal = jointCount * 2 + extraSupport;
@@ -583,7 +583,7 @@ namespace MBWork_BMBKJGG_Cal
                 effectiveText = "TEXT_91" + effectiveLength + "TEXT_92";
             }
             SetDoubleField("RESULT_105", effectiveLength);
-            SetReportField("RESULT_106", (object)effectiveText);
+            SetReportField("RESULT_106", effectiveText);
             double slenderness = effectiveLength / (gyrationRadius * 10);
             double gyrationMm = gyrationRadius * 10;
             SetDoubleField("RESULT_107", gyrationMm);
@@ -606,7 +606,7 @@ namespace MBWork_BMBKJGG_Cal
                 stabilityText = "TEXT_94";
             }
             SetReportField("RESULT_109", stabilityFactor);
-            SetReportField("RESULT_110", (object)("TEXT_95" + stabilityText + "TEXT_96"));
+            SetReportField("RESULT_110", "TEXT_95" + stabilityText + "TEXT_96");
             double columnStress = totalReaction * 1000 / (stabilityFactor * steelArea * 100);
             double reactionN = totalReaction * 1000;
             SetDoubleField("RESULT_111", reactionN);
@@ -639,7 +639,7 @@ namespace MBWork_BMBKJGG_Cal
                 longSide = sideA;
                 sideText = "TEXT_102" + sideA;
             }
-            SetReportField("RESULT_117", (object)sideText);
+            SetReportField("RESULT_117", sideText);
             SetDoubleField("RESULT_118", longSide);
             SetDoubleField("RESULT_119", 1000 * longSide);
             double netThickness = slabThickness - 20;
@@ -802,17 +802,17 @@ namespace MBWork_BMBKJGG_Cal
                 SetDoubleField("ROW_12_" + row, requiredFactors[row]);
                 SetDoubleField("ROW_13_" + row, 3, factorValues[row]);
                 SetDoubleField("ROW_14_" + row, totalDemands[row]);
-                SetReportField("ROW_15_" + row, (object)layerChecks[row]);
-                SetReportField("ROW_16_" + row, (object)layerNotes[row]);
-                SetReportField("ROW_17_" + row, (object)("TEXT_112" + layerLabels[row] + "TEXT_113"));
+                SetReportField("ROW_15_" + row, layerChecks[row]);
+                SetReportField("ROW_16_" + row, layerNotes[row]);
+                SetReportField("ROW_17_" + row, "TEXT_112" + layerLabels[row] + "TEXT_113");
             }
 
             // --------------------------------------------------计算书编辑---------------------------------------------
             // 计算简图
             Bitmap beamPicture0 = LXLModel.LXLModel.常见均布载荷计算简图(LXL, joistSpacing, 3, panelDesignLoad);      //绘制计算简图
-            SetReportField("T_PICTURE0", string.Empty, null, RtfColor.White, RtfColor.White, (Image)beamPicture0, RtfType.EnumPICTURE);
+            SetReportField("T_PICTURE0", string.Empty, null, RtfColor.White, RtfColor.White, beamPicture0, RtfType.EnumPICTURE);
             Bitmap beamPicture10 = LXLModel.LXLModel.常见均布载荷计算简图(LXL, d1 * 1000, 1, joistDesignLoad);      //绘制计算简图
-            SetReportField("T_PICTURE10", string.Empty, null, RtfColor.White, RtfColor.White, (Image)beamPicture10, RtfType.EnumPICTURE);
+            SetReportField("T_PICTURE10", string.Empty, null, RtfColor.White, RtfColor.White, beamPicture10, RtfType.EnumPICTURE);
 
             AddCalBook("BOOK_01");
         }
