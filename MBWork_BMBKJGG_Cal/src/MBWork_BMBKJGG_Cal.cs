@@ -395,18 +395,18 @@ namespace MBWork_BMBKJGG_Cal
             SetReportField("RESULT_71", string.Empty, null, RtfColor.White, RtfColor.White, diagram, RtfType.EnumPICTURE);
 
             Array.Sort(LXL.SiteFL);
-            double d1max = LXL.SiteFL[LXL.SiteFL.Length - 1];
-            double q1Value = LXL.MaxWJ;
-            double m1Value = LXL.MaxWY * 1000;
-            double j1Value = LXL.MaxJJ;
-            double T_ZLResult = d1max;
-            SetDoubleField("T_ZLResult", q1Value);
+            double maxReaction = LXL.SiteFL[LXL.SiteFL.Length - 1];
+            double maxMoment = LXL.MaxWJ;
+            double maxDeflection = LXL.MaxWY * 1000;
+            double maxShear = LXL.MaxJJ;
+            double T_ZLResult = maxReaction;
+            SetDoubleField("T_ZLResult", maxMoment);
 
-            double momentNmm = q1Value * 1000;
+            double momentNmm = maxMoment * 1000;
             SetDoubleField("RESULT_72", momentNmm);
-            double deflectionShown = SetDoubleField("RESULT_73", 4, m1Value);
-            SetDoubleField("RESULT_74", j1Value);
-            double shearN = j1Value * 1000;
+            double deflectionShown = SetDoubleField("RESULT_73", 4, maxDeflection);
+            SetDoubleField("RESULT_74", maxShear);
+            double shearN = maxShear * 1000;
             SetDoubleField("RESULT_75", shearN);
             SetDoubleField("RESULT_76", T_ZLResult);
 
@@ -430,7 +430,7 @@ namespace MBWork_BMBKJGG_Cal
                 beamStressAllow = allowBendStress;
                 beamSectionModulus = steelModulus;
             }
-            double beamBendStress = q1Value * 1e6 / beamSectionModulus;
+            double beamBendStress = maxMoment * 1e6 / beamSectionModulus;
             SetDoubleField("RESULT_77", beamStressAllow);
             SetDoubleField("RESULT_78", beamSectionModulus);
             double beamStressShown = SetDoubleField("RESULT_79", beamBendStress);
@@ -492,7 +492,7 @@ namespace MBWork_BMBKJGG_Cal
             SetDoubleField("RESULT_86", bayMm);
             double limitShown = SetDoubleField("RESULT_87", deflectionLimit);
             string deflectionText = string.Empty;
-            if (m1Value >= deflectionLimit || m1Value >= 10)
+            if (maxDeflection >= deflectionLimit || maxDeflection >= 10)
             {
                 deflectionText = "TEXT_68" + shapeType + "TEXT_69" + deflectionShown + "TEXT_70" + shapeType + "TEXT_71" + limitShown + "TEXT_72";
                 SetReportField("RESULT_88", deflectionText, null, RtfColor.Red, RtfColor.White, null, RtfType.EnumTEXT);
