@@ -399,7 +399,6 @@ namespace MBWork_BMBKJGG_Cal
             double maxMoment = LXL.MaxWJ;
             double maxDeflection = LXL.MaxWY * 1000;
             double maxShear = LXL.MaxJJ;
-            double T_ZLResult = maxReaction;
             SetDoubleField("T_ZLResult", maxMoment);
 
             double momentNmm = maxMoment * 1000;
@@ -408,7 +407,7 @@ namespace MBWork_BMBKJGG_Cal
             SetDoubleField("RESULT_74", maxShear);
             double shearN = maxShear * 1000;
             SetDoubleField("RESULT_75", shearN);
-            SetDoubleField("RESULT_76", T_ZLResult);
+            SetDoubleField("RESULT_76", maxReaction);
 
             // 主梁强度验算
             double beamStressAllow;
@@ -526,7 +525,7 @@ namespace MBWork_BMBKJGG_Cal
                 noteC = "TEXT_83";
                 extraSupport = 1;
                 supportText = "TEXT_84";
-                double supportRatio = T_ZLResult / supportStep + 1;
+                double supportRatio = maxReaction / supportStep + 1;
                 SetDoubleField("RESULT_90", 0, supportRatio);
                 string supportWarning = string.Empty;
                 if (Math.Round(supportRatio, 0) > 2)
@@ -561,7 +560,7 @@ namespace MBWork_BMBKJGG_Cal
             }
             SetDoubleField("RESULT_100", extraJoint);
             double beamSelfWeight = (totalLength + (d1 / 2 + bay / 2) * ((int)(totalLength / segmentLength) + extraJoint)) * steelUnitWeight + (int)(totalLength / segmentLength) * 2 * 0.0135 + extraSupport * 0.0135;
-            double totalReaction = T_ZLResult + 1.2 * beamSelfWeight;
+            double totalReaction = maxReaction + 1.2 * beamSelfWeight;
             SetDoubleField("RESULT_101", beamSelfWeight);
             SetDoubleField("RESULT_102", totalReaction);
             double segmentMm = segmentLength * 1000;
