@@ -287,7 +287,7 @@ namespace QJKGAndGCal_Cal
                 strCG = _文本(1184087365);
             }
 
-            SetReportField(_文本(1955140260), (object)(_文本(605248110) + strCG + _文本(2072830010)));
+            SetReportField(_文本(1955140260), _文本(605248110) + strCG + _文本(2072830010));
 
             mCSMJ = mBH * mLZJJ;
             mCSGXJ = mBH * Pow(mLZJJ, 3) / 12;
@@ -310,8 +310,8 @@ namespace QJKGAndGCal_Cal
 
         private void _填写Word内容()
         {
-            SetReportField("管沟1", (object)mGdwzsl);
-            SetReportField("管沟2", (object)mLeBianyao);
+            SetReportField("管沟1", mGdwzsl);
+            SetReportField("管沟2", mLeBianyao);
             SetReportField("管沟图", string.Empty, null, RtfColor.White, RtfColor.White, mImgSC, RtfType.Image);
 
             SetDoubleField("KCGC", VL_1);
