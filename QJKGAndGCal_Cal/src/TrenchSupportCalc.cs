@@ -113,8 +113,8 @@ namespace QJKGAndGCal_Cal
                 d1 += double.Parse(r[3]) * double.Parse(r[2]);
                 d2 += double.Parse(r[4]) * double.Parse(r[2]);
             }
-            VL_1 = d1 / mKWKD;
-            VL_2 = d2 / mKWKD;
+            mJQPJZD = d1 / mKWKD;
+            mJQPJNMCJ = d2 / mKWKD;
             SetReportField("沟主体结构", tab);
 
             string strSql = _文本(416200024) + mDMDZ, strSql1;
@@ -134,7 +134,7 @@ namespace QJKGAndGCal_Cal
                 E1 = 1000 * double.Parse(dr[0][_文本(691430938)].ToString());
             }
 
-            mWCHZ = VL_1 * mKWKD * Math.Pow(Tan((45 - VL_2 / 2) * PI / 180), 2);
+            mWCHZ = mJQPJZD * mKWKD * Math.Pow(Tan((45 - mJQPJNMCJ / 2) * PI / 180), 2);
 
             string strCG = string.Empty;
             string strTxt = string.Empty;
@@ -314,8 +314,8 @@ namespace QJKGAndGCal_Cal
             SetReportField("管沟2", mLeBianyao);
             SetReportField("管沟图", string.Empty, null, RtfColor.White, RtfColor.White, mImgSC, RtfType.Image);
 
-            SetDoubleField("KCGC", VL_1);
-            SetDoubleField("DMDZ", VL_2);
+            SetDoubleField("KCGC", mJQPJZD);
+            SetDoubleField("DMDZ", mJQPJNMCJ);
             SetDoubleField("JK", mWCK1 / 1000);
             SetDoubleField("JG", mWCK2 / 1000);
             SetDoubleField("QH", mWCK3 / 1000);
@@ -355,7 +355,7 @@ namespace QJKGAndGCal_Cal
 
         private double E1 = 0;                   //弹性模量E
         //加权平均重度、加权平均内摩擦角
-        private double VL_1 = 0, VL_2 = 0;
+        private double mJQPJZD = 0, mJQPJNMCJ = 0;
 
         public TrenchSupportCalc() { }
 
