@@ -346,8 +346,8 @@ namespace HoistFrameCalculation
                 {
                     SetReportField("Field_Books7", "[[#附墙架自重]]");
                     SetReportField("Field_Books5", "[[#附着计算]]");
-                    SetReportField("Field_Books5", (JYDTable)null);
-                    SetReportField("Field_JJWDCS_Res", (JYDTable)null);
+                    SetReportField("Field_Books5", null);
+                    SetReportField("Field_JJWDCS_Res", null);
                     SetReportField("Field_YBGZL_Res", "[[#摇臂杆张力井架计算2]]");
                 }
                 else
@@ -375,7 +375,7 @@ namespace HoistFrameCalculation
                 {
                     SetReportField("Field_LFBQ_Res", "[[#附墙架自重]]");
                     SetReportField("Field_Books5", "[[#附着计算]]");
-                    SetReportField("Field_Books5", (JYDTable)null); 
+                    SetReportField("Field_Books5", null); 
                 }
                 else
                 {
@@ -614,8 +614,7 @@ namespace HoistFrameCalculation
             // Res_40 is jjgd (m, taken to cm) divided by the radius √(JJGXJ / (4 · Ao)) in cm. If
             // no row was found for zzj_typeid, Ao stays 0 and this divides by zero.
             Res_40 = jjgd * 100 / Math.Pow(JJGXJ / (4 * ZJXGLX_Ao), 0.5);
-            double Res_41a = Res_40 * Res_40 + 40 * ZJXGLX_Ao / 4.98;
-            Res_41 = Math.Pow(Res_41a, 0.5);
+            Res_41 = Math.Pow(Res_40 * Res_40 + 40 * ZJXGLX_Ao / 4.98, 0.5);
             // Convert.ToInt32 rounds half to even, so 60.5 becomes 60. This integer is both the
             // table key for GetV_1 and the value printed in Field_Res_41.
             int Res_41b = System.Convert.ToInt32(Res_41);
@@ -768,9 +767,8 @@ namespace HoistFrameCalculation
             // jj is converted from degrees. At 0° the sine is 0, so Res_33 is infinite. This needs
             // the Res_32 maximum that ReturnResJJ finds.
             Res_33 = Res_32 / Math.Sin(jj * Math.PI / 180);
-            double Res_34c = 11 * Res_33 / 0.8;
             // For example, Res_33 = 8 gives 11 × 8 / 0.8 = 110, and Res_34 ≈ 10.49.
-            Res_34 = Math.Pow(Res_34c, 0.5);
+            Res_34 = Math.Pow(11 * Res_33 / 0.8, 0.5);
             SetDoubleField("Field_Res_32", Res_32);
             SetDoubleField("Field_Res_33", Res_33);
             SetDoubleField("Field_Res_34", Res_34);
@@ -885,16 +883,16 @@ namespace HoistFrameCalculation
 
             // A missing or unreadable Field_IsBS counts as false, so the XML is read straight from
             // the base directory.
-            bool bButton = false;
+            bool isBS = false;
             try
             {
-                bButton = GetFieldBool("Field_IsBS");
+                isBS = GetFieldBool("Field_IsBS");
             }
             catch
             {
             }
 
-            if (bButton)
+            if (isBS)
             {
                 // When Field_IsBS is true, the XML is read from the Soft/BasicComponents subfolder
                 // instead.
@@ -1014,18 +1012,18 @@ namespace HoistFrameCalculation
         /// <summary>
         /// 取得[2]B区心表的值
         /// </summary>
-        private double GetV_1(int V_)
+        private double GetV_1(int slenderness)
         {
             try
             {
-                string filterop = "x<=" + V_;
-                // φ falls as x rises, so the smallest Value among the rows with x at or below V_ is
-                // φ at V_. With no such row, Compute returns DBNull, not null, so Parse fails on the
-                // empty text and the method returns 0.
-                object z2 = _ds.Tables["valueofb_fy"].Compute("min(Value)", filterop);
-                if (z2 != null)
+                string filterop = "x<=" + slenderness;
+                // φ falls as x rises, so the smallest Value among the rows with x at or below slenderness
+                // is φ at slenderness. With no such row, Compute returns DBNull, not null, so Parse fails
+                // on the empty text and the method returns 0.
+                object phi = _ds.Tables["valueofb_fy"].Compute("min(Value)", filterop);
+                if (phi != null)
                 {
-                    return double.Parse(z2.ToString());
+                    return double.Parse(phi.ToString());
                 }
             }catch
             { }
