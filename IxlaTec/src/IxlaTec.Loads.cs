@@ -8,26 +8,26 @@ namespace IxlaTec
         void CalculateLoads()
         {
             CalculateSelfWeight();
-            x84e80a3dd7e67107 = xe50f75060eac4974 * xea908b9e816d765e * x460ad266fd74699d;
+            x84e80a3dd7e67107 = longitudinalSpacing * xea908b9e816d765e * x460ad266fd74699d;
             string loadText;
             if (xf044b3c6321c2fa2 == "")
             {
-                x757cc713d9ead81d = (xe50f75060eac4974 * (x926c5c90a6cfc9d0 - 1) / Cos(xb4b48c73d80d1809 / 180 * PI) * 2 / (xe50f75060eac4974 * (x926c5c90a6cfc9d0 - 1) * Tan(xb4b48c73d80d1809 / 180 * PI) / xe24dd90acb923d68 * x926c5c90a6cfc9d0) * xdb4cd232e9e07b92 + xe50f75060eac4974 * xe24dd90acb923d68 * xf3c859d632cfd409 / 2) / xe24dd90acb923d68 * xa2c1639675cd9084;
+                x757cc713d9ead81d = (longitudinalSpacing * (x926c5c90a6cfc9d0 - 1) / Cos(xb4b48c73d80d1809 / 180 * PI) * 2 / (longitudinalSpacing * (x926c5c90a6cfc9d0 - 1) * Tan(xb4b48c73d80d1809 / 180 * PI) / xe24dd90acb923d68 * x926c5c90a6cfc9d0) * barWeight + longitudinalSpacing * xe24dd90acb923d68 * xf3c859d632cfd409 / 2) / xe24dd90acb923d68 * xa2c1639675cd9084;
                 loadText = "";
             }
             else if (xf044b3c6321c2fa2 == "")
             {
-                x757cc713d9ead81d = (xe50f75060eac4974 * (x926c5c90a6cfc9d0 - 1) / Cos(xb4b48c73d80d1809 / 180 * PI) * 2 / (xe50f75060eac4974 * (x926c5c90a6cfc9d0 - 1) * Tan(xb4b48c73d80d1809 / 180 * PI) / xe24dd90acb923d68 * x926c5c90a6cfc9d0) * xdb4cd232e9e07b92 + xe50f75060eac4974 * xe24dd90acb923d68 * xf3c859d632cfd409) / xe24dd90acb923d68 * xa2c1639675cd9084;
+                x757cc713d9ead81d = (longitudinalSpacing * (x926c5c90a6cfc9d0 - 1) / Cos(xb4b48c73d80d1809 / 180 * PI) * 2 / (longitudinalSpacing * (x926c5c90a6cfc9d0 - 1) * Tan(xb4b48c73d80d1809 / 180 * PI) / xe24dd90acb923d68 * x926c5c90a6cfc9d0) * barWeight + longitudinalSpacing * xe24dd90acb923d68 * xf3c859d632cfd409) / xe24dd90acb923d68 * xa2c1639675cd9084;
                 loadText = "";
             }
             else
             {
-                x757cc713d9ead81d = xe50f75060eac4974 * (x926c5c90a6cfc9d0 - 1) / Cos(xb4b48c73d80d1809 / 180 * PI) * 2 / (xe50f75060eac4974 * (x926c5c90a6cfc9d0 - 1) * Tan(xb4b48c73d80d1809 / 180 * PI) / xe24dd90acb923d68 * x926c5c90a6cfc9d0) * xdb4cd232e9e07b92 / xe24dd90acb923d68 * xa2c1639675cd9084;
+                x757cc713d9ead81d = longitudinalSpacing * (x926c5c90a6cfc9d0 - 1) / Cos(xb4b48c73d80d1809 / 180 * PI) * 2 / (longitudinalSpacing * (x926c5c90a6cfc9d0 - 1) * Tan(xb4b48c73d80d1809 / 180 * PI) / xe24dd90acb923d68 * x926c5c90a6cfc9d0) * barWeight / xe24dd90acb923d68 * xa2c1639675cd9084;
                 loadText = "";
             }
             xa5922fc4a1aa4f6f = x23acab9dff521bb8 + x2f66fd671938fd12 + x84e80a3dd7e67107 + x757cc713d9ead81d;
             SetReportField("", string.Concat("", loadText, ""));
-            x65b6d6f2ca97d177 = xe50f75060eac4974 * xf40fa194c03b1aba * x460ad266fd74699d * xbec79252d948ecd8 / 2;
+            x65b6d6f2ca97d177 = longitudinalSpacing * transverseSpacing * x460ad266fd74699d * liveLoad / 2;
             CalculateDesignLoads();
             CheckStrength();
         }
@@ -37,14 +37,14 @@ namespace IxlaTec
             string weightText;
             if (x889405f11cb785e6 != "")
             {
-                x23acab9dff521bb8 = ((xe50f75060eac4974 + xf40fa194c03b1aba * (x323ddea227e87f05 + 1) / 2 + xe24dd90acb923d68) * xdb4cd232e9e07b92 + (x323ddea227e87f05 + 2) * 0.013) / xe24dd90acb923d68 * xa2c1639675cd9084;
-                x2f66fd671938fd12 = xcf3a3eef4216727a * xe50f75060eac4974 * (xf40fa194c03b1aba + x59dfcf19eb9c3746) * xf4e33eb826634837 / 2;
+                x23acab9dff521bb8 = ((longitudinalSpacing + transverseSpacing * (crossbarCount + 1) / 2 + xe24dd90acb923d68) * barWeight + (crossbarCount + 2) * 0.013) / xe24dd90acb923d68 * xa2c1639675cd9084;
+                x2f66fd671938fd12 = boardLoad * longitudinalSpacing * (transverseSpacing + x59dfcf19eb9c3746) * xf4e33eb826634837 / 2;
                 weightText = "";
             }
             else
             {
-                x23acab9dff521bb8 = ((xe50f75060eac4974 * (x323ddea227e87f05 / 2 + 1) + xf40fa194c03b1aba / 2 + xe24dd90acb923d68) * xdb4cd232e9e07b92 + (x323ddea227e87f05 / 2 + 2) * 0.013) / xe24dd90acb923d68 * xa2c1639675cd9084;
-                x2f66fd671938fd12 = xcf3a3eef4216727a * xe50f75060eac4974 * xf40fa194c03b1aba * xf4e33eb826634837 / 2;
+                x23acab9dff521bb8 = ((longitudinalSpacing * (crossbarCount / 2 + 1) + transverseSpacing / 2 + xe24dd90acb923d68) * barWeight + (crossbarCount / 2 + 2) * 0.013) / xe24dd90acb923d68 * xa2c1639675cd9084;
+                x2f66fd671938fd12 = boardLoad * longitudinalSpacing * transverseSpacing * xf4e33eb826634837 / 2;
                 weightText = "";
             }
             SetReportField("", string.Concat("", weightText, ""));
@@ -54,7 +54,7 @@ namespace IxlaTec
         {
             xa01841fbf42ddc73 = 1.2 * xa5922fc4a1aa4f6f + 1.4 * x65b6d6f2ca97d177;
             xf1cd103536eabab1 = 1.2 * xa5922fc4a1aa4f6f + 1.19 * x65b6d6f2ca97d177;
-            x2cf853800b175b3b = 1.19 * x433042f4e757e492 * xe50f75060eac4974 * Pow(xe24dd90acb923d68, 2) / 10;
+            x2cf853800b175b3b = 1.19 * x433042f4e757e492 * longitudinalSpacing * Pow(xe24dd90acb923d68, 2) / 10;
             string combinationText;
             if (x6451549640e58415)
                 combinationText = "";
@@ -66,7 +66,7 @@ namespace IxlaTec
         void CheckStrength()
         {
             xac6f92e1b230fcba = xa01841fbf42ddc73 / (xafbf92fc50b46d8e * x19218ffab70283ef);
-            x4b8d61db0b20ba72 = xf1cd103536eabab1 / (xafbf92fc50b46d8e * x19218ffab70283ef) + x2cf853800b175b3b / x9d007d79b26e5331;
+            x4b8d61db0b20ba72 = xf1cd103536eabab1 / (xafbf92fc50b46d8e * x19218ffab70283ef) + x2cf853800b175b3b / tubeModulus;
 
             string caseText;
             if (x6451549640e58415)
@@ -114,11 +114,11 @@ namespace IxlaTec
             string mode = GetFieldString("");
             if (mode == "")
             {
-                if (xacf0b5d6a560bfac % xf93bbe8f40e2d277 == 0)
-                    x77db311e38def97f = (int)(xacf0b5d6a560bfac / xf93bbe8f40e2d277);
+                if (xacf0b5d6a560bfac % fastenerCapacity == 0)
+                    x77db311e38def97f = (int)(xacf0b5d6a560bfac / fastenerCapacity);
                 else
-                    x77db311e38def97f = (int)(xacf0b5d6a560bfac / xf93bbe8f40e2d277) + 1;
-                double ratio = xacf0b5d6a560bfac / xf93bbe8f40e2d277;
+                    x77db311e38def97f = (int)(xacf0b5d6a560bfac / fastenerCapacity) + 1;
+                double ratio = xacf0b5d6a560bfac / fastenerCapacity;
                 SetDoubleField("", ratio);
                 if (x77db311e38def97f > 2)
                 {

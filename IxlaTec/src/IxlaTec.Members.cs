@@ -13,7 +13,7 @@ namespace IxlaTec
 	{
 		private int sectionNo, boltTableNo, plateTableNo, steelTableNo, weldTableNo;
 		private int materialNo, extraNo1, gradeNo, memberNo, profileNo;
-		private int tubeNo, extraNo2, x323ddea227e87f05, x77db311e38def97f, xc9ccdbf105d20995;
+		private int tubeNo, extraNo2, crossbarCount, x77db311e38def97f, xc9ccdbf105d20995;
 		private double designLoad, sizeB, gradeValue, pitch, lengthL;
 		private double extraValue1, extraValue2, sizeA, targetValue, extraValue3;
 		private double reductionFactor, extraValue4, extraValue5, extraValue6, outerDiameter;
@@ -28,12 +28,12 @@ namespace IxlaTec
 		private double radiusValue, areaValue, tubeValue1, tubeValue2, limitValue;
 		private double steelStrength, boltStrength, effectiveValue, perimeterValue, stressFactor;
 		private double designFactor, capacityValue, selectedValue, productValue, quotientValue;
-		private double tableValue, lastSpacing, x2395ef32cf20a1ca, xbec79252d948ecd8, xcf3a3eef4216727a;
-		private double xdb4cd232e9e07b92, xe50f75060eac4974, xf40fa194c03b1aba, x91cd2f8cac3125cf, x01ec8535a377ff25;
-		private double x5b728e1fea4d7069, x68d765f7fe209ba6, x9d007d79b26e5331, x246d26f25d96c278, x7b28e8a789372508;
-		private double xf7cada5558f0ce87, x36b103723e703d06, xfc76f754dde20ad0, xa07ae85eba497265, x0691117d9225f356;
-		private double x12c1d6cbe26bf48f, x6650a9a61c6142e3, x2bd08c9c56b5f2e9, xe1ba169f4bc19da3, xae01ee06a3629674;
-		private double x0bade9b3025feb85, xbe5b35eb4cb673e2, x7b783c12cab7954a, xf93bbe8f40e2d277, x460ad266fd74699d;
+		private double tableValue, lastSpacing, crossbarLoad, liveLoad, boardLoad;
+		private double barWeight, longitudinalSpacing, transverseSpacing, crossbarStandardLoad, crossbarOverhang;
+		private double crossbarMoment, crossbarStress, tubeModulus, crossbarDeflection, tubeInertia;
+		private double crossbarDeflectionLimit, crossbarReaction, barDesignWeight, crossbarStandardReaction, barStandardWeight;
+		private double momentCoefficient, deflectionCoefficient, longitudinalMoment, longitudinalStress, longitudinalDeflection;
+		private double longitudinalDeflectionLimit, longitudinalReaction, fastenerCount, fastenerCapacity, x460ad266fd74699d;
 		private double x84e80a3dd7e67107, xea908b9e816d765e, x757cc713d9ead81d, x926c5c90a6cfc9d0, xa2c1639675cd9084;
 		private double xb4b48c73d80d1809, xe24dd90acb923d68, xf3c859d632cfd409, x23acab9dff521bb8, x2f66fd671938fd12;
 		private double xa5922fc4a1aa4f6f, x65b6d6f2ca97d177, x59dfcf19eb9c3746, xf4e33eb826634837, xa01841fbf42ddc73;
@@ -57,8 +57,8 @@ namespace IxlaTec
 		private string typeText, layoutType, checkMode, codeName, memberKind;
 		private string sectionKind, positionText, extraText1, extraText2, extraText3;
 		private string extraText4, steelGrade, limitText, extraText5, extraText6;
-		private string strengthText, x889405f11cb785e6, xb4dbfe7765f4adfb, x925ade3364dcb73e, x42c0d1462c3c7e13;
-		private string xb15e66421d72e2b8, xf044b3c6321c2fa2, xc48a7b0338a3a0d9, SupportDistances, TieAngleInputType;
+		private string strengthText, x889405f11cb785e6, crossbarStressText, crossbarDeflectionText, longitudinalStressText;
+		private string longitudinalDeflectionText, xf044b3c6321c2fa2, xc48a7b0338a3a0d9, SupportDistances, TieAngleInputType;
 		private string StrutAngleInputType, AnchorType, SegmentLengths, UpperAngleMode, LowerAngleMode;
 		private string ConnectionType, x95e05a162be95439, xd4fe5d80078a93fe, x20e4ea1530978ce7, x6488943b96285d47;
 		private string x374ef0374fcbb678;
