@@ -13,7 +13,7 @@ namespace IxlaTec
 	{
 		private int sectionNo, boltTableNo, plateTableNo, steelTableNo, weldTableNo;
 		private int materialNo, extraNo1, gradeNo, memberNo, profileNo;
-		private int tubeNo, extraNo2, crossbarCount, x77db311e38def97f, xc9ccdbf105d20995;
+		private int tubeNo, extraNo2, crossbarCount, wallTieFastenerCount, xc9ccdbf105d20995;
 		private double designLoad, sizeB, gradeValue, pitch, lengthL;
 		private double extraValue1, extraValue2, sizeA, targetValue, extraValue3;
 		private double reductionFactor, extraValue4, extraValue5, extraValue6, outerDiameter;
@@ -33,14 +33,14 @@ namespace IxlaTec
 		private double crossbarMoment, crossbarStress, tubeModulus, crossbarDeflection, tubeInertia;
 		private double crossbarDeflectionLimit, crossbarReaction, barDesignWeight, crossbarStandardReaction, barStandardWeight;
 		private double momentCoefficient, deflectionCoefficient, longitudinalMoment, longitudinalStress, longitudinalDeflection;
-		private double longitudinalDeflectionLimit, longitudinalReaction, fastenerCount, fastenerCapacity, x460ad266fd74699d;
-		private double x84e80a3dd7e67107, xea908b9e816d765e, x757cc713d9ead81d, x926c5c90a6cfc9d0, xa2c1639675cd9084;
-		private double xb4b48c73d80d1809, xe24dd90acb923d68, xf3c859d632cfd409, x23acab9dff521bb8, x2f66fd671938fd12;
-		private double xa5922fc4a1aa4f6f, x65b6d6f2ca97d177, x59dfcf19eb9c3746, xf4e33eb826634837, xa01841fbf42ddc73;
-		private double xf1cd103536eabab1, x2cf853800b175b3b, x433042f4e757e492, x19218ffab70283ef, xac6f92e1b230fcba;
-		private double xafbf92fc50b46d8e, x4b8d61db0b20ba72, x7bec64b8c4fdb7ed, xacf0b5d6a560bfac, x534642ca8b136546;
-		private double xad9c4dddff4ea824, x04270a292e3f5cae, x311b0b3ec3e55570, xd83017a75d5b13a8, x131b51726bcbba56;
-		private double x26edb284391cdc22, xda7e1c3db1f5bafb, x423d4425df0d0348, x74c68e3f03a867ac, x6c56b4cebd4b2c74;
+		private double longitudinalDeflectionLimit, longitudinalReaction, fastenerCount, fastenerCapacity, workingLayers;
+		private double railingWeight, railingLoad, bracingAndNetWeight, x926c5c90a6cfc9d0, scaffoldHeight;
+		private double bracingAngle, stepHeight, netLoad, frameWeight, boardWeight;
+		private double totalDeadLoad, totalLiveLoad, x59dfcf19eb9c3746, boardLayers, poleAxialForce;
+		private double poleWindAxialForce, windMoment, windLoad, tubeArea, poleStress;
+		private double poleStabilityFactor, poleWindStress, poleSlenderness, wallTieForce, wallTiePerimeter;
+		private double wallTieDiameter, wallTieWeldStress, wallTieWindForce, wallTieArea, wallTieStabilityFactor;
+		private double wallTieStress, xda7e1c3db1f5bafb, x423d4425df0d0348, x74c68e3f03a867ac, x6c56b4cebd4b2c74;
 		private double x26463655896fd90a, x531dd102e1bd6680, x13e337e49735c382, xbde202ea44028703, x76242bb5215efb61;
 		private double xda71bf6f7c07c3bc, x7a38a20d9391fcc6, x6a3fc2a65ec96102, xdc973f52cae260b7, x51a91ad814d665ad;
 		private double xb17c0ee20f674d7c, xa8599b40401c5d34, xfeca2432fadb8044, xf0ae94cdb6daf2e1, xbc6b72ebf8efc912;

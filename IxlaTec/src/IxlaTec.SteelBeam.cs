@@ -15,26 +15,26 @@ namespace IxlaTec
             string lx = string.Empty;
             if (x6451549640e58415)
             {
-                x311b0b3ec3e55570 = 1.4 * x433042f4e757e492 * xd83017a75d5b13a8;
+                wallTieWindForce = 1.4 * windLoad * wallTieArea;
                 lx = "工字钢";
             }
             else
             {
-                x311b0b3ec3e55570 = 0;
+                wallTieWindForce = 0;
                 lx = "槽钢";
             }
             SetReportField("悬挑型钢类型说明", string.Concat("悬挑型钢采用", lx, "。"));
-            xacf0b5d6a560bfac = x311b0b3ec3e55570 + 5;
-            x26edb284391cdc22 = xacf0b5d6a560bfac / (x131b51726bcbba56 * x19218ffab70283ef);
+            wallTieForce = wallTieWindForce + 5;
+            wallTieStress = wallTieForce / (wallTieStabilityFactor * tubeArea);
             string calxb = string.Empty;
-            if (x26edb284391cdc22 < 205000)
+            if (wallTieStress < 205000)
             {
-                calxb = string.Concat("、", Math.Round(x26edb284391cdc22 / 1000.0, 2), "<Textsize=12 face=\"宋体\">f</Text>");
+                calxb = string.Concat("、", Math.Round(wallTieStress / 1000.0, 2), "<Textsize=12 face=\"宋体\">f</Text>");
                 SetReportField("型钢强度计算3", calxb, null, RtfColor.cGreen, RtfColor.WindowsWhite, null, RtfType.PlainText);
             }
             else
             {
-                calxb = string.Concat("、", Math.Round(x26edb284391cdc22 / 1000.0, 2), "<Textsize=12 face=\"宋体\">f</Text>");
+                calxb = string.Concat("、", Math.Round(wallTieStress / 1000.0, 2), "<Textsize=12 face=\"宋体\">f</Text>");
                 SetReportField("型钢强度计算4", calxb, null, RtfColor.cCommentBlue, RtfColor.WindowsWhite, null, RtfType.PlainText);
             }
             CheckSupports();
@@ -80,10 +80,10 @@ namespace IxlaTec
                 SetReportField("支座反力" + d, "");
                 d--;
             }
-            xda7e1c3db1f5bafb = xa01841fbf42ddc73 - 1.2 * x757cc713d9ead81d;
-            x423d4425df0d0348 = xa5922fc4a1aa4f6f + x65b6d6f2ca97d177 - x757cc713d9ead81d;
-            x74c68e3f03a867ac = xa01841fbf42ddc73;
-            x6c56b4cebd4b2c74 = xa5922fc4a1aa4f6f + x65b6d6f2ca97d177;
+            xda7e1c3db1f5bafb = poleAxialForce - 1.2 * bracingAndNetWeight;
+            x423d4425df0d0348 = totalDeadLoad + totalLiveLoad - bracingAndNetWeight;
+            x74c68e3f03a867ac = poleAxialForce;
+            x6c56b4cebd4b2c74 = totalDeadLoad + totalLiveLoad;
             x531dd102e1bd6680 = 1.2 * x26463655896fd90a;
             x9c49ff74c7be7f05();
             List<string> middleList = new List<string>();
