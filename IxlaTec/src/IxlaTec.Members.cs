@@ -40,9 +40,9 @@ namespace IxlaTec
 		private double poleWindAxialForce, windMoment, windLoad, tubeArea, poleStress;
 		private double poleStabilityFactor, poleWindStress, poleSlenderness, wallTieForce, wallTiePerimeter;
 		private double wallTieDiameter, wallTieWeldStress, wallTieWindForce, wallTieArea, wallTieStabilityFactor;
-		private double wallTieStress, xda7e1c3db1f5bafb, x423d4425df0d0348, x74c68e3f03a867ac, x6c56b4cebd4b2c74;
-		private double x26463655896fd90a, x531dd102e1bd6680, x13e337e49735c382, xbde202ea44028703, x76242bb5215efb61;
-		private double xda71bf6f7c07c3bc, x7a38a20d9391fcc6, x6a3fc2a65ec96102, xdc973f52cae260b7, x51a91ad814d665ad;
+		private double wallTieStress, innerPoleAxialForce, innerPoleStandardLoad, outerPoleAxialForce, outerPoleStandardLoad;
+		private double steelWeight, steelDesignWeight, steelNetModulusCm3, steelNetModulus, x76242bb5215efb61;
+		private double xda71bf6f7c07c3bc, maxBendingMoment, x6a3fc2a65ec96102, xdc973f52cae260b7, x51a91ad814d665ad;
 		private double xb17c0ee20f674d7c, xa8599b40401c5d34, xfeca2432fadb8044, xf0ae94cdb6daf2e1, xbc6b72ebf8efc912;
 		private double x0c7de1acae6be261, x662b9cecc8fe240a, x971f7a2ed89f1f7c, xc04f9b138b577422, xf829281d63b244d1;
 		private double x1d2ab96877252399, x41e82278e5481ada, x82c2bfa23c243381, x5d5107652bea336b, x14cd2536cc8ed1cd;

@@ -80,11 +80,11 @@ namespace IxlaTec
                 SetReportField("支座反力" + d, "");
                 d--;
             }
-            xda7e1c3db1f5bafb = poleAxialForce - 1.2 * bracingAndNetWeight;
-            x423d4425df0d0348 = totalDeadLoad + totalLiveLoad - bracingAndNetWeight;
-            x74c68e3f03a867ac = poleAxialForce;
-            x6c56b4cebd4b2c74 = totalDeadLoad + totalLiveLoad;
-            x531dd102e1bd6680 = 1.2 * x26463655896fd90a;
+            innerPoleAxialForce = poleAxialForce - 1.2 * bracingAndNetWeight;
+            innerPoleStandardLoad = totalDeadLoad + totalLiveLoad - bracingAndNetWeight;
+            outerPoleAxialForce = poleAxialForce;
+            outerPoleStandardLoad = totalDeadLoad + totalLiveLoad;
+            steelDesignWeight = 1.2 * steelWeight;
             x9c49ff74c7be7f05();
             List<string> middleList = new List<string>();
             int g = 1;
@@ -105,19 +105,19 @@ namespace IxlaTec
                 SetReportField("中间支座反力" + j, "");
                 j--;
             }
-            xbde202ea44028703 = 1000 * x13e337e49735c382;
+            steelNetModulus = 1000 * steelNetModulusCm3;
             x76242bb5215efb61 = 1000 * xda71bf6f7c07c3bc;
-            SetDoubleField("型钢净截面抵抗矩", xbde202ea44028703);
+            SetDoubleField("型钢净截面抵抗矩", steelNetModulus);
             SetDoubleField("型钢截面抵抗矩", x76242bb5215efb61);
-            SetDoubleField("型钢自重设计值", x531dd102e1bd6680);
+            SetDoubleField("型钢自重设计值", steelDesignWeight);
             double maxZZFL = x7d95d971d8923f4c.LeftMaxZZFL;
-            x7a38a20d9391fcc6 = ((LXLResult)x7d95d971d8923f4c).MaxWJ;
+            maxBendingMoment = ((LXLResult)x7d95d971d8923f4c).MaxWJ;
             SetDoubleField("最大支座反力", maxZZFL);
             double maxZZFLN = 1000 * maxZZFL;
             SetDoubleField("最大支座反力N", maxZZFLN);
-            SetDoubleField("最大弯矩", x7a38a20d9391fcc6);
-            double maxWJ = SetDoubleField("最大弯矩Nmm", x7a38a20d9391fcc6 * 1000000);
-            double stress = maxWJ / (1.05 * xbde202ea44028703) + maxZZFLN / x76242bb5215efb61;
+            SetDoubleField("最大弯矩", maxBendingMoment);
+            double maxWJ = SetDoubleField("最大弯矩Nmm", maxBendingMoment * 1000000);
+            double stress = maxWJ / (1.05 * steelNetModulus) + maxZZFLN / x76242bb5215efb61;
             SetDoubleField("水平钢梁强度", stress);
             string str = string.Empty;
             if (stress < 215)
