@@ -17,8 +17,8 @@ namespace IxlaTec
             double X = 0, L = 0;
             double[] K = new double[5];
 
-            int k = xc48a7b0338a3a0d9.Split(';').Length - 1;
-            string[] sts = xc48a7b0338a3a0d9.Split(';');
+            int k = BraceDistances.Split(';').Length - 1;
+            string[] sts = BraceDistances.Split(';');
             for (int j = 0; j < sts.Length; j++)
             {
                 K.SetValue(double.Parse(sts[j]), k);
@@ -26,19 +26,19 @@ namespace IxlaTec
             }
 
             int m = 0;
-            foreach (double o in x7d95d971d8923f4c.AllZZFL)
+            foreach (double o in BeamResult.AllZZFL)
             {
-                if (m == 0 || m == x7d95d971d8923f4c.AllZZFL.Count - 1 || m == x7d95d971d8923f4c.AllZZFL.Count - 2)
+                if (m == 0 || m == BeamResult.AllZZFL.Count - 1 || m == BeamResult.AllZZFL.Count - 2)
                 {
                     m++;
                     continue;
                 }
                 R[m] = o;
                 base.SetDoubleField("大于0距离的分项系数" + m, R[m]);
-                if (x20e4ea1530978ce7 != "HPB300")
-                    theta[m] = Math.Atan(x6a3fc2a65ec96102 / K[m - 1]);
+                if (BraceAngleInputType != "HPB300")
+                    theta[m] = Math.Atan(BraceHeight / K[m - 1]);
                 else
-                    theta[m] = xdc973f52cae260b7 / 180 * base.PI;
+                    theta[m] = BraceAngle / 180 * base.PI;
                 base.SetDoubleField("分项系数" + m, theta[m] * 180 / base.PI);
                 _i[m] = R[m] / base.Sin(theta[m]);
                 if (maxR < _i[m])
@@ -54,15 +54,15 @@ namespace IxlaTec
             JYDTable ta = new JYDTable();
             JYDTable.JYDColumn column = ta.AddColumn("强度值(kN)");
             JYDTable.JYDColumn column_1 = ta.AddColumn("验算结果");
-            for (int p = 0; p < xc48a7b0338a3a0d9.Split(';').Length; p++)
+            for (int p = 0; p < BraceDistances.Split(';').Length; p++)
             {
                 ta.AddRow(new object[] { "轴力值" + (p + 1) + "(kN)", Math.Round(_i[p + 1], 2) });
             }
             base.SetReportField("表格", ta);
 
-            L = base.Pow(base.Pow(X, 2) + base.Pow(x6a3fc2a65ec96102, 2), 0.5);
-            double lambda = 0.9 * L / (x51a91ad814d665ad / 100);
-            base.SetDoubleField("C", 4, x51a91ad814d665ad / 100);
+            L = base.Pow(base.Pow(X, 2) + base.Pow(BraceHeight, 2), 0.5);
+            double lambda = 0.9 * L / (BraceGyrationRadius / 100);
+            base.SetDoubleField("C", 4, BraceGyrationRadius / 100);
             base.SetDoubleField("剪切、端面承压强度用的计算公式的分母项中的系数", lambda);
             double lambdaN = lambda / 3.14 * base.Pow(0.0011407766990291263, 0.5);
             base.SetDoubleField("T12", lambdaN);
@@ -81,14 +81,14 @@ namespace IxlaTec
             }
             base.SetReportField("添加公式", "(" + sType + ")");
 
-            double sigma = 1000 * maxR / (coefficient * xb17c0ee20f674d7c);
+            double sigma = 1000 * maxR / (coefficient * BraceArea);
             base.SetDoubleField("N", maxR);
             base.SetDoubleField("F1", 1000 * maxR);
-            base.SetDoubleField("a", x51a91ad814d665ad);
+            base.SetDoubleField("a", BraceGyrationRadius);
             base.SetDoubleField("长度", L);
             base.SetDoubleField("系数B", coefficient);
-            base.SetDoubleField("系数A", xb17c0ee20f674d7c);
-            base.SetDoubleField("F2", xb17c0ee20f674d7c / 100);
+            base.SetDoubleField("系数A", BraceArea);
+            base.SetDoubleField("F2", BraceArea / 100);
             base.SetDoubleField("检查", sigma);
 
             string sLst = "";
@@ -104,20 +104,20 @@ namespace IxlaTec
             }
 
             double weldLength = 0, weldThickness = 0;
-            if (x374ef0374fcbb678 == "单杠双面焊缝")
+            if (BraceConnectionType == "单杠双面焊缝")
             {
-                weldLength = 4 * xa8599b40401c5d34;
-                weldThickness = xfeca2432fadb8044;
+                weldLength = 4 * BraceSquareSide;
+                weldThickness = BraceSquareThickness;
             }
-            else if (x374ef0374fcbb678 == "C22")
+            else if (BraceConnectionType == "C22")
             {
-                weldLength = xf0ae94cdb6daf2e1 * base.PI;
-                weldThickness = xbc6b72ebf8efc912;
+                weldLength = BraceRoundDiameter * base.PI;
+                weldThickness = BraceRoundThickness;
             }
             else
             {
-                weldLength = x0c7de1acae6be261;
-                weldThickness = x662b9cecc8fe240a;
+                weldLength = BraceOtherPerimeter;
+                weldThickness = BraceOtherThickness;
             }
 
             double Q = maxR * 1;

@@ -42,9 +42,9 @@ namespace IxlaTec
 		private double wallTieDiameter, wallTieWeldStress, wallTieWindForce, wallTieArea, wallTieStabilityFactor;
 		private double wallTieStress, innerPoleAxialForce, innerPoleStandardLoad, outerPoleAxialForce, outerPoleStandardLoad;
 		private double steelWeight, steelDesignWeight, steelNetModulusCm3, steelNetModulus, x76242bb5215efb61;
-		private double xda71bf6f7c07c3bc, maxBendingMoment, x6a3fc2a65ec96102, xdc973f52cae260b7, x51a91ad814d665ad;
-		private double xb17c0ee20f674d7c, xa8599b40401c5d34, xfeca2432fadb8044, xf0ae94cdb6daf2e1, xbc6b72ebf8efc912;
-		private double x0c7de1acae6be261, x662b9cecc8fe240a, x971f7a2ed89f1f7c, xc04f9b138b577422, xf829281d63b244d1;
+		private double xda71bf6f7c07c3bc, maxBendingMoment, BraceHeight, BraceAngle, BraceGyrationRadius;
+		private double BraceArea, BraceSquareSide, BraceSquareThickness, BraceRoundDiameter, BraceRoundThickness;
+		private double BraceOtherPerimeter, BraceOtherThickness, BraceTieCoefficientArg1, BraceTieCoefficientArg2, BraceTieSafetyFactor;
 		private double x1d2ab96877252399, x41e82278e5481ada, x82c2bfa23c243381, x5d5107652bea336b, x14cd2536cc8ed1cd;
 		private double x489dbea6b126c10b, xb9cd45eeadf2843f, TieAngle, TieHeight, StrutAngle;
 		private double StrutHeight, StrutGyrationRadius, TieCoefficientArg1, TieCoefficientArg2, TieSafetyFactor;
@@ -58,14 +58,14 @@ namespace IxlaTec
 		private string sectionKind, positionText, extraText1, extraText2, extraText3;
 		private string extraText4, steelGrade, limitText, extraText5, extraText6;
 		private string strengthText, x889405f11cb785e6, crossbarStressText, crossbarDeflectionText, longitudinalStressText;
-		private string longitudinalDeflectionText, xf044b3c6321c2fa2, xc48a7b0338a3a0d9, SupportDistances, TieAngleInputType;
+		private string longitudinalDeflectionText, xf044b3c6321c2fa2, BraceDistances, SupportDistances, TieAngleInputType;
 		private string StrutAngleInputType, AnchorType, SegmentLengths, UpperAngleMode, LowerAngleMode;
-		private string ConnectionType, x95e05a162be95439, xd4fe5d80078a93fe, x20e4ea1530978ce7, x6488943b96285d47;
-		private string x374ef0374fcbb678;
+		private string ConnectionType, x95e05a162be95439, xd4fe5d80078a93fe, BraceAngleInputType, x6488943b96285d47;
+		private string BraceConnectionType;
 		private bool extraFlag, skipCheck, skipReport, x6451549640e58415, x7f0564dea7e9bb08;
 		private bool xd6adc8311cfe680f;
 		private List<double> positionList = new List<double>();
-		private LXLResult x7d95d971d8923f4c;
+		private LXLResult BeamResult;
 		private object CalResult, SelectedLXLResult;
 
 		public override void DoCalculate(int docType)

@@ -218,7 +218,7 @@ namespace IxlaTec
                 base.SetReportField(string.Intern(StringDecoder.Decode("", 1895684862)), "");
             }
 
-            if (this.x20e4ea1530978ce7 == string.Intern(StringDecoder.Decode("", 1330452466)))
+            if (this.BraceAngleInputType == string.Intern(StringDecoder.Decode("", 1330452466)))
             {
                 jjklPic = string.Intern(StringDecoder.Decode("", 499096167));
             }
@@ -239,11 +239,11 @@ namespace IxlaTec
             base.SetReportField(string.Intern(StringDecoder.Decode("", 481643253)), string.Concat(string.Intern(StringDecoder.Decode("", 1011221960)), jjklPic, string.Intern(StringDecoder.Decode("", 793118476))));
             base.SetReportField(string.Intern(StringDecoder.Decode("", 352776655)), string.Concat(string.Intern(StringDecoder.Decode("", 1057577243)), chtl, string.Intern(StringDecoder.Decode("", 333436288))));
 
-            if (this.x374ef0374fcbb678 == string.Intern(StringDecoder.Decode("", 1151283932)))
+            if (this.BraceConnectionType == string.Intern(StringDecoder.Decode("", 1151283932)))
             {
                 base.SetReportField(string.Intern(StringDecoder.Decode("", 1892692977)), string.Intern(StringDecoder.Decode("", 1075242140)));
             }
-            else if (this.x374ef0374fcbb678 == string.Intern(StringDecoder.Decode("", 1678562654)))
+            else if (this.BraceConnectionType == string.Intern(StringDecoder.Decode("", 1678562654)))
             {
                 base.SetReportField(string.Intern(StringDecoder.Decode("", 1383041906)), string.Intern(StringDecoder.Decode("", 1887977250)));
             }

@@ -15,11 +15,11 @@ namespace IxlaTec
             double maxAngle = double.MinValue;
             double[] heights = new double[5];
 
-            int num = this.xc48a7b0338a3a0d9.Split(new char[]
+            int num = this.BraceDistances.Split(new char[]
             {
                 ';'
             }).Length - 1;
-            string[] array6 = this.xc48a7b0338a3a0d9.Split(new char[]
+            string[] array6 = this.BraceDistances.Split(new char[]
             {
                 ';'
             });
@@ -31,28 +31,28 @@ namespace IxlaTec
             }
 
             int num4 = 0;
-            foreach (double num3 in this.x7d95d971d8923f4c.AllZZFL)
+            foreach (double num3 in this.BeamResult.AllZZFL)
             {
                 bool flag;
-                if (num4 == 0 || num4 == this.x7d95d971d8923f4c.AllZZFL.Count - 1)
+                if (num4 == 0 || num4 == this.BeamResult.AllZZFL.Count - 1)
                 {
                     flag = true;
                 }
                 else
                 {
-                    flag = (num4 == this.x7d95d971d8923f4c.AllZZFL.Count - 2);
+                    flag = (num4 == this.BeamResult.AllZZFL.Count - 2);
                 }
                 if (!flag)
                 {
                     array2[num4] = num3;
                     base.SetDoubleField("sec5_N" + num4, array2[num4]);
-                    if (this.x20e4ea1530978ce7 != "0")
+                    if (this.BraceAngleInputType != "0")
                     {
-                        array[num4] = System.Math.Atan(this.x6a3fc2a65ec96102 / heights[num4 - 1]);
+                        array[num4] = System.Math.Atan(this.BraceHeight / heights[num4 - 1]);
                     }
                     else
                     {
-                        array[num4] = this.xdc973f52cae260b7 / 180.0 * base.PI;
+                        array[num4] = this.BraceAngle / 180.0 * base.PI;
                     }
                     base.SetDoubleField("sec5_cos" + num4, array[num4] * 180.0 / base.PI);
                     forces[num4] = array2[num4] / base.Sin(array[num4]);
@@ -69,7 +69,7 @@ namespace IxlaTec
             ProjectSetting.JYDTable table = new ProjectSetting.JYDTable();
             table.AddColumn("项目");
             table.AddColumn("计算值");
-            for (int row = 0; row < this.xc48a7b0338a3a0d9.Split(new char[] { ';' }).Length; row++)
+            for (int row = 0; row < this.BraceDistances.Split(new char[] { ';' }).Length; row++)
             {
                 object[] cells = new object[2];
                 cells[0] = string.Concat("钢丝绳轴向力N", row + 1, "（kN）");

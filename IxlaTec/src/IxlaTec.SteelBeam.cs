@@ -66,7 +66,7 @@ namespace IxlaTec
         {
             List<string> zzflList = new List<string>();
             int index = 1;
-            string[] values = xc48a7b0338a3a0d9.Split(';');
+            string[] values = BraceDistances.Split(';');
             for (int s = 0; s < values.Length; s++)
             {
                 string value = values[s];
@@ -75,7 +75,7 @@ namespace IxlaTec
                 index++;
             }
             int d = 5;
-            for (int e = 0; e < 5 - xc48a7b0338a3a0d9.Split(';').Length; e++)
+            for (int e = 0; e < 5 - BraceDistances.Split(';').Length; e++)
             {
                 SetReportField("支座反力" + d, "");
                 d--;
@@ -88,9 +88,9 @@ namespace IxlaTec
             x9c49ff74c7be7f05();
             List<string> middleList = new List<string>();
             int g = 1;
-            foreach (double h in ((LXLResult)x7d95d971d8923f4c).AllZZFL)
+            foreach (double h in ((LXLResult)BeamResult).AllZZFL)
             {
-                int count = ((LXLResult)x7d95d971d8923f4c).AllZZFL.Count;
+                int count = ((LXLResult)BeamResult).AllZZFL.Count;
                 if (g != 1 && g != count && g != count - 1)
                 {
                     int i = g - 1;
@@ -100,7 +100,7 @@ namespace IxlaTec
                 g++;
             }
             int j = 5;
-            for (int k = 0; k < 5 - (((LXLResult)x7d95d971d8923f4c).AllZZFL.Count - 3); k++)
+            for (int k = 0; k < 5 - (((LXLResult)BeamResult).AllZZFL.Count - 3); k++)
             {
                 SetReportField("中间支座反力" + j, "");
                 j--;
@@ -110,8 +110,8 @@ namespace IxlaTec
             SetDoubleField("型钢净截面抵抗矩", steelNetModulus);
             SetDoubleField("型钢截面抵抗矩", x76242bb5215efb61);
             SetDoubleField("型钢自重设计值", steelDesignWeight);
-            double maxZZFL = x7d95d971d8923f4c.LeftMaxZZFL;
-            maxBendingMoment = ((LXLResult)x7d95d971d8923f4c).MaxWJ;
+            double maxZZFL = BeamResult.LeftMaxZZFL;
+            maxBendingMoment = ((LXLResult)BeamResult).MaxWJ;
             SetDoubleField("最大支座反力", maxZZFL);
             double maxZZFLN = 1000 * maxZZFL;
             SetDoubleField("最大支座反力N", maxZZFLN);

@@ -18,8 +18,8 @@ namespace IxlaTec
             double solvedDouble = double.MinValue;
             double 最大支撑角度 = double.MinValue;
             double[] num5 = new double[5];
-            int index = this.xc48a7b0338a3a0d9.Split(';').Length - 1;
-            string[] values = this.xc48a7b0338a3a0d9.Split(';');
+            int index = this.BraceDistances.Split(';').Length - 1;
+            string[] values = this.BraceDistances.Split(';');
             string value = "0";
             for (int i = 0; i < values.Length; i++)
             {
@@ -28,20 +28,20 @@ namespace IxlaTec
                 index--;
             }
             int 支点序号 = 0;
-            foreach (double d2 in this.x7d95d971d8923f4c.AllZZFL)
+            foreach (double d2 in this.BeamResult.AllZZFL)
             {
-                int count = this.x7d95d971d8923f4c.AllZZFL.Count;
+                int count = this.BeamResult.AllZZFL.Count;
                 if ((支点序号 != 0) && (支点序号 != count - 1) && (支点序号 != count - 2))
                 {
                     支撑轴力[支点序号] = d2;
                     base.SetDoubleField("c" + 支点序号, 支撑轴力[支点序号]);
-                    if (this.x20e4ea1530978ce7 == "安规")
+                    if (this.BraceAngleInputType == "安规")
                     {
-                        支撑受力[支点序号] = this.xdc973f52cae260b7 / 180.0 * base.PI;
+                        支撑受力[支点序号] = this.BraceAngle / 180.0 * base.PI;
                     }
                     else
                     {
-                        支撑受力[支点序号] = Math.Atan(this.x6a3fc2a65ec96102 / num5[支点序号 - 1]);
+                        支撑受力[支点序号] = Math.Atan(this.BraceHeight / num5[支点序号 - 1]);
                     }
                     base.SetDoubleField("a" + 支点序号, (支撑受力[支点序号] * 180.0) / base.PI);
                     支撑力[支点序号] = 支撑轴力[支点序号] / base.Sin(支撑受力[支点序号]);
@@ -57,13 +57,13 @@ namespace IxlaTec
             ProjectSetting.JYDTable data = new ProjectSetting.JYDTable();
             data.AddColumn("次梁支点");
             data.AddColumn("支点反力(kn)");
-            for (int j = 0; j < this.xc48a7b0338a3a0d9.Split(';').Length; j++)
+            for (int j = 0; j < this.BraceDistances.Split(';').Length; j++)
             {
                 data.AddRow(new object[] { "支点" + (j + 1) + "受力值", Math.Round(支撑力[j + 1], 2) });
             }
             base.SetReportField("支点数值表格", data);
-            double 荷载系数 = this.GetTieCoefficient(this.x971f7a2ed89f1f7c, this.xc04f9b138b577422);
-            double num6 = solvedDouble * this.xf829281d63b244d1 * 荷载系数;
+            double 荷载系数 = this.GetTieCoefficient(this.BraceTieCoefficientArg1, this.BraceTieCoefficientArg2);
+            double num6 = solvedDouble * this.BraceTieSafetyFactor * 荷载系数;
             double num7 = this.SelectTieSize(num6);
             string str2 = string.Empty;
             string text = string.Empty;
