@@ -45,8 +45,8 @@ namespace IxlaTec
 		private double xda71bf6f7c07c3bc, maxBendingMoment, BraceHeight, BraceAngle, BraceGyrationRadius;
 		private double BraceArea, BraceSquareSide, BraceSquareThickness, BraceRoundDiameter, BraceRoundThickness;
 		private double BraceOtherPerimeter, BraceOtherThickness, BraceTieCoefficientArg1, BraceTieCoefficientArg2, BraceTieSafetyFactor;
-		private double x1d2ab96877252399, x41e82278e5481ada, x82c2bfa23c243381, x5d5107652bea336b, x14cd2536cc8ed1cd;
-		private double x489dbea6b126c10b, xb9cd45eeadf2843f, TieAngle, TieHeight, StrutAngle;
+		private double RopeAllowableStress, RopeWeldLength2, RopeWeldLength1, RopeWeldThroat, RopeBoltDiameter;
+		private double RopeWeldStrength, RopeBoltStrength, TieAngle, TieHeight, StrutAngle;
 		private double StrutHeight, StrutGyrationRadius, TieCoefficientArg1, TieCoefficientArg2, TieSafetyFactor;
 		private double StrutArea, SquareSide, SquareDepth, RoundDiameter, RoundDepth;
 		private double OtherPerimeter, OtherDepth, UpperAngle, UpperHeight, LowerAngle;

@@ -52,7 +52,7 @@ namespace IxlaTec
                     }
                     else
                     {
-                        this.x8a7aca0092ad155b();
+                        this.CalculateRopeForces();
                         taoRuTypeNameMain = string.Intern(StringDecoder.Decode("", 1386509744));
                         taoRuTypeNameChild = string.Intern(StringDecoder.Decode("", 108560118));
                         columnCount = 11;

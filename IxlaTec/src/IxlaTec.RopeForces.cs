@@ -6,7 +6,7 @@ namespace IxlaTec
 {
     public partial class IxlaTec : ProjectSetting.CalBaseClass
     {
-        private void x8a7aca0092ad155b()
+        private void CalculateRopeForces()
         {
             double[] array = new double[6];
             double[] forces = new double[6];
@@ -78,14 +78,14 @@ namespace IxlaTec
             }
             base.SetReportField("Sec5_Table", table);
 
-            double num5 = base.Sqrt(4.0 * maxForce * 1000.0 / (base.PI * this.x1d2ab96877252399));
+            double num5 = base.Sqrt(4.0 * maxForce * 1000.0 / (base.PI * this.RopeAllowableStress));
             double num6 = maxForce * base.Sin(maxAngle);
             double num7 = maxForce * base.Cos(maxAngle);
-            double weldLength = (this.x82c2bfa23c243381 + this.x41e82278e5481ada) * 2.0;
-            double sigma = num6 * 1000.0 / (this.x5d5107652bea336b * weldLength);
-            double tau = num7 * 1000.0 / (this.x5d5107652bea336b * weldLength);
+            double weldLength = (this.RopeWeldLength1 + this.RopeWeldLength2) * 2.0;
+            double sigma = num6 * 1000.0 / (this.RopeWeldThroat * weldLength);
+            double tau = num7 * 1000.0 / (this.RopeWeldThroat * weldLength);
             double combined = base.Sqrt(base.Pow(sigma / 1.22, 2.0) + base.Pow(tau, 2.0));
-            double stress = maxForce * 1000.0 / 2.0 / (base.Pow(this.x14cd2536cc8ed1cd, 2.0) * base.PI / 4.0);
+            double stress = maxForce * 1000.0 / 2.0 / (base.Pow(this.RopeBoltDiameter, 2.0) * base.PI / 4.0);
 
             base.SetDoubleField("Sec5_M_Mw", maxForce);
             base.SetDoubleField("Sec5_N_Nw", maxAngle / base.PI * 180.0);
@@ -95,15 +95,15 @@ namespace IxlaTec
             base.SetDoubleField("Sec5_DivideMux", num6 * 1000.0);
             base.SetDoubleField("Sec5_DivideNux", num7 * 1000.0);
             base.SetDoubleField("Sec5_Jsb1", combined);
-            base.SetDoubleField("Sec5_Nper", this.x1d2ab96877252399);
+            base.SetDoubleField("Sec5_Nper", this.RopeAllowableStress);
             base.SetDoubleField("Sec5_N_NwRA", weldLength);
-            base.SetDoubleField("Sec5_M_Me", this.x489dbea6b126c10b);
+            base.SetDoubleField("Sec5_M_Me", this.RopeWeldStrength);
             base.SetDoubleField("Sec5_M_RT", sigma);
             base.SetDoubleField("Sec5_LA", tau);
             base.SetDoubleField("Sec5_FZ", stress);
-            base.SetDoubleField("Sec5_ElaMe", this.xb9cd45eeadf2843f);
+            base.SetDoubleField("Sec5_ElaMe", this.RopeBoltStrength);
 
-            double limit = 1.22 * this.x489dbea6b126c10b;
+            double limit = 1.22 * this.RopeWeldStrength;
             string text = string.Empty;
             if (!(sigma > limit))
             {
@@ -130,7 +130,7 @@ namespace IxlaTec
                 base.SetReportField("Sec5_Jsb2", text, null, ProjectSetting.RtfColor.Red, ProjectSetting.RtfColor.White, null, ProjectSetting.RtfType.Normal);
             }
 
-            double weldStrength = this.x489dbea6b126c10b;
+            double weldStrength = this.RopeWeldStrength;
             string text2 = string.Empty;
             if (!(tau > weldStrength))
             {
@@ -139,7 +139,7 @@ namespace IxlaTec
                     "τf=",
                     Math.Round(tau, 2),
                     "N/mm²≤ffw=",
-                    Math.Round(this.x489dbea6b126c10b, 2),
+                    Math.Round(this.RopeWeldStrength, 2),
                     "N/mm²，满足要求"
                 });
                 base.SetReportField("Sec5_Jsb3", text2, null, ProjectSetting.RtfColor.Black, ProjectSetting.RtfColor.White, null, ProjectSetting.RtfType.Normal);
@@ -151,13 +151,13 @@ namespace IxlaTec
                     "τf=",
                     Math.Round(tau, 2),
                     "N/mm²>ffw=",
-                    Math.Round(this.x489dbea6b126c10b, 2),
+                    Math.Round(this.RopeWeldStrength, 2),
                     "N/mm²，不满足要求"
                 });
                 base.SetReportField("Sec5_Jsb3", text2, null, ProjectSetting.RtfColor.Red, ProjectSetting.RtfColor.White, null, ProjectSetting.RtfType.Normal);
             }
 
-            double combinedLimit = this.x489dbea6b126c10b;
+            double combinedLimit = this.RopeWeldStrength;
             string text3 = string.Empty;
             if (!(combined > combinedLimit))
             {
@@ -166,7 +166,7 @@ namespace IxlaTec
                     "√((σf/βf)²+τf²)=",
                     Math.Round(combined, 2),
                     "N/mm²≤ffw=",
-                    Math.Round(this.x489dbea6b126c10b, 2),
+                    Math.Round(this.RopeWeldStrength, 2),
                     "N/mm²，满足要求"
                 });
                 base.SetReportField("Sec5_Jsb4", text3, null, ProjectSetting.RtfColor.Black, ProjectSetting.RtfColor.White, null, ProjectSetting.RtfType.Normal);
@@ -178,21 +178,21 @@ namespace IxlaTec
                     "√((σf/βf)²+τf²)=",
                     Math.Round(combined, 2),
                     "N/mm²>ffw=",
-                    Math.Round(this.x489dbea6b126c10b, 2),
+                    Math.Round(this.RopeWeldStrength, 2),
                     "N/mm²，不满足要求"
                 });
                 base.SetReportField("Sec5_Jsb4", text3, null, ProjectSetting.RtfColor.Red, ProjectSetting.RtfColor.White, null, ProjectSetting.RtfType.Normal);
             }
 
             string text4 = string.Empty;
-            if (!(stress > this.xb9cd45eeadf2843f))
+            if (!(stress > this.RopeBoltStrength))
             {
                 text4 = string.Concat(new object[]
                 {
                     "σ=",
                     Math.Round(stress, 2),
                     "N/mm²≤f=",
-                    Math.Round(this.xb9cd45eeadf2843f, 2),
+                    Math.Round(this.RopeBoltStrength, 2),
                     "N/mm²，满足要求"
                 });
                 base.SetReportField("Sec5_P", text4, null, ProjectSetting.RtfColor.Black, ProjectSetting.RtfColor.White, null, ProjectSetting.RtfType.Normal);
@@ -204,7 +204,7 @@ namespace IxlaTec
                     "σ=",
                     Math.Round(stress, 2),
                     "N/mm²>f=",
-                    Math.Round(this.xb9cd45eeadf2843f, 2),
+                    Math.Round(this.RopeBoltStrength, 2),
                     "N/mm²，不满足要求"
                 });
                 base.SetReportField("Sec5_P", text4, null, ProjectSetting.RtfColor.Red, ProjectSetting.RtfColor.White, null, ProjectSetting.RtfType.Normal);
