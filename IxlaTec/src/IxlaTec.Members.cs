@@ -60,10 +60,10 @@ namespace IxlaTec
 		private string strengthText, x889405f11cb785e6, crossbarStressText, crossbarDeflectionText, longitudinalStressText;
 		private string longitudinalDeflectionText, xf044b3c6321c2fa2, BraceDistances, SupportDistances, TieAngleInputType;
 		private string StrutAngleInputType, AnchorType, SegmentLengths, UpperAngleMode, LowerAngleMode;
-		private string ConnectionType, x95e05a162be95439, xd4fe5d80078a93fe, BraceAngleInputType, x6488943b96285d47;
+		private string ConnectionType, x95e05a162be95439, TieType, BraceAngleInputType, x6488943b96285d47;
 		private string BraceConnectionType;
-		private bool extraFlag, skipCheck, skipReport, x6451549640e58415, x7f0564dea7e9bb08;
-		private bool xd6adc8311cfe680f;
+		private bool extraFlag, skipCheck, skipReport, x6451549640e58415, hasStrut;
+		private bool hasTie;
 		private List<double> positionList = new List<double>();
 		private LXLResult BeamResult;
 		private object CalResult, SelectedLXLResult;

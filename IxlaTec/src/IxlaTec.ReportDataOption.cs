@@ -18,7 +18,7 @@ namespace IxlaTec
 
             if (this.x95e05a162be95439 == string.Intern(StringDecoder.Decode("", 1136871594)))
             {
-                if (this.x7f0564dea7e9bb08 && !this.xd6adc8311cfe680f)
+                if (this.hasStrut && !this.hasTie)
                 {
                     this.CalculateBraces();
                     taoRuTypeNameMain = string.Intern(StringDecoder.Decode("", 984277728));
@@ -33,9 +33,9 @@ namespace IxlaTec
                         headerTitle = string.Intern(StringDecoder.Decode("", 1052049910));
                     }
                 }
-                else if (this.xd6adc8311cfe680f && !this.x7f0564dea7e9bb08)
+                else if (this.hasTie && !this.hasStrut)
                 {
-                    if (this.xd4fe5d80078a93fe == string.Intern(StringDecoder.Decode("", 595939834)))
+                    if (this.TieType == string.Intern(StringDecoder.Decode("", 595939834)))
                     {
                         this.计算支撑受力();
                         taoRuTypeNameMain = string.Intern(StringDecoder.Decode("", 1675767662));
@@ -66,9 +66,9 @@ namespace IxlaTec
                         }
                     }
                 }
-                else if (this.x7f0564dea7e9bb08 && this.xd6adc8311cfe680f)
+                else if (this.hasStrut && this.hasTie)
                 {
-                    if (this.xd4fe5d80078a93fe == string.Intern(StringDecoder.Decode("", 459327852)))
+                    if (this.TieType == string.Intern(StringDecoder.Decode("", 459327852)))
                     {
                         this.sbByCal();
                         taoRuTypeNameMain = string.Intern(StringDecoder.Decode("", 1021166320));
@@ -110,7 +110,7 @@ namespace IxlaTec
             }
             else
             {
-                if (this.x7f0564dea7e9bb08 && !this.xd6adc8311cfe680f)
+                if (this.hasStrut && !this.hasTie)
                 {
                     taoRuTypeNameMain = string.Intern(StringDecoder.Decode("", 1795014801));
                     subTitle = string.Intern(StringDecoder.Decode("", 647457213));
@@ -124,9 +124,9 @@ namespace IxlaTec
                         headerTitle = string.Intern(StringDecoder.Decode("", 1755603203));
                     }
                 }
-                else if (this.xd6adc8311cfe680f && !this.x7f0564dea7e9bb08)
+                else if (this.hasTie && !this.hasStrut)
                 {
-                    if (this.xd4fe5d80078a93fe == string.Intern(StringDecoder.Decode("", 20147304)))
+                    if (this.TieType == string.Intern(StringDecoder.Decode("", 20147304)))
                     {
                         taoRuTypeNameMain = string.Intern(StringDecoder.Decode("", 664395586));
                         taoRuTypeNameChild = string.Intern(StringDecoder.Decode("", 1010699154));
@@ -155,9 +155,9 @@ namespace IxlaTec
                         }
                     }
                 }
-                else if (this.x7f0564dea7e9bb08 && this.xd6adc8311cfe680f)
+                else if (this.hasStrut && this.hasTie)
                 {
-                    if (this.xd4fe5d80078a93fe == string.Intern(StringDecoder.Decode("", 618331664)))
+                    if (this.TieType == string.Intern(StringDecoder.Decode("", 618331664)))
                     {
                         taoRuTypeNameMain = string.Intern(StringDecoder.Decode("", 59743090));
                         taoRuTypeNameChild = string.Intern(StringDecoder.Decode("", 947491126));
