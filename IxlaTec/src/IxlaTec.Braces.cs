@@ -9,7 +9,7 @@ namespace IxlaTec
 		private void CalculateBraces()
 		{
             double[] R = new double[10];
-            double[] _i = new double[10];
+            double[] axialForces = new double[10];
             double[] theta = new double[10];
 
             double maxR = double.MinValue;
@@ -40,14 +40,14 @@ namespace IxlaTec
                 else
                     theta[m] = BraceAngle / 180 * base.PI;
                 base.SetDoubleField("分项系数" + m, theta[m] * 180 / base.PI);
-                _i[m] = R[m] / base.Sin(theta[m]);
-                if (maxR < _i[m])
+                axialForces[m] = R[m] / base.Sin(theta[m]);
+                if (maxR < axialForces[m])
                 {
-                    maxR = _i[m];
+                    maxR = axialForces[m];
                     maxindex = m - 1;
                     X = K[maxindex];
                 }
-                base.SetDoubleField("轴力" + m, _i[m]);
+                base.SetDoubleField("轴力" + m, axialForces[m]);
                 m++;
             }
 
@@ -56,7 +56,7 @@ namespace IxlaTec
             JYDTable.JYDColumn column_1 = ta.AddColumn("验算结果");
             for (int p = 0; p < BraceDistances.Split(';').Length; p++)
             {
-                ta.AddRow(new object[] { "轴力值" + (p + 1) + "(kN)", Math.Round(_i[p + 1], 2) });
+                ta.AddRow(new object[] { "轴力值" + (p + 1) + "(kN)", Math.Round(axialForces[p + 1], 2) });
             }
             base.SetReportField("表格", ta);
 

@@ -8,62 +8,62 @@ namespace IxlaTec
     {
         private void CalculateRopeForces()
         {
-            double[] array = new double[6];
+            double[] angles = new double[6];
             double[] forces = new double[6];
-            double[] array2 = new double[10];
+            double[] reactions = new double[10];
             double maxForce = double.MinValue;
             double maxAngle = double.MinValue;
-            double[] heights = new double[5];
+            double[] distances = new double[5];
 
-            int num = this.BraceDistances.Split(new char[]
+            int index = this.BraceDistances.Split(new char[]
             {
                 ';'
             }).Length - 1;
-            string[] array6 = this.BraceDistances.Split(new char[]
+            string[] values = this.BraceDistances.Split(new char[]
             {
                 ';'
             });
-            for (int i = 0; i < array6.Length; i++)
+            for (int i = 0; i < values.Length; i++)
             {
-                string s = array6[i];
-                heights[num] = double.Parse(s);
-                num--;
+                string s = values[i];
+                distances[index] = double.Parse(s);
+                index--;
             }
 
-            int num4 = 0;
-            foreach (double num3 in this.BeamResult.AllZZFL)
+            int supportIndex = 0;
+            foreach (double reaction in this.BeamResult.AllZZFL)
             {
-                bool flag;
-                if (num4 == 0 || num4 == this.BeamResult.AllZZFL.Count - 1)
+                bool skip;
+                if (supportIndex == 0 || supportIndex == this.BeamResult.AllZZFL.Count - 1)
                 {
-                    flag = true;
+                    skip = true;
                 }
                 else
                 {
-                    flag = (num4 == this.BeamResult.AllZZFL.Count - 2);
+                    skip = (supportIndex == this.BeamResult.AllZZFL.Count - 2);
                 }
-                if (!flag)
+                if (!skip)
                 {
-                    array2[num4] = num3;
-                    base.SetDoubleField("sec5_N" + num4, array2[num4]);
+                    reactions[supportIndex] = reaction;
+                    base.SetDoubleField("sec5_N" + supportIndex, reactions[supportIndex]);
                     if (this.BraceAngleInputType != "0")
                     {
-                        array[num4] = System.Math.Atan(this.BraceHeight / heights[num4 - 1]);
+                        angles[supportIndex] = System.Math.Atan(this.BraceHeight / distances[supportIndex - 1]);
                     }
                     else
                     {
-                        array[num4] = this.BraceAngle / 180.0 * base.PI;
+                        angles[supportIndex] = this.BraceAngle / 180.0 * base.PI;
                     }
-                    base.SetDoubleField("sec5_cos" + num4, array[num4] * 180.0 / base.PI);
-                    forces[num4] = array2[num4] / base.Sin(array[num4]);
-                    if (maxForce < forces[num4])
+                    base.SetDoubleField("sec5_cos" + supportIndex, angles[supportIndex] * 180.0 / base.PI);
+                    forces[supportIndex] = reactions[supportIndex] / base.Sin(angles[supportIndex]);
+                    if (maxForce < forces[supportIndex])
                     {
-                        maxForce = forces[num4];
-                        maxAngle = array[num4];
+                        maxForce = forces[supportIndex];
+                        maxAngle = angles[supportIndex];
                     }
-                    base.SetDoubleField("sec5_theta" + num4, forces[num4]);
+                    base.SetDoubleField("sec5_theta" + supportIndex, forces[supportIndex]);
                 }
-                num4++;
+                supportIndex++;
             }
 
             ProjectSetting.JYDTable table = new ProjectSetting.JYDTable();
@@ -78,22 +78,22 @@ namespace IxlaTec
             }
             base.SetReportField("Sec5_Table", table);
 
-            double num5 = base.Sqrt(4.0 * maxForce * 1000.0 / (base.PI * this.RopeAllowableStress));
-            double num6 = maxForce * base.Sin(maxAngle);
-            double num7 = maxForce * base.Cos(maxAngle);
+            double requiredDiameter = base.Sqrt(4.0 * maxForce * 1000.0 / (base.PI * this.RopeAllowableStress));
+            double verticalForce = maxForce * base.Sin(maxAngle);
+            double horizontalForce = maxForce * base.Cos(maxAngle);
             double weldLength = (this.RopeWeldLength1 + this.RopeWeldLength2) * 2.0;
-            double sigma = num6 * 1000.0 / (this.RopeWeldThroat * weldLength);
-            double tau = num7 * 1000.0 / (this.RopeWeldThroat * weldLength);
+            double sigma = verticalForce * 1000.0 / (this.RopeWeldThroat * weldLength);
+            double tau = horizontalForce * 1000.0 / (this.RopeWeldThroat * weldLength);
             double combined = base.Sqrt(base.Pow(sigma / 1.22, 2.0) + base.Pow(tau, 2.0));
             double stress = maxForce * 1000.0 / 2.0 / (base.Pow(this.RopeBoltDiameter, 2.0) * base.PI / 4.0);
 
             base.SetDoubleField("Sec5_M_Mw", maxForce);
             base.SetDoubleField("Sec5_N_Nw", maxAngle / base.PI * 180.0);
-            base.SetDoubleField("Sec5_M_MwThnA", num5);
-            base.SetDoubleField("Sec5_Ms1", num6);
-            base.SetDoubleField("Sec5_Ns1", num7);
-            base.SetDoubleField("Sec5_DivideMux", num6 * 1000.0);
-            base.SetDoubleField("Sec5_DivideNux", num7 * 1000.0);
+            base.SetDoubleField("Sec5_M_MwThnA", requiredDiameter);
+            base.SetDoubleField("Sec5_Ms1", verticalForce);
+            base.SetDoubleField("Sec5_Ns1", horizontalForce);
+            base.SetDoubleField("Sec5_DivideMux", verticalForce * 1000.0);
+            base.SetDoubleField("Sec5_DivideNux", horizontalForce * 1000.0);
             base.SetDoubleField("Sec5_Jsb1", combined);
             base.SetDoubleField("Sec5_Nper", this.RopeAllowableStress);
             base.SetDoubleField("Sec5_N_NwRA", weldLength);

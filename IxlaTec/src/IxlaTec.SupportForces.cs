@@ -15,25 +15,25 @@ namespace IxlaTec
             double[] 支撑受力 = new double[6];
             double[] 支撑力 = new double[6];
             double[] 支撑轴力 = new double[10];
-            double solvedDouble = double.MinValue;
+            double maxForce = double.MinValue;
             double 最大支撑角度 = double.MinValue;
-            double[] num5 = new double[5];
+            double[] distances = new double[5];
             int index = this.BraceDistances.Split(';').Length - 1;
             string[] values = this.BraceDistances.Split(';');
             string value = "0";
             for (int i = 0; i < values.Length; i++)
             {
                 value = values[i];
-                num5.SetValue(double.Parse(value), index);
+                distances.SetValue(double.Parse(value), index);
                 index--;
             }
             int 支点序号 = 0;
-            foreach (double d2 in this.BeamResult.AllZZFL)
+            foreach (double reaction in this.BeamResult.AllZZFL)
             {
                 int count = this.BeamResult.AllZZFL.Count;
                 if ((支点序号 != 0) && (支点序号 != count - 1) && (支点序号 != count - 2))
                 {
-                    支撑轴力[支点序号] = d2;
+                    支撑轴力[支点序号] = reaction;
                     base.SetDoubleField("c" + 支点序号, 支撑轴力[支点序号]);
                     if (this.BraceAngleInputType == "安规")
                     {
@@ -41,13 +41,13 @@ namespace IxlaTec
                     }
                     else
                     {
-                        支撑受力[支点序号] = Math.Atan(this.BraceHeight / num5[支点序号 - 1]);
+                        支撑受力[支点序号] = Math.Atan(this.BraceHeight / distances[支点序号 - 1]);
                     }
                     base.SetDoubleField("a" + 支点序号, (支撑受力[支点序号] * 180.0) / base.PI);
                     支撑力[支点序号] = 支撑轴力[支点序号] / base.Sin(支撑受力[支点序号]);
-                    if (solvedDouble < 支撑力[支点序号])
+                    if (maxForce < 支撑力[支点序号])
                     {
-                        solvedDouble = 支撑力[支点序号];
+                        maxForce = 支撑力[支点序号];
                         最大支撑角度 = 支撑受力[支点序号];
                     }
                     base.SetDoubleField("b" + 支点序号, 支撑力[支点序号]);
@@ -63,13 +63,13 @@ namespace IxlaTec
             }
             base.SetReportField("支点数值表格", data);
             double 荷载系数 = this.GetTieCoefficient(this.BraceTieCoefficientArg1, this.BraceTieCoefficientArg2);
-            double num6 = solvedDouble * this.BraceTieSafetyFactor * 荷载系数;
-            double num7 = this.SelectTieSize(num6);
+            double requiredForce = maxForce * this.BraceTieSafetyFactor * 荷载系数;
+            double tieSize = this.SelectTieSize(requiredForce);
             string str2 = string.Empty;
             string text = string.Empty;
-            if (num7 != 0.0)
+            if (tieSize != 0.0)
             {
-                str2 = Math.Round(num7, 2).ToString() + "N/mm<sup> 2</sup>";
+                str2 = Math.Round(tieSize, 2).ToString() + "N/mm<sup> 2</sup>";
                 text = "<span style=\"font-family:Symbol\">&t;</span> = <span style=\"font-family:'Times New Roman'\">" + str2 + "</span>";
                 base.SetReportField("主梁抗剪验算", text, null, RtfColor.Black, RtfColor.White, null, RtfType.Normal);
             }
@@ -79,15 +79,15 @@ namespace IxlaTec
                 text = str2;
                 base.SetReportField("主梁抗剪验算结论", text, null, RtfColor.Black, RtfColor.White, null, RtfType.Normal);
             }
-            double 计算直径 = base.Pow(2.0 * solvedDouble * 1000.0 / (base.PI * 50.0), 0.5);
-            double 竖向分力 = solvedDouble * base.Sin(最大支撑角度);
-            double 水平分力 = solvedDouble * base.Cos(最大支撑角度);
+            double 计算直径 = base.Pow(2.0 * maxForce * 1000.0 / (base.PI * 50.0), 0.5);
+            double 竖向分力 = maxForce * base.Sin(最大支撑角度);
+            double 水平分力 = maxForce * base.Cos(最大支撑角度);
             double 有效厚度 = 0.7 * 计算直径 / 2.0;
             double 组合应力 = base.Sqrt((base.Pow(竖向分力 * 1000.0, 2.0) + base.Pow(水平分力 * 1000.0, 2.0)) / (25600.0 * base.Pow(有效厚度, 2.0)));
-            base.SetDoubleField("最大支撑力", solvedDouble);
+            base.SetDoubleField("最大支撑力", maxForce);
             base.SetDoubleField("最大支撑角度", 最大支撑角度 / base.PI * 180.0);
             base.SetDoubleField("荷载系数", 4, 荷载系数);
-            base.SetDoubleField("设计荷载", num6);
+            base.SetDoubleField("设计荷载", requiredForce);
             base.SetReportField("主梁抗剪验算数值", str2);
             base.SetDoubleField("计算直径", 计算直径);
             base.SetDoubleField("竖向分力", 竖向分力);
