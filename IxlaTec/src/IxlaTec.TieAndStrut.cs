@@ -159,20 +159,20 @@ namespace IxlaTec
 
 			/***********以下计算吊环及焊缝*****************/
 			double ringDiameter = Pow(2 * maxTension * 1000 / (PI * 50), 0.5);
-			double horizontalForce = maxTension * Sin(maxTieAngle);
-			double verticalForce = maxTension * Cos(maxTieAngle);
+			double verticalForce = maxTension * Sin(maxTieAngle);
+			double horizontalForce = maxTension * Cos(maxTieAngle);
 			double throat = 0.7 * ringDiameter / 2;
-			double weldRatio = Sqrt((Pow(horizontalForce * 1000, 2) + Pow(verticalForce * 1000, 2)) / (25600 * Pow(throat, 2)));
+			double weldRatio = Sqrt((Pow(verticalForce * 1000, 2) + Pow(horizontalForce * 1000, 2)) / (25600 * Pow(throat, 2)));
 
 			SetDoubleField("", maxTieAngle / PI * 180);
 			SetDoubleField("", 4, coefficient);
 			SetDoubleField("", requiredForce);
 			SetReportField("", sizeText);
 			SetDoubleField("", ringDiameter);
-			SetDoubleField("", horizontalForce);
 			SetDoubleField("", verticalForce);
-			SetDoubleField("", horizontalForce * 1000);
+			SetDoubleField("", horizontalForce);
 			SetDoubleField("", verticalForce * 1000);
+			SetDoubleField("", horizontalForce * 1000);
 			SetDoubleField("", weldRatio);
 			SetDoubleField("", throat);
 
