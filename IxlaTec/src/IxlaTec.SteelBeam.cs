@@ -88,9 +88,9 @@ namespace IxlaTec
             x9c49ff74c7be7f05();
             List<string> middleList = new List<string>();
             int g = 1;
-            foreach (double h in ((LXLResult)BeamResult).AllZZFL)
+            foreach (double h in BeamResult.AllZZFL)
             {
-                int count = ((LXLResult)BeamResult).AllZZFL.Count;
+                int count = BeamResult.AllZZFL.Count;
                 if (g != 1 && g != count && g != count - 1)
                 {
                     int i = g - 1;
@@ -100,7 +100,7 @@ namespace IxlaTec
                 g++;
             }
             int j = 5;
-            for (int k = 0; k < 5 - (((LXLResult)BeamResult).AllZZFL.Count - 3); k++)
+            for (int k = 0; k < 5 - (BeamResult.AllZZFL.Count - 3); k++)
             {
                 SetReportField("中间支座反力" + j, "");
                 j--;
@@ -111,7 +111,7 @@ namespace IxlaTec
             SetDoubleField("型钢截面抵抗矩", x76242bb5215efb61);
             SetDoubleField("型钢自重设计值", steelDesignWeight);
             double maxZZFL = BeamResult.LeftMaxZZFL;
-            maxBendingMoment = ((LXLResult)BeamResult).MaxWJ;
+            maxBendingMoment = BeamResult.MaxWJ;
             SetDoubleField("最大支座反力", maxZZFL);
             double maxZZFLN = 1000 * maxZZFL;
             SetDoubleField("最大支座反力N", maxZZFLN);
