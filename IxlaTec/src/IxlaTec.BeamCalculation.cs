@@ -27,8 +27,6 @@ namespace IxlaTec
 
 		private void CalculateBeam()
 		{
-			double dblRatio = 0;
-			int nSpan = 0;
 			string strText;
 			bool bOver;
 
@@ -65,8 +63,7 @@ namespace IxlaTec
 			barDesignWeight = 1.2 * barWeight;
 			crossbarStandardReaction = crossbarStandardLoad * transverseSpacing / 2d;
 			barStandardWeight = barWeight;
-			nSpan = crossbarCount;
-			switch (nSpan)
+			switch (crossbarCount)
 			{
 				case 1:
 					momentCoefficient = 0.175;
@@ -124,8 +121,7 @@ namespace IxlaTec
 
 			longitudinalReaction = (crossbarReaction * crossbarCount + barDesignWeight * longitudinalSpacing) / 2d;
 			fastenerCount = (int)(longitudinalReaction / fastenerCapacity) + 1d;
-			dblRatio = longitudinalReaction / fastenerCapacity;
-			base.SetDoubleField("", dblRatio);
+			base.SetDoubleField("", longitudinalReaction / fastenerCapacity);
 			strText = string.Empty;
 			if (fastenerCount <= 2d)
 			{

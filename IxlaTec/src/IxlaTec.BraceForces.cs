@@ -19,8 +19,7 @@ namespace IxlaTec
                 ZZFLz[ii] = double.Parse(item);
                 ii = ii - 1;
             }
-            double[] Ltemp = ZZFLz;
-            foreach (double Li in Ltemp)
+            foreach (double Li in ZZFLz)
             {
                 if (this.UpperAngleMode == "")
                 {
@@ -119,8 +118,7 @@ namespace IxlaTec
                 formula = "";
                 phi = 1 / (2 * Pow(lambdaN, 2)) * (0.965 + 0.3 * lambdaN + Pow(lambdaN, 2) - Pow(Pow(0.965 + 0.3 * lambdaN + Pow(lambdaN, 2), 2) - 4 * Pow(lambdaN, 2), 0.5));
             }
-            object formulaText = string.Concat("", formula, "");
-            SetReportField("", formulaText);
+            SetReportField("", string.Concat("", formula, ""));
             this.SetDoubleField("", maxf);
             this.SetDoubleField("", maxL);
             this.SetDoubleField("", braceLength);

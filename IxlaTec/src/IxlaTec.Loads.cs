@@ -118,8 +118,7 @@ namespace IxlaTec
                     wallTieFastenerCount = (int)(wallTieForce / fastenerCapacity);
                 else
                     wallTieFastenerCount = (int)(wallTieForce / fastenerCapacity) + 1;
-                double ratio = wallTieForce / fastenerCapacity;
-                SetDoubleField("", ratio);
+                SetDoubleField("", wallTieForce / fastenerCapacity);
                 if (wallTieFastenerCount > 2)
                 {
                     countText = string.Concat("", wallTieFastenerCount, "");

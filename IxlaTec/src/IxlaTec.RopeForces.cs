@@ -25,8 +25,7 @@ namespace IxlaTec
             });
             for (int i = 0; i < values.Length; i++)
             {
-                string s = values[i];
-                distances[index] = double.Parse(s);
+                distances[index] = double.Parse(values[i]);
                 index--;
             }
 
@@ -130,9 +129,8 @@ namespace IxlaTec
                 base.SetReportField("Sec5_Jsb2", text, null, ProjectSetting.RtfColor.Red, ProjectSetting.RtfColor.White, null, ProjectSetting.RtfType.Normal);
             }
 
-            double weldStrength = this.RopeWeldStrength;
             string text2 = string.Empty;
-            if (!(tau > weldStrength))
+            if (!(tau > this.RopeWeldStrength))
             {
                 text2 = string.Concat(new object[]
                 {
@@ -157,9 +155,8 @@ namespace IxlaTec
                 base.SetReportField("Sec5_Jsb3", text2, null, ProjectSetting.RtfColor.Red, ProjectSetting.RtfColor.White, null, ProjectSetting.RtfType.Normal);
             }
 
-            double combinedLimit = this.RopeWeldStrength;
             string text3 = string.Empty;
-            if (!(combined > combinedLimit))
+            if (!(combined > this.RopeWeldStrength))
             {
                 text3 = string.Concat(new object[]
                 {

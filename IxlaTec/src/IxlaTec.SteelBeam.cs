@@ -69,8 +69,7 @@ namespace IxlaTec
             string[] values = BraceDistances.Split(';');
             for (int s = 0; s < values.Length; s++)
             {
-                string value = values[s];
-                zzflList.Add(string.Concat("R", index, " = ", value, " kN"));
+                zzflList.Add(string.Concat("R", index, " = ", values[s], " kN"));
                 SetReportField("支座反力" + index, zzflList[index - 1]);
                 index++;
             }

@@ -20,11 +20,9 @@ namespace IxlaTec
             double[] distances = new double[5];
             int index = this.BraceDistances.Split(';').Length - 1;
             string[] values = this.BraceDistances.Split(';');
-            string value = "0";
             for (int i = 0; i < values.Length; i++)
             {
-                value = values[i];
-                distances.SetValue(double.Parse(value), index);
+                distances.SetValue(double.Parse(values[i]), index);
                 index--;
             }
             int 支点序号 = 0;

@@ -151,8 +151,7 @@ namespace IxlaTec
 			}
 			else
 			{
-				double roundedSize = Math.Round(tieSize, 2);
-				sizeText = roundedSize.ToString() + "";
+				sizeText = Math.Round(tieSize, 2).ToString() + "";
 				sizeReport = "" + sizeText + "";
 				SetReportField("", sizeReport, null, RtfColor.Black, RtfColor.White, null, RtfType.Normal);
 			}
