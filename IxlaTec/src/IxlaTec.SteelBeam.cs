@@ -15,26 +15,26 @@ namespace IxlaTec
             string lx = string.Empty;
             if (x6451549640e58415)
             {
-                x311b0b3ec3e55570 = 1.4 * x433042f4e757e492 * xd83017a75d5b13a8;
+                wallTieWindForce = 1.4 * windLoad * wallTieArea;
                 lx = "工字钢";
             }
             else
             {
-                x311b0b3ec3e55570 = 0;
+                wallTieWindForce = 0;
                 lx = "槽钢";
             }
             SetReportField("悬挑型钢类型说明", string.Concat("悬挑型钢采用", lx, "。"));
-            xacf0b5d6a560bfac = x311b0b3ec3e55570 + 5;
-            x26edb284391cdc22 = xacf0b5d6a560bfac / (x131b51726bcbba56 * x19218ffab70283ef);
+            wallTieForce = wallTieWindForce + 5;
+            wallTieStress = wallTieForce / (wallTieStabilityFactor * tubeArea);
             string calxb = string.Empty;
-            if (x26edb284391cdc22 < 205000)
+            if (wallTieStress < 205000)
             {
-                calxb = string.Concat("、", Math.Round(x26edb284391cdc22 / 1000.0, 2), "<Textsize=12 face=\"宋体\">f</Text>");
+                calxb = string.Concat("、", Math.Round(wallTieStress / 1000.0, 2), "<Textsize=12 face=\"宋体\">f</Text>");
                 SetReportField("型钢强度计算3", calxb, null, RtfColor.cGreen, RtfColor.WindowsWhite, null, RtfType.PlainText);
             }
             else
             {
-                calxb = string.Concat("、", Math.Round(x26edb284391cdc22 / 1000.0, 2), "<Textsize=12 face=\"宋体\">f</Text>");
+                calxb = string.Concat("、", Math.Round(wallTieStress / 1000.0, 2), "<Textsize=12 face=\"宋体\">f</Text>");
                 SetReportField("型钢强度计算4", calxb, null, RtfColor.cCommentBlue, RtfColor.WindowsWhite, null, RtfType.PlainText);
             }
             CheckSupports();
@@ -66,31 +66,30 @@ namespace IxlaTec
         {
             List<string> zzflList = new List<string>();
             int index = 1;
-            string[] values = xc48a7b0338a3a0d9.Split(';');
+            string[] values = BraceDistances.Split(';');
             for (int s = 0; s < values.Length; s++)
             {
-                string value = values[s];
-                zzflList.Add(string.Concat("R", index, " = ", value, " kN"));
+                zzflList.Add(string.Concat("R", index, " = ", values[s], " kN"));
                 SetReportField("支座反力" + index, zzflList[index - 1]);
                 index++;
             }
             int d = 5;
-            for (int e = 0; e < 5 - xc48a7b0338a3a0d9.Split(';').Length; e++)
+            for (int e = 0; e < 5 - BraceDistances.Split(';').Length; e++)
             {
                 SetReportField("支座反力" + d, "");
                 d--;
             }
-            xda7e1c3db1f5bafb = xa01841fbf42ddc73 - 1.2 * x757cc713d9ead81d;
-            x423d4425df0d0348 = xa5922fc4a1aa4f6f + x65b6d6f2ca97d177 - x757cc713d9ead81d;
-            x74c68e3f03a867ac = xa01841fbf42ddc73;
-            x6c56b4cebd4b2c74 = xa5922fc4a1aa4f6f + x65b6d6f2ca97d177;
-            x531dd102e1bd6680 = 1.2 * x26463655896fd90a;
+            innerPoleAxialForce = poleAxialForce - 1.2 * bracingAndNetWeight;
+            innerPoleStandardLoad = totalDeadLoad + totalLiveLoad - bracingAndNetWeight;
+            outerPoleAxialForce = poleAxialForce;
+            outerPoleStandardLoad = totalDeadLoad + totalLiveLoad;
+            steelDesignWeight = 1.2 * steelWeight;
             x9c49ff74c7be7f05();
             List<string> middleList = new List<string>();
             int g = 1;
-            foreach (double h in ((LXLResult)x7d95d971d8923f4c).AllZZFL)
+            foreach (double h in BeamResult.AllZZFL)
             {
-                int count = ((LXLResult)x7d95d971d8923f4c).AllZZFL.Count;
+                int count = BeamResult.AllZZFL.Count;
                 if (g != 1 && g != count && g != count - 1)
                 {
                     int i = g - 1;
@@ -100,24 +99,24 @@ namespace IxlaTec
                 g++;
             }
             int j = 5;
-            for (int k = 0; k < 5 - (((LXLResult)x7d95d971d8923f4c).AllZZFL.Count - 3); k++)
+            for (int k = 0; k < 5 - (BeamResult.AllZZFL.Count - 3); k++)
             {
                 SetReportField("中间支座反力" + j, "");
                 j--;
             }
-            xbde202ea44028703 = 1000 * x13e337e49735c382;
+            steelNetModulus = 1000 * steelNetModulusCm3;
             x76242bb5215efb61 = 1000 * xda71bf6f7c07c3bc;
-            SetDoubleField("型钢净截面抵抗矩", xbde202ea44028703);
+            SetDoubleField("型钢净截面抵抗矩", steelNetModulus);
             SetDoubleField("型钢截面抵抗矩", x76242bb5215efb61);
-            SetDoubleField("型钢自重设计值", x531dd102e1bd6680);
-            double maxZZFL = x7d95d971d8923f4c.LeftMaxZZFL;
-            x7a38a20d9391fcc6 = ((LXLResult)x7d95d971d8923f4c).MaxWJ;
+            SetDoubleField("型钢自重设计值", steelDesignWeight);
+            double maxZZFL = BeamResult.LeftMaxZZFL;
+            maxBendingMoment = BeamResult.MaxWJ;
             SetDoubleField("最大支座反力", maxZZFL);
             double maxZZFLN = 1000 * maxZZFL;
             SetDoubleField("最大支座反力N", maxZZFLN);
-            SetDoubleField("最大弯矩", x7a38a20d9391fcc6);
-            double maxWJ = SetDoubleField("最大弯矩Nmm", x7a38a20d9391fcc6 * 1000000);
-            double stress = maxWJ / (1.05 * xbde202ea44028703) + maxZZFLN / x76242bb5215efb61;
+            SetDoubleField("最大弯矩", maxBendingMoment);
+            double maxWJ = SetDoubleField("最大弯矩Nmm", maxBendingMoment * 1000000);
+            double stress = maxWJ / (1.05 * steelNetModulus) + maxZZFLN / x76242bb5215efb61;
             SetDoubleField("水平钢梁强度", stress);
             string str = string.Empty;
             if (stress < 215)

@@ -6,70 +6,69 @@ namespace IxlaTec
 {
     public partial class IxlaTec : ProjectSetting.CalBaseClass
     {
-        private void x8a7aca0092ad155b()
+        private void CalculateRopeForces()
         {
-            double[] array = new double[6];
+            double[] angles = new double[6];
             double[] forces = new double[6];
-            double[] array2 = new double[10];
+            double[] reactions = new double[10];
             double maxForce = double.MinValue;
             double maxAngle = double.MinValue;
-            double[] heights = new double[5];
+            double[] distances = new double[5];
 
-            int num = this.xc48a7b0338a3a0d9.Split(new char[]
+            int index = this.BraceDistances.Split(new char[]
             {
                 ';'
             }).Length - 1;
-            string[] array6 = this.xc48a7b0338a3a0d9.Split(new char[]
+            string[] values = this.BraceDistances.Split(new char[]
             {
                 ';'
             });
-            for (int i = 0; i < array6.Length; i++)
+            for (int i = 0; i < values.Length; i++)
             {
-                string s = array6[i];
-                heights[num] = double.Parse(s);
-                num--;
+                distances[index] = double.Parse(values[i]);
+                index--;
             }
 
-            int num4 = 0;
-            foreach (double num3 in this.x7d95d971d8923f4c.AllZZFL)
+            int supportIndex = 0;
+            foreach (double reaction in this.BeamResult.AllZZFL)
             {
-                bool flag;
-                if (num4 == 0 || num4 == this.x7d95d971d8923f4c.AllZZFL.Count - 1)
+                bool skip;
+                if (supportIndex == 0 || supportIndex == this.BeamResult.AllZZFL.Count - 1)
                 {
-                    flag = true;
+                    skip = true;
                 }
                 else
                 {
-                    flag = (num4 == this.x7d95d971d8923f4c.AllZZFL.Count - 2);
+                    skip = (supportIndex == this.BeamResult.AllZZFL.Count - 2);
                 }
-                if (!flag)
+                if (!skip)
                 {
-                    array2[num4] = num3;
-                    base.SetDoubleField("sec5_N" + num4, array2[num4]);
-                    if (this.x20e4ea1530978ce7 != "0")
+                    reactions[supportIndex] = reaction;
+                    base.SetDoubleField("sec5_N" + supportIndex, reactions[supportIndex]);
+                    if (this.BraceAngleInputType != "0")
                     {
-                        array[num4] = System.Math.Atan(this.x6a3fc2a65ec96102 / heights[num4 - 1]);
+                        angles[supportIndex] = System.Math.Atan(this.BraceHeight / distances[supportIndex - 1]);
                     }
                     else
                     {
-                        array[num4] = this.xdc973f52cae260b7 / 180.0 * base.PI;
+                        angles[supportIndex] = this.BraceAngle / 180.0 * base.PI;
                     }
-                    base.SetDoubleField("sec5_cos" + num4, array[num4] * 180.0 / base.PI);
-                    forces[num4] = array2[num4] / base.Sin(array[num4]);
-                    if (maxForce < forces[num4])
+                    base.SetDoubleField("sec5_cos" + supportIndex, angles[supportIndex] * 180.0 / base.PI);
+                    forces[supportIndex] = reactions[supportIndex] / base.Sin(angles[supportIndex]);
+                    if (maxForce < forces[supportIndex])
                     {
-                        maxForce = forces[num4];
-                        maxAngle = array[num4];
+                        maxForce = forces[supportIndex];
+                        maxAngle = angles[supportIndex];
                     }
-                    base.SetDoubleField("sec5_theta" + num4, forces[num4]);
+                    base.SetDoubleField("sec5_theta" + supportIndex, forces[supportIndex]);
                 }
-                num4++;
+                supportIndex++;
             }
 
             ProjectSetting.JYDTable table = new ProjectSetting.JYDTable();
             table.AddColumn("项目");
             table.AddColumn("计算值");
-            for (int row = 0; row < this.xc48a7b0338a3a0d9.Split(new char[] { ';' }).Length; row++)
+            for (int row = 0; row < this.BraceDistances.Split(new char[] { ';' }).Length; row++)
             {
                 object[] cells = new object[2];
                 cells[0] = string.Concat("钢丝绳轴向力N", row + 1, "（kN）");
@@ -78,32 +77,32 @@ namespace IxlaTec
             }
             base.SetReportField("Sec5_Table", table);
 
-            double num5 = base.Sqrt(4.0 * maxForce * 1000.0 / (base.PI * this.x1d2ab96877252399));
-            double num6 = maxForce * base.Sin(maxAngle);
-            double num7 = maxForce * base.Cos(maxAngle);
-            double weldLength = (this.x82c2bfa23c243381 + this.x41e82278e5481ada) * 2.0;
-            double sigma = num6 * 1000.0 / (this.x5d5107652bea336b * weldLength);
-            double tau = num7 * 1000.0 / (this.x5d5107652bea336b * weldLength);
+            double requiredDiameter = base.Sqrt(4.0 * maxForce * 1000.0 / (base.PI * this.RopeAllowableStress));
+            double verticalForce = maxForce * base.Sin(maxAngle);
+            double horizontalForce = maxForce * base.Cos(maxAngle);
+            double weldLength = (this.RopeWeldLength1 + this.RopeWeldLength2) * 2.0;
+            double sigma = verticalForce * 1000.0 / (this.RopeWeldThroat * weldLength);
+            double tau = horizontalForce * 1000.0 / (this.RopeWeldThroat * weldLength);
             double combined = base.Sqrt(base.Pow(sigma / 1.22, 2.0) + base.Pow(tau, 2.0));
-            double stress = maxForce * 1000.0 / 2.0 / (base.Pow(this.x14cd2536cc8ed1cd, 2.0) * base.PI / 4.0);
+            double stress = maxForce * 1000.0 / 2.0 / (base.Pow(this.RopeBoltDiameter, 2.0) * base.PI / 4.0);
 
             base.SetDoubleField("Sec5_M_Mw", maxForce);
             base.SetDoubleField("Sec5_N_Nw", maxAngle / base.PI * 180.0);
-            base.SetDoubleField("Sec5_M_MwThnA", num5);
-            base.SetDoubleField("Sec5_Ms1", num6);
-            base.SetDoubleField("Sec5_Ns1", num7);
-            base.SetDoubleField("Sec5_DivideMux", num6 * 1000.0);
-            base.SetDoubleField("Sec5_DivideNux", num7 * 1000.0);
+            base.SetDoubleField("Sec5_M_MwThnA", requiredDiameter);
+            base.SetDoubleField("Sec5_Ms1", verticalForce);
+            base.SetDoubleField("Sec5_Ns1", horizontalForce);
+            base.SetDoubleField("Sec5_DivideMux", verticalForce * 1000.0);
+            base.SetDoubleField("Sec5_DivideNux", horizontalForce * 1000.0);
             base.SetDoubleField("Sec5_Jsb1", combined);
-            base.SetDoubleField("Sec5_Nper", this.x1d2ab96877252399);
+            base.SetDoubleField("Sec5_Nper", this.RopeAllowableStress);
             base.SetDoubleField("Sec5_N_NwRA", weldLength);
-            base.SetDoubleField("Sec5_M_Me", this.x489dbea6b126c10b);
+            base.SetDoubleField("Sec5_M_Me", this.RopeWeldStrength);
             base.SetDoubleField("Sec5_M_RT", sigma);
             base.SetDoubleField("Sec5_LA", tau);
             base.SetDoubleField("Sec5_FZ", stress);
-            base.SetDoubleField("Sec5_ElaMe", this.xb9cd45eeadf2843f);
+            base.SetDoubleField("Sec5_ElaMe", this.RopeBoltStrength);
 
-            double limit = 1.22 * this.x489dbea6b126c10b;
+            double limit = 1.22 * this.RopeWeldStrength;
             string text = string.Empty;
             if (!(sigma > limit))
             {
@@ -130,16 +129,15 @@ namespace IxlaTec
                 base.SetReportField("Sec5_Jsb2", text, null, ProjectSetting.RtfColor.Red, ProjectSetting.RtfColor.White, null, ProjectSetting.RtfType.Normal);
             }
 
-            double weldStrength = this.x489dbea6b126c10b;
             string text2 = string.Empty;
-            if (!(tau > weldStrength))
+            if (!(tau > this.RopeWeldStrength))
             {
                 text2 = string.Concat(new object[]
                 {
                     "τf=",
                     Math.Round(tau, 2),
                     "N/mm²≤ffw=",
-                    Math.Round(this.x489dbea6b126c10b, 2),
+                    Math.Round(this.RopeWeldStrength, 2),
                     "N/mm²，满足要求"
                 });
                 base.SetReportField("Sec5_Jsb3", text2, null, ProjectSetting.RtfColor.Black, ProjectSetting.RtfColor.White, null, ProjectSetting.RtfType.Normal);
@@ -151,22 +149,21 @@ namespace IxlaTec
                     "τf=",
                     Math.Round(tau, 2),
                     "N/mm²>ffw=",
-                    Math.Round(this.x489dbea6b126c10b, 2),
+                    Math.Round(this.RopeWeldStrength, 2),
                     "N/mm²，不满足要求"
                 });
                 base.SetReportField("Sec5_Jsb3", text2, null, ProjectSetting.RtfColor.Red, ProjectSetting.RtfColor.White, null, ProjectSetting.RtfType.Normal);
             }
 
-            double combinedLimit = this.x489dbea6b126c10b;
             string text3 = string.Empty;
-            if (!(combined > combinedLimit))
+            if (!(combined > this.RopeWeldStrength))
             {
                 text3 = string.Concat(new object[]
                 {
                     "√((σf/βf)²+τf²)=",
                     Math.Round(combined, 2),
                     "N/mm²≤ffw=",
-                    Math.Round(this.x489dbea6b126c10b, 2),
+                    Math.Round(this.RopeWeldStrength, 2),
                     "N/mm²，满足要求"
                 });
                 base.SetReportField("Sec5_Jsb4", text3, null, ProjectSetting.RtfColor.Black, ProjectSetting.RtfColor.White, null, ProjectSetting.RtfType.Normal);
@@ -178,21 +175,21 @@ namespace IxlaTec
                     "√((σf/βf)²+τf²)=",
                     Math.Round(combined, 2),
                     "N/mm²>ffw=",
-                    Math.Round(this.x489dbea6b126c10b, 2),
+                    Math.Round(this.RopeWeldStrength, 2),
                     "N/mm²，不满足要求"
                 });
                 base.SetReportField("Sec5_Jsb4", text3, null, ProjectSetting.RtfColor.Red, ProjectSetting.RtfColor.White, null, ProjectSetting.RtfType.Normal);
             }
 
             string text4 = string.Empty;
-            if (!(stress > this.xb9cd45eeadf2843f))
+            if (!(stress > this.RopeBoltStrength))
             {
                 text4 = string.Concat(new object[]
                 {
                     "σ=",
                     Math.Round(stress, 2),
                     "N/mm²≤f=",
-                    Math.Round(this.xb9cd45eeadf2843f, 2),
+                    Math.Round(this.RopeBoltStrength, 2),
                     "N/mm²，满足要求"
                 });
                 base.SetReportField("Sec5_P", text4, null, ProjectSetting.RtfColor.Black, ProjectSetting.RtfColor.White, null, ProjectSetting.RtfType.Normal);
@@ -204,7 +201,7 @@ namespace IxlaTec
                     "σ=",
                     Math.Round(stress, 2),
                     "N/mm²>f=",
-                    Math.Round(this.xb9cd45eeadf2843f, 2),
+                    Math.Round(this.RopeBoltStrength, 2),
                     "N/mm²，不满足要求"
                 });
                 base.SetReportField("Sec5_P", text4, null, ProjectSetting.RtfColor.Red, ProjectSetting.RtfColor.White, null, ProjectSetting.RtfType.Normal);
