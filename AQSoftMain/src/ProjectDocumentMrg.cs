@@ -84,7 +84,7 @@ namespace AQSoftMain
                     // Only the first child that is not SoftVersion is read as the project, and any
                     // later siblings are ignored.
                     Project project = new Project();
-                    ((MyObject) project).FromXml(node2, this._version);
+                    project.FromXml(node2, this._version);
                     return project;
                 }
             }
@@ -104,14 +104,14 @@ namespace AQSoftMain
                 // When no file name is given, the path is the project folder plus "<ID>.qhaq".
                 // This is the same rule LoadProjects, ImportProject and DeleteProject use to find
                 // the file.
-                fileName = fileName + ((MyObject) project).ID + ".qhaq";
+                fileName = fileName + project.ID + ".qhaq";
             }
             XmlDocument document = new XmlDocument();
             XmlNode newChild = document.CreateElement("ProjectSettings");
             document.AppendChild(newChild);
             newChild.AppendChild(document.CreateElement("SoftVersion")).InnerText = version;
             XmlNode node2 = newChild.AppendChild(document.CreateElement("Project"));
-            ((MyObject) project).Save2Xml(document, node2, version);
+            project.Save2Xml(document, node2, version);
             document.Save(fileName);
             // The flag is only set after Save returns. If writing throws, the project stays marked
             // unsaved.
@@ -144,9 +144,9 @@ namespace AQSoftMain
                     // A clashing ID gets a new one so the copy below does not overwrite the
                     // existing project's file. Marking the project unsaved makes SaveAllProject
                     // rewrite it, because the copied file still holds the old ID.
-                    if (((MyObject) project2).ID == ((MyObject) project).ID)
+                    if (project2.ID == project.ID)
                     {
-                        ((MyObject) project).RegenID();
+                        project.RegenID();
                         project.IsSaved = false;
                         break;
                     }
@@ -157,7 +157,7 @@ namespace AQSoftMain
             {
                 destFileName = destFileName + @"\";
             }
-            destFileName = destFileName + ((MyObject) project).ID + ".qhaq";
+            destFileName = destFileName + project.ID + ".qhaq";
             // The copy overwrites any file already at the destination.
             File.Copy(fileName, destFileName, true);
             this._projects.Add(project);
@@ -171,7 +171,7 @@ namespace AQSoftMain
             {
                 path = path + @"\";
             }
-            path = path + ((MyObject) project).ID + ".qhaq";
+            path = path + project.ID + ".qhaq";
             // If the file is missing, the user is told, but the project is still dropped from the
             // collection.
             if(File.Exists(path))

@@ -335,7 +335,7 @@ namespace AQSoftMain
             {
                 // The file is deleted before the node is removed. If DeleteProject throws, the
                 // node stays in the tree.
-                this._mrg.DeleteProject(Project as Project);
+                this._mrg.DeleteProject(Project);
                 // The tree's menu is cleared first so it does not keep the menu of a node that is
                 // about to be removed.
                 this.TreeView.ContextMenu = null;
