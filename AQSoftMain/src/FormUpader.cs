@@ -132,7 +132,7 @@ namespace AQSoftMain
         }
 
 
-		private delegate void SetDisplayString(string abc);
+		private delegate void SetDisplayString(string displayString);
 		private delegate void EnableControlDelegate();
 		/// <summary>
 		/// Runs on pollThread, never on the UI thread. Updater events also arrive off the UI

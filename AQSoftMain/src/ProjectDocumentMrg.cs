@@ -70,21 +70,21 @@ namespace AQSoftMain
             document.XmlResolver = null;
             document.Load(fileName);
             XmlNode documentElement = document.DocumentElement;
-            foreach (XmlNode node2 in documentElement.ChildNodes)
+            foreach (XmlNode childNode in documentElement.ChildNodes)
             {
-                if (node2.Name == "SoftVersion")
+                if (childNode.Name == "SoftVersion")
                 {
                     // The version is kept on the instance, so a value read from one file stays in
                     // effect for later files until another SoftVersion node replaces it.
                     // SoftVersion has to come before the project node to apply to it.
-                    this._version = node2.InnerText;
+                    this._version = childNode.InnerText;
                 }
                 else
                 {
                     // Only the first child that is not SoftVersion is read as the project, and any
                     // later siblings are ignored.
                     Project project = new Project();
-                    project.FromXml(node2, this._version);
+                    project.FromXml(childNode, this._version);
                     return project;
                 }
             }
@@ -107,11 +107,11 @@ namespace AQSoftMain
                 fileName = fileName + project.ID + ".qhaq";
             }
             XmlDocument document = new XmlDocument();
-            XmlNode newChild = document.CreateElement("ProjectSettings");
-            document.AppendChild(newChild);
-            newChild.AppendChild(document.CreateElement("SoftVersion")).InnerText = version;
-            XmlNode node2 = newChild.AppendChild(document.CreateElement("Project"));
-            project.Save2Xml(document, node2, version);
+            XmlNode rootNode = document.CreateElement("ProjectSettings");
+            document.AppendChild(rootNode);
+            rootNode.AppendChild(document.CreateElement("SoftVersion")).InnerText = version;
+            XmlNode projectNode = rootNode.AppendChild(document.CreateElement("Project"));
+            project.Save2Xml(document, projectNode, version);
             document.Save(fileName);
             // The flag is only set after Save returns. If writing throws, the project stays marked
             // unsaved.
@@ -139,12 +139,12 @@ namespace AQSoftMain
             }
             if (project != null)
             {
-                foreach (Project project2 in this._projects)
+                foreach (Project existingProject in this._projects)
                 {
                     // A clashing ID gets a new one so the copy below does not overwrite the
                     // existing project's file. Marking the project unsaved makes SaveAllProject
                     // rewrite it, because the copied file still holds the old ID.
-                    if (project2.ID == project.ID)
+                    if (existingProject.ID == project.ID)
                     {
                         project.RegenID();
                         project.IsSaved = false;

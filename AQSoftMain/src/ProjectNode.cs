@@ -44,48 +44,48 @@ namespace AQSoftMain
             get
             {
                 ContextMenu menu = new ContextMenu();
-                MenuItem item = new MenuItem("脚手架工程");
-                MenuItem item2 = new MenuItem("模板工程");
-                MenuItem item3 = new MenuItem("用水用电工程");
-                MenuItem item4 = new MenuItem("塔吊验算");
-                MenuItem item5 = new MenuItem("降排水");
-                MenuItem item6 = new MenuItem("钢筋工程");
-                MenuItem item7 = new MenuItem("混凝土");
-                MenuItem item8 = new MenuItem("结构吊装");
-                MenuItem item9 = new MenuItem("浅基坑工程");
-                MenuItem item10 = new MenuItem("删除工程");
+                MenuItem jsjItem = new MenuItem("脚手架工程");
+                MenuItem mbItem = new MenuItem("模板工程");
+                MenuItem waterElecItem = new MenuItem("用水用电工程");
+                MenuItem tdItem = new MenuItem("塔吊验算");
+                MenuItem jpWaterItem = new MenuItem("降排水");
+                MenuItem gjzjItem = new MenuItem("钢筋工程");
+                MenuItem hntItem = new MenuItem("混凝土");
+                MenuItem jgdzItem = new MenuItem("结构吊装");
+                MenuItem qjkItem = new MenuItem("浅基坑工程");
+                MenuItem deleteItem = new MenuItem("删除工程");
 
 
-                item.Click += new EventHandler(this.addJSJGroup_Click);
-                item2.Click += new EventHandler(this.addMBGroup_Click);
-                item3.Click += new EventHandler(this.addWaterElecGroup_Click);
-                item4.Click += new EventHandler(this.addTDGroup_Click);
-                item5.Click += new EventHandler(this.addJPWaterGroup_Click);
-                item6.Click += new EventHandler(this.addGJZJGroup_Click);
-                item8.Click += new EventHandler(this.addJGDZGroup_Click);
-                item7.Click += new EventHandler(this.addHNTGroup_Click);
-                item9.Click += new EventHandler(this.addQJKGroup_Click);
-                item10.Click += new EventHandler(this.delProject_Click);
+                jsjItem.Click += new EventHandler(this.addJSJGroup_Click);
+                mbItem.Click += new EventHandler(this.addMBGroup_Click);
+                waterElecItem.Click += new EventHandler(this.addWaterElecGroup_Click);
+                tdItem.Click += new EventHandler(this.addTDGroup_Click);
+                jpWaterItem.Click += new EventHandler(this.addJPWaterGroup_Click);
+                gjzjItem.Click += new EventHandler(this.addGJZJGroup_Click);
+                jgdzItem.Click += new EventHandler(this.addJGDZGroup_Click);
+                hntItem.Click += new EventHandler(this.addHNTGroup_Click);
+                qjkItem.Click += new EventHandler(this.addQJKGroup_Click);
+                deleteItem.Click += new EventHandler(this.delProject_Click);
 
-                menu.MenuItems.Add(item);
+                menu.MenuItems.Add(jsjItem);
                 menu.MenuItems.Add("-");
-                menu.MenuItems.Add(item2);
+                menu.MenuItems.Add(mbItem);
                 menu.MenuItems.Add("-");
-                menu.MenuItems.Add(item3);
+                menu.MenuItems.Add(waterElecItem);
                 menu.MenuItems.Add("-");
-                menu.MenuItems.Add(item4);
+                menu.MenuItems.Add(tdItem);
                 menu.MenuItems.Add("-");
-                menu.MenuItems.Add(item5);
+                menu.MenuItems.Add(jpWaterItem);
                 menu.MenuItems.Add("-");
-                menu.MenuItems.Add(item6);
+                menu.MenuItems.Add(gjzjItem);
                 menu.MenuItems.Add("-");
-                menu.MenuItems.Add(item7);
+                menu.MenuItems.Add(hntItem);
                 menu.MenuItems.Add("-");
-                menu.MenuItems.Add(item8);
+                menu.MenuItems.Add(jgdzItem);
                 menu.MenuItems.Add("-");
-                menu.MenuItems.Add(item9);
+                menu.MenuItems.Add(qjkItem);
                 menu.MenuItems.Add("-");
-                menu.MenuItems.Add(item10);
+                menu.MenuItems.Add(deleteItem);
                 menu.MenuItems.Add("-");
                 
                 menu.MenuItems.Add(base.RenameItem);
