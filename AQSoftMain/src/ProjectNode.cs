@@ -351,62 +351,39 @@ namespace AQSoftMain
         {
             if (child is JSJWorkGroup)
             {
-                JSJWorkUI.JSJWorkGroupNode node = new JSJWorkUI.JSJWorkGroupNode(child as JSJWorkGroup);
-
-                return node;
+                return new JSJWorkUI.JSJWorkGroupNode(child as JSJWorkGroup);
             }
             else if (child is MBWorkGroup)
             {
-                MBWorkGroupNode node = new MBWorkGroupNode(child as MBWorkGroup);
-                
-                return node;
+                return new MBWorkGroupNode(child as MBWorkGroup);
             }
             else if (child is AlvoNexGroup)
             {
-                WaterAndElecWorkGroupNode node = new WaterAndElecWorkGroupNode(child as AlvoNexGroup);
-      
-                return node;
+                return new WaterAndElecWorkGroupNode(child as AlvoNexGroup);
             }
             else if (child is TDWorkGroup)
             {
-                TDWorkGroupNode node = new TDWorkGroupNode(child as TDWorkGroup);
-
-
-                return node;
+                return new TDWorkGroupNode(child as TDWorkGroup);
             }
             else if (child is JPWaterWorkGroup)
             {
-                JPWaterWorkGroupNode node = new JPWaterWorkGroupNode(child as JPWaterWorkGroup);
-
-
-                return node;
+                return new JPWaterWorkGroupNode(child as JPWaterWorkGroup);
             }
             else if (child is GJZJWorkGroup)
             {
-                GJZJWorkGroupNode node = new GJZJWorkGroupNode(child as GJZJWorkGroup);
-
-
-                return node;
+                return new GJZJWorkGroupNode(child as GJZJWorkGroup);
             }
             else if (child is HNTWorkGroup)
             {
-                HNTWorkGroupNode node = new HNTWorkGroupNode(child as HNTWorkGroup);
-
-                return node;
+                return new HNTWorkGroupNode(child as HNTWorkGroup);
             }
             else if (child is JGDZWorkGroup)
             {
-                JGDZWorkGroupNode node = new JGDZWorkGroupNode(child as JGDZWorkGroup);
-
-
-                return node;
+                return new JGDZWorkGroupNode(child as JGDZWorkGroup);
             }
             else if (child is QJKWorkGroup)
             {
-                QJKWorkGroupNode node = new QJKWorkGroupNode(child as QJKWorkGroup);
-
-
-                return node;
+                return new QJKWorkGroupNode(child as QJKWorkGroup);
             }
             else
                 return null;
