@@ -113,8 +113,7 @@ namespace AQSoftMain
         /// </summary>
         private void FormUpader_Load(object sender, System.EventArgs e)
         {
-            ThreadStart pollThreadStart = new ThreadStart(CheckAndUpdate);
-            pollThread = new Thread(pollThreadStart);
+            pollThread = new Thread(new ThreadStart(CheckAndUpdate));
             pollThread.Start();
 
             // For OEM builds only, the window icon is replaced by the "ICon" stream from the
@@ -122,11 +121,9 @@ namespace AQSoftMain
             CustomerConfigure.CustomerConfigure oCustomerConfig = new CustomerConfigure.CustomerConfigure();
             if (oCustomerConfig.IsOEM)
             {
-                System.Drawing.Icon oIcon = null;
                 using (System.IO.Stream oStream = oCustomerConfig.GetFileStream("ICon"))
                 {
-                    oIcon = new System.Drawing.Icon(oStream);
-                    this.Icon = oIcon;
+                    this.Icon = new System.Drawing.Icon(oStream);
                 }
             }
         }
@@ -279,8 +276,7 @@ namespace AQSoftMain
 		/// </summary>
 		private void UpdateList(string displayString)
 		{
-			SetDisplayString efMarshaller = new SetDisplayString(EventListAddString);
-			this.Invoke(efMarshaller, new object[]{displayString});	
+			this.Invoke(new SetDisplayString(EventListAddString), new object[]{displayString});	
 		}
 
 		private void EventListAddString(string displayString)
