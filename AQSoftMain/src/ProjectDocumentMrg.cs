@@ -70,21 +70,21 @@ namespace AQSoftMain
             document.XmlResolver = null;
             document.Load(fileName);
             XmlNode documentElement = document.DocumentElement;
-            foreach (XmlNode node2 in documentElement.ChildNodes)
+            foreach (XmlNode childNode in documentElement.ChildNodes)
             {
-                if (node2.Name == "SoftVersion")
+                if (childNode.Name == "SoftVersion")
                 {
                     // The version is kept on the instance, so a value read from one file stays in
                     // effect for later files until another SoftVersion node replaces it.
                     // SoftVersion has to come before the project node to apply to it.
-                    this._version = node2.InnerText;
+                    this._version = childNode.InnerText;
                 }
                 else
                 {
                     // Only the first child that is not SoftVersion is read as the project, and any
                     // later siblings are ignored.
                     Project project = new Project();
-                    ((MyObject) project).FromXml(node2, this._version);
+                    project.FromXml(childNode, this._version);
                     return project;
                 }
             }
@@ -104,14 +104,14 @@ namespace AQSoftMain
                 // When no file name is given, the path is the project folder plus "<ID>.qhaq".
                 // This is the same rule LoadProjects, ImportProject and DeleteProject use to find
                 // the file.
-                fileName = fileName + ((MyObject) project).ID + ".qhaq";
+                fileName = fileName + project.ID + ".qhaq";
             }
             XmlDocument document = new XmlDocument();
-            XmlNode newChild = document.CreateElement("ProjectSettings");
-            document.AppendChild(newChild);
-            newChild.AppendChild(document.CreateElement("SoftVersion")).InnerText = version;
-            XmlNode node2 = newChild.AppendChild(document.CreateElement("Project"));
-            ((MyObject) project).Save2Xml(document, node2, version);
+            XmlNode rootNode = document.CreateElement("ProjectSettings");
+            document.AppendChild(rootNode);
+            rootNode.AppendChild(document.CreateElement("SoftVersion")).InnerText = version;
+            XmlNode projectNode = rootNode.AppendChild(document.CreateElement("Project"));
+            project.Save2Xml(document, projectNode, version);
             document.Save(fileName);
             // The flag is only set after Save returns. If writing throws, the project stays marked
             // unsaved.
@@ -139,14 +139,14 @@ namespace AQSoftMain
             }
             if (project != null)
             {
-                foreach (Project project2 in this._projects)
+                foreach (Project existingProject in this._projects)
                 {
                     // A clashing ID gets a new one so the copy below does not overwrite the
                     // existing project's file. Marking the project unsaved makes SaveAllProject
                     // rewrite it, because the copied file still holds the old ID.
-                    if (((MyObject) project2).ID == ((MyObject) project).ID)
+                    if (existingProject.ID == project.ID)
                     {
-                        ((MyObject) project).RegenID();
+                        project.RegenID();
                         project.IsSaved = false;
                         break;
                     }
@@ -157,7 +157,7 @@ namespace AQSoftMain
             {
                 destFileName = destFileName + @"\";
             }
-            destFileName = destFileName + ((MyObject) project).ID + ".qhaq";
+            destFileName = destFileName + project.ID + ".qhaq";
             // The copy overwrites any file already at the destination.
             File.Copy(fileName, destFileName, true);
             this._projects.Add(project);
@@ -171,7 +171,7 @@ namespace AQSoftMain
             {
                 path = path + @"\";
             }
-            path = path + ((MyObject) project).ID + ".qhaq";
+            path = path + project.ID + ".qhaq";
             // If the file is missing, the user is told, but the project is still dropped from the
             // collection.
             if(File.Exists(path))
