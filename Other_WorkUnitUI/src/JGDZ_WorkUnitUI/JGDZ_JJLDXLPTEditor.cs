@@ -612,13 +612,13 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
                 // The longitudinal pole spacing is entered in metres, but the tube spacing under
                 // the platform is in millimetres, so the spacing is multiplied by 1000 before
                 // dividing.
-                double xdah = double.Parse(Field_lazj.Text);
+                double lgzj = double.Parse(Field_lazj.Text);
                 double bdggjjl = double.Parse(Field_jjl.Text);
                 int gs = 0;
                 // With la = 1.5 m and a spacing of 300 mm, sj = 1500 / 300 = 5. Its text "5"
                 // parses as an int, so the check passes. With 400 mm, sj = 3.75 and the check
                 // fails.
-                double sj = xdah * 1000 / bdggjjl;
+                double sj = lgzj * 1000 / bdggjjl;
                 // This passes only when the quotient prints as a whole number that fits in an int;
                 // gs itself is never used.
                 if (int.TryParse(sj.ToString(), out gs))
