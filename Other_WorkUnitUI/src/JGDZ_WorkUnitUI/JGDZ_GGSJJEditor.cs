@@ -112,8 +112,7 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
         /// </summary>
         private void SetFloors()
         {
-            string floors = string.Empty;
-            floors = _workUnit.GetByField("Field_Floors");
+            string floors = _workUnit.GetByField("Field_Floors");
             // An empty stored string leaves both default lists untouched, so a new work unit shows
             // the defaults.
             if (floors != string.Empty)
@@ -405,7 +404,7 @@ namespace Other_WorkUnitUI.JGDZ_WorkUnitUI
         /// </summary>
         private void SaveFloors()
         {
-            string floors = string.Empty; ;
+            string floors = string.Empty;
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
                 if (floors != string.Empty) floors += ";";
