@@ -24,16 +24,13 @@ namespace OtherWork
             switch (tag)
             {
                 case "GJZJ_GJZJ":
-                    GJZJ_GJZJ member1 = new GJZJ_GJZJ();
-                    return member1;
+                    return new GJZJ_GJZJ();
 
                 case "GJZJ_GJGQDWDX":
-                    GJZJ_GJGQDWDX member2 = new GJZJ_GJGQDWDX();
-                    return member2;
+                    return new GJZJ_GJGQDWDX();
 
                 case "GJZJ_GJGLJ":
-                    GJZJ_GJGLJ member3 = new GJZJ_GJGLJ();
-                    return member3;
+                    return new GJZJ_GJGLJ();
 
                 // Any other tag is left to the base handling.
                 default:

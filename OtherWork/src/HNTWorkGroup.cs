@@ -29,44 +29,34 @@ namespace OtherWork
             switch (tag)
             {
                 case "HNT_ZYSLFKZ":
-                    HNT_ZYSLFKZ member1 = new HNT_ZYSLFKZ();
-                    return member1;
+                    return new HNT_ZYSLFKZ();
 
                 case "HNT_JZQLFKZ":
-                    HNT_JZQLFKZ member2 = new HNT_JZQLFKZ();
-                    return member2;
+                    return new HNT_JZQLFKZ();
 
                 case "HNT_LFKZCS":
-                    HNT_LFKZCS member3 = new HNT_LFKZCS();
-                    return member3;
+                    return new HNT_LFKZCS();
 
                 case "HNT_WDKZJS":
-                    HNT_WDKZJS member4 = new HNT_WDKZJS();
-                    return member4;
+                    return new HNT_WDKZJS();
 
                 case "HNT_JZHLFKZ":
-                    HNT_JZHLFKZ member5 = new HNT_JZHLFKZ();
-                    return member5;
+                    return new HNT_JZHLFKZ();
 
                 case "HNT_SSFJS":
-                    HNT_SSFJS member6 = new HNT_SSFJS();
-                    return member6;
+                    return new HNT_SSFJS();
 
                 case "HNT_JGWYZJS":
-                    HNT_JGWYZJS member7 = new HNT_JGWYZJS();
-                    return member7;
+                    return new HNT_JGWYZJS();
 
                 case "HNT_TLLJS":
-                    HNT_TLLJS member8 = new HNT_TLLJS();
-                    return member8;
+                    return new HNT_TLLJS();
 
                 case "HNT_XJSGJS":
-                    HNT_XJSGJS member9 = new HNT_XJSGJS();
-                    return member9;
+                    return new HNT_XJSGJS();
 
                 case "HNT_PHBJS":
-                    HNT_PHBJS member10 = new HNT_PHBJS();
-                    return member10;
+                    return new HNT_PHBJS();
 
                 // Unknown tags, including null, are left to the general group handling.
                 default:

@@ -26,36 +26,28 @@ namespace OtherWork
             switch (tag)
             {
                 case "JGDZ_DSJS":
-                    JGDZ_DSJS member1 = new JGDZ_DSJS();
-                    return member1;
+                    return new JGDZ_DSJS();
 
                 case "JGDZ_DZGJJS":
-                    JGDZ_DZGJJS member2 = new JGDZ_DZGJJS();
-                    return member2;
+                    return new JGDZ_DZGJJS();
 
                 case "JGDZ_HCYHCZJS":
-                    JGDZ_HCYHCZJS member3 = new JGDZ_HCYHCZJS();
-                    return member3;
+                    return new JGDZ_HCYHCZJS();
 
                 case "JGDZ_JYJJS":
-                    JGDZ_JYJJS member4 = new JGDZ_JYJJS();
-                    return member4;
+                    return new JGDZ_JYJJS();
 
                 case "JGDZ_MD":
-                    JGDZ_MD member5 = new JGDZ_MD();
-                    return member5;
+                    return new JGDZ_MD();
 
                 case "JGDZ_JJLDXLPT":
-                    JGDZ_JJLDXLPT member6 = new JGDZ_JJLDXLPT();
-                    return member6;
+                    return new JGDZ_JJLDXLPT();
 
                 case "JGDZ_GGSJJ":
-                    JGDZ_GGSJJ member7 = new JGDZ_GGSJJ();
-                    return member7;
+                    return new JGDZ_GGSJJ();
 
                 case "JGDZ_JJFHP":
-                    JGDZ_JJFHP member8 = new JGDZ_JJFHP();
-                    return member8;
+                    return new JGDZ_JJFHP();
 
                 // Tags not listed here, such as ones from other groups, go to the base handling.
                 default:
