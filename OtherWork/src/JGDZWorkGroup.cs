@@ -3,7 +3,7 @@ using Other_WorkUnit.JGDZ_WordUnit;
 namespace OtherWork
 {
     /// <summary>
-    /// Group that rebuilds seismic structure check items from their saved tags.
+    /// Group that rebuilds structural lifting (结构吊装) check items from their saved tags.
     /// </summary>
     public class JGDZWorkGroup : ProjectSetting.Group
     {
