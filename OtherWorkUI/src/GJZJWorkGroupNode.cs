@@ -95,20 +95,20 @@ namespace OtherWorkUI
                     {
                         // The dialog's type is instantiated without a check; the cast yields null if
                         // that type is not a WorkUnit, and the Name assignment below would then throw.
-                        WorkUnit workProjectNode = System.Activator.CreateInstance(form.WorkUnitType) as WorkUnit;
-                        workProjectNode.Name = form.WorkProjectName;
+                        WorkUnit workUnit = System.Activator.CreateInstance(form.WorkUnitType) as WorkUnit;
+                        workUnit.Name = form.WorkProjectName;
 
-                        if (workProjectNode is GJZJ_GJZJ)
+                        if (workUnit is GJZJ_GJZJ)
                         {
-                            return new GJZJ_GJZJNode(workProjectNode as GJZJ_GJZJ);
+                            return new GJZJ_GJZJNode(workUnit as GJZJ_GJZJ);
                         }
-                        else if (workProjectNode is GJZJ_GJGQDWDX)
+                        else if (workUnit is GJZJ_GJGQDWDX)
                         {
-                            return new GJZJ_GJGQDWDXNode(workProjectNode as GJZJ_GJGQDWDX);
+                            return new GJZJ_GJGQDWDXNode(workUnit as GJZJ_GJGQDWDX);
                         }
                         else
                         {
-                            return new GJZJ_GJGLJNode(workProjectNode as GJZJ_GJGLJ);
+                            return new GJZJ_GJGLJNode(workUnit as GJZJ_GJGLJ);
                         }
                     }
                 }

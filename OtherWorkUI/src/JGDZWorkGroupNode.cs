@@ -72,23 +72,23 @@ namespace OtherWorkUI
             {
                 // A new menu is built on each read, so each open gets fresh items and handlers
                 // rather than adding to the same menu again.
-                ContextMenu _ShopContextMenu = new ContextMenu();
+                ContextMenu contextMenu = new ContextMenu();
 
                 MenuItem AddCalItem = new MenuItem("增加计算方案");
                 AddCalItem.Click += new EventHandler(AddCalItem_Click);
-                _ShopContextMenu.MenuItems.Add(AddCalItem);
+                contextMenu.MenuItems.Add(AddCalItem);
 
                 MenuItem AddFolderItem = new MenuItem("增加文件夹");
                 AddFolderItem.Click += new EventHandler(AddFolderItem_Click);
-                _ShopContextMenu.MenuItems.Add(AddFolderItem);
+                contextMenu.MenuItems.Add(AddFolderItem);
 
                 // A single "-" item is drawn as a separator line between the add items and
                 // rename/delete.
-                _ShopContextMenu.MenuItems.Add("-");
+                contextMenu.MenuItems.Add("-");
                
-                _ShopContextMenu.MenuItems.Add(RenameItem);
-                _ShopContextMenu.MenuItems.Add(DeleteItem); 
-                return _ShopContextMenu;
+                contextMenu.MenuItems.Add(RenameItem);
+                contextMenu.MenuItems.Add(DeleteItem); 
+                return contextMenu;
             }
             set 
             {
